@@ -1,0 +1,23 @@
+using System;
+
+namespace RENSATO
+{
+    /// <summary>
+    /// Event data carrying the country code chosen in language settings.
+    /// </summary>
+    public class CultureArgs : System.EventArgs
+    {
+        private int intCountrycode;
+        public CultureArgs(int n)
+        {
+            intCountrycode = n;
+        }
+        /// <summary>
+        /// Returns the constructor value unchanged; it never changes afterwards.
+        /// </summary>
+        public int CountryCode()
+        {
+            return intCountrycode;
+        }
+    }
+}
