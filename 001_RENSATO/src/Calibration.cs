@@ -4,7 +4,7 @@ using System.IO;
 using Jigfdt.Fdt100;
 using System.Globalization;
 using Microsoft.Win32;
-using ABBDTMTSP341NHARTSAV;
+using RENSATO;
 using System.Runtime.InteropServices;
 using DRAVEVIO.DTM500.Library;
 using Telerik.WinControls.UI;

@@ -6,7 +6,7 @@ using System.IO;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using ABB.DTM500.Library;
+using DRAVEVIO.DTM500.Library;
 using Jigfdt.Fdt100;
 namespace RENSATO
 {
@@ -16,7 +16,7 @@ namespace RENSATO
     /// </summary>
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces(typeof(IDtmActiveXControlEvents))]
-    public sealed class Extras : UserControl, IDtmActiveXControl, IView, ABB.DTM500.Library.IResource, IContextHelp
+    public sealed class Extras : UserControl, IDtmActiveXControl, IView, DRAVEVIO.DTM500.Library.IResource, IContextHelp
     {
         #region"--- / / \\ \\ >>> Declarations <<< / / \\ \\ ---"
 
@@ -253,7 +253,7 @@ namespace RENSATO
                 objDlg.DTGErrorMsg(this.Name, SeverityLevel.vrINFORMATION, "Updating AppletItems in ActiveX - intFDTInvokeIdHdl FAILED");
             }
 
-            RetCode = objAppletItemManager.fncPutStringValue(intFDTActiveXViewNameHdl, "ABB.DTM500.Library.DTGAbout");
+            RetCode = objAppletItemManager.fncPutStringValue(intFDTActiveXViewNameHdl, "DRAVEVIO.DTM500.Library.DTGAbout");
             if (RetCode != GeneralCodes.OK)
             {
                 objDlg.DTGErrorMsg(this.Name, SeverityLevel.vrINFORMATION, "Updating AppletItems in ActiveX - intFDTActiveXViewNameHdl FAILED");
@@ -691,7 +691,7 @@ namespace RENSATO
             RefreshStrings();
         }
 
-        #region ###### ABB.DTM500.Library.IView Implemented Members ######
+        #region ###### DRAVEVIO.DTM500.Library.IView Implemented Members ######
 
         /// <summary>
         /// Destroys the current instance of Applet.
@@ -1113,9 +1113,9 @@ namespace RENSATO
 
         #endregion
 
-        #region ### Implementation of Resource class - ABB.DTM500.Library.IResource ###
+        #region ### Implementation of Resource class - DRAVEVIO.DTM500.Library.IResource ###
 
-        string ABB.DTM500.Library.IResource.GetTextFromResource(string ResourceId)
+        string DRAVEVIO.DTM500.Library.IResource.GetTextFromResource(string ResourceId)
         {
             // Before Init has set objAlwaysView, the resource id itself is returned as the text.
             if (objAlwaysView == null)
@@ -1124,7 +1124,7 @@ namespace RENSATO
                 return objAlwaysView.GetTextFromResource(ResourceId);
         }
 
-        bool ABB.DTM500.Library.IResource.IsLaunchedfromMDI
+        bool DRAVEVIO.DTM500.Library.IResource.IsLaunchedfromMDI
         {
             set
             {
@@ -1153,7 +1153,7 @@ namespace RENSATO
         }
 
 
-        void ABB.DTM500.Library.IResource.PerformAuditTrailVariableEvent(string ParameterName, string ChangedFrom, string ChangedTo)
+        void DRAVEVIO.DTM500.Library.IResource.PerformAuditTrailVariableEvent(string ParameterName, string ChangedFrom, string ChangedTo)
         {
             // Audit events are forwarded only while the manager reference is held, and Cleanup
             // clears it.
@@ -1162,11 +1162,11 @@ namespace RENSATO
         }
 
 
-        void ABB.DTM500.Library.IResource.UpdateParameterDataState(string ObjectName, DataState ParameterState)
+        void DRAVEVIO.DTM500.Library.IResource.UpdateParameterDataState(string ObjectName, DataState ParameterState)
         {
         }
 
-        Icon ABB.DTM500.Library.IResource.GetIconFromResource(string ResourceId)
+        Icon DRAVEVIO.DTM500.Library.IResource.GetIconFromResource(string ResourceId)
         {
             if (objAlwaysView == null)
                 return null;
@@ -1175,7 +1175,7 @@ namespace RENSATO
         }
 
 
-        Image ABB.DTM500.Library.IResource.GetImageFromResource(string ResourceId)
+        Image DRAVEVIO.DTM500.Library.IResource.GetImageFromResource(string ResourceId)
         {
             if (objAlwaysView == null)
                 return null;
@@ -1183,12 +1183,12 @@ namespace RENSATO
                 return objAlwaysView.GetImageFromResource(ResourceId);
         }
 
-        void ABB.DTM500.Library.IResource.IsLaunchedFromEasySetUp()
+        void DRAVEVIO.DTM500.Library.IResource.IsLaunchedFromEasySetUp()
         {
 
         }
 
-        void ABB.DTM500.Library.IResource.NextClickedinEasySetup(ref int NextControlIndex, ref bool IsLastControl, ref bool IsError)
+        void DRAVEVIO.DTM500.Library.IResource.NextClickedinEasySetup(ref int NextControlIndex, ref bool IsLastControl, ref bool IsError)
         {
 
         }
@@ -1216,7 +1216,7 @@ namespace RENSATO
                 RetStatus = objFDTManagerRef.InvokeSVAppletRegisterView(ref objIView, invokeId, functionCall);
                 if (!RetStatus)
                 {
-                    ABB.DTM500.Library.DebugTrace.LogError(strComponentName, "Retruning Since not Registered"); return false;
+                    DRAVEVIO.DTM500.Library.DebugTrace.LogError(strComponentName, "Retruning Since not Registered"); return false;
                 }
                 // Get an IAppletItemManager instance  
                 objAppletItemManager = objFDTManagerRef.FetchAppletItemmanager();

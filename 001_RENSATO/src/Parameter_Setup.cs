@@ -13,7 +13,7 @@ namespace RENSATO.Src
     using System.ComponentModel;
     using DRAVEVIO.DTM500.Library;
     using System.Globalization;
-    using RENSATODTM;
+    using RENSATO;
 
     #endregion Directories
 

@@ -134,7 +134,7 @@ namespace RENSATO
 			{
 				int intSequenceType = 0;
 				long lStatus = 0;
-				RecordState RecordAct = RecordState.Completed;
+				RecordState RecordAct = DRAVEVIO.DTM500.Library.RecordState.Completed;
 				RecordState RecordState = objRecord.FetchRecordState();
 				iRecordResponseCode = objRecord.GetRecordResponseCode();
 				strRecordName = objRecord.Identifier;
@@ -173,9 +173,9 @@ namespace RENSATO
 							AbortSequence();		//Abort Sequence
 							// Unlike the 0x10 branch below, this branch aborts the sequence
 							// immediately and again below, because blnSeqAbort is also set.
-							if (l != null)
+							if (OnWriteOrAccessProtected != null)
 							{
-								l(this, null);
+								OnWriteOrAccessProtected(this, null);
 							}
 							//If Response code is 7 indicates change in ExpandedDeviceType, indicating reset of Dtm is necessary
 						}
@@ -185,9 +185,9 @@ namespace RENSATO
 							blnSeqAbort = true;
 							RecordAct = RecordState.Abort;
 							
-							if (l != null)
+							if (OnWriteOrAccessProtected != null)
 							{
-								l(this, null);
+								OnWriteOrAccessProtected(this, null);
 							}
 						}
 						else if (iRecordResponseCode[1] == 0x40) //Device Busy, don't worry repeat after specific time
@@ -398,7 +398,7 @@ namespace RENSATO
 								if (HARTRevision == 7)
 								{
 									if (enmHARTReadOnlyMode == ReadOnlyMode.ReadOnly)
-										StartSequence("upload_RO_HART7", false);
+										StartSequence("UPLOAD_RO_HART7", false);
 									else
 										StartSequence("UPLOAD_HART7", false);
 								}
@@ -413,56 +413,56 @@ namespace RENSATO
 
 							if (strSequenceName.Equals("DOWNLOAD") || strSequenceName.Equals("PARAMETERIZE_DOWNLOAD") || strSequenceName.Equals("DOWNLOAD_HART7") || strSequenceName.Equals("PARAMETERIZE_DOWNLOAD_HART7"))
 							{
-								if (d != null)
+								if (OnDoReload != null)
 								{
-									d(this, null);
+									OnDoReload(this, null);
 								}
 
-								if (j != null)
+								if (OnReadSensor2 != null)
 								{
-									j(this, null);
+									OnReadSensor2(this, null);
 								}
 
 							}
 
 							if (strSequenceName.Equals("READ_SIMULATE"))
 							{
-								if (h != null)
+								if (OnSimlnRead != null)
 								{
-									h(this, null);
+									OnSimlnRead(this, null);
 								}
 							}
 							if (strSequenceName.Equals("PARAMETERIZE_DOWNLOAD") || strSequenceName.Equals("PARAMETERIZE_DOWNLOAD_HART7"))
 							{
-								if (g != null)
+								if (OnSimlnOff != null)
 								{
-									g(this, null);
+									OnSimlnOff(this, null);
 								}
 							}
 							
 							if (strSequenceName.Equals("READ_DIAG_INFO"))
 							{
-								if (i != null)
+								if (OnDiagSimulate != null)
 								{
-									i(this, null);
+									OnDiagSimulate(this, null);
 								}
 							}
 							if (strSequenceName.Equals("WRITE_S1_TRIM_HIGH") || strSequenceName.Equals("WRITE_S2_TRIM_HIGH") || strSequenceName.Equals("WRITE_S1_TRIM_LOW") || strSequenceName.Equals("WRITE_S2_TRIM_LOW"))
 							{
 								if (!blnInvalidSelection)
 								{
-									if (f != null)
+									if (OnTrimDone != null)
 									{
-										f(this, null);
+										OnTrimDone(this, null);
 									}
 
 								}
 							}
 							if (strSequenceName.Equals("UPLOAD") || strSequenceName.Equals("PARAMETERIZE_UPLOAD") || strSequenceName.Equals("UPLOAD_HART7") || strSequenceName.Equals("PARAMETERIZE_UPLOAD_HART7") || strSequenceName.Equals("SIMULATE") || strSequenceName.Equals("DOWNLOAD") || strSequenceName.Equals("PARAMETERIZE_DOWNLOAD") || strSequenceName.Equals("DOWNLOAD_HART7") || strSequenceName.Equals("PARAMETERIZE_DOWNLOAD_HART7"))
 							{
-								if (k != null)
+								if (OnSupressPencilIcon != null)
 								{
-									k(this, null);			//Progress indicator stop
+									OnSupressPencilIcon(this, null);			//Progress indicator stop
 								}
 							}
 							//Event for Upload and Download
@@ -478,7 +478,7 @@ namespace RENSATO
 							blnInvalidSelection = false;
 							// Upload sequences leave blnReadWriteActive set, so the upload chained
 							// from MAIN_UPLOAD still reacts to its own abort.
-							if(!SeqCurrentSequence.Identifier.Equals("MAIN_UPLOAD") && !SeqCurrentSequence.Identifier.Equals("UPLOAD_HART7") && !SeqCurrentSequence.Identifier.Equals("UPLOAD") && !SeqCurrentSequence.Identifier.Equals("UPLOAD_RO_HART7") && !SeqCurrentSequence.Identifier.Equals("UPLOAD_RO"))
+							if(!SeqCurrentSequence.Identifier.Equals("MAIN_UPLOAD") && !SeqCurrentSequence.Identifier.Equals("UPLOAD_HART7") && !SeqCurrentSequence.Identifier.Equals("UPLOAD") && !SeqCurrentSequence.Identifier.Equals("UPLOAD_RO_HART7") && !SeqCurrentSequence.Identifier.Equals("upload_RO"))
 								blnReadWriteActive = false;
 						}
 						break;
@@ -590,8 +590,8 @@ namespace RENSATO
 
 		private void HARTReadOnlyModeChanged()
 		{
-			if (b != null)
-				b(this, new EventArgs());
+			if (OnHARTReadOnlyModeChanged != null)
+				OnHARTReadOnlyModeChanged(this, new EventArgs());
 		}
 		/// <summary>
 		/// Use of these Sensor2 functions to forbid or to allow <br></br>

@@ -6,7 +6,7 @@ using System.Timers;
 using DRAVEVIO.DTM500.Library;
 
 
-using DRAVEVIO.ABBBASEECCTSP341N.frmEC;
+using RENSATO;
 
 
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Drawing;
-using ABB.DTM500.Library;
+using DRAVEVIO.DTM500.Library;
 using System.Windows.Forms;
 
 namespace RENSATO
@@ -693,7 +693,7 @@ namespace RENSATO
             get { return m; }
             set { m = value; }
         }
-        public ABB.DTM500.Library.GeneralCodes Do(ABB.DTM500.Library.OnlineParameterizeRequest fdtRequest, UploadDownloadCompletionCallBack callBack, ABB.DTM500.Library.IFrameProgress progress)
+        public DRAVEVIO.DTM500.Library.GeneralCodes Do(DRAVEVIO.DTM500.Library.OnlineParameterizeRequest fdtRequest, UploadDownloadCompletionCallBack callBack, DRAVEVIO.DTM500.Library.IFrameProgress progress)
         {
             // The callback is stored before the switch so SendCallBack can report completion
             // later, including on the read-only and cancel paths.

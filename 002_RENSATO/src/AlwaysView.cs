@@ -89,10 +89,10 @@ namespace RENSATO
                             intCountrycode = intTmpVar;
                             objResourseServer.SetCulture(intCountrycode);
                             objCurrentCulture = new System.Globalization.CultureInfo(intCountrycode);
-                            if (CulutreChangedEvent != null)
+                            if (OnCultureChanged != null)
                             {
                                 CultureArgs objCultureArgs = new CultureArgs(intCountrycode);
-                                CulutreChangedEvent(this, objCultureArgs);
+                                OnCultureChanged(this, objCultureArgs);
                             }
                         }
                         break;
@@ -264,7 +264,7 @@ namespace RENSATO
                         // value. Listeners are told about every change.
                         objAppletItemManager.fncGetUIntValue(lAppletItemHandle, ref dNewValue);
                         enmHARTReadOnlyMode = (ReadOnlyMode)(int)dNewValue;
-                        if (HARTReadOnlyModeChanged != null)
+                        if (OnHARTReadOnlyModeChanged != null)
                             HARTReadOnlyModeChanged();
                         break;
 

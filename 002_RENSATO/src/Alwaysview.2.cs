@@ -3,7 +3,6 @@ using System.Globalization;
 using System.Collections.Generic;
 using DRAVEVIO.DTM500.Library;
 using DTGDebugger;
-using DTGHelper;
 namespace RENSATO
 {
     public sealed partial class AlwaysView : IView, IDTMStartAlwaysCallback, IAlwaysView, IResource, IDisposable, IUploadDownloadHandlingByDriver

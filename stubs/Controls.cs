@@ -1,0 +1,784 @@
+// Stands in for the DTM framework library's user controls placed by the views' designers
+// (button bar, label, label-text-unit and label-combo-unit fields, status bar, trend, observe and
+// the control item handler), as plain WinForms controls. The header bar is in Controls.HeaderBar.cs.
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DRAVEVIO.DTM500.Library
+{
+    #region DTGButtonControl
+
+    /// <summary>
+    /// Bar of up to four buttons, right aligned, button 1 leftmost.
+    /// </summary>
+    public class DTGButtonControl : UserControl
+    {
+        private readonly Button[] arrButtons = new Button[4];
+        private readonly bool[] arrShow = new bool[] { true, true, true, true };
+
+        /// <summary>Raised when button 1 is clicked.</summary>
+        public event EventHandler Button1Click;
+        /// <summary>Raised when button 2 is clicked.</summary>
+        public event EventHandler Button2Click;
+        /// <summary>Raised when button 3 is clicked.</summary>
+        public event EventHandler Button3Click;
+        /// <summary>Raised when button 4 is clicked.</summary>
+        public event EventHandler Button4Click;
+
+        /// <summary>
+        /// Creates the four buttons.
+        /// </summary>
+        public DTGButtonControl()
+        {
+            FlowLayoutPanel objPanel = new FlowLayoutPanel();
+            objPanel.Dock = DockStyle.Fill;
+            objPanel.FlowDirection = FlowDirection.RightToLeft;
+            objPanel.WrapContents = false;
+            for (int intCount = 0; intCount < arrButtons.Length; intCount++)
+            {
+                arrButtons[intCount] = new Button();
+                arrButtons[intCount].Size = new Size(90, 23);
+                arrButtons[intCount].UseVisualStyleBackColor = true;
+            }
+            arrButtons[0].Click += delegate(object sender, EventArgs e) { if (Button1Click != null) Button1Click(this, e); };
+            arrButtons[1].Click += delegate(object sender, EventArgs e) { if (Button2Click != null) Button2Click(this, e); };
+            arrButtons[2].Click += delegate(object sender, EventArgs e) { if (Button3Click != null) Button3Click(this, e); };
+            arrButtons[3].Click += delegate(object sender, EventArgs e) { if (Button4Click != null) Button4Click(this, e); };
+            for (int intCount = arrButtons.Length - 1; intCount >= 0; intCount--)
+            {
+                objPanel.Controls.Add(arrButtons[intCount]);
+            }
+            Controls.Add(objPanel);
+        }
+
+        #region Properties
+
+        /// <summary>Text of button 1.</summary>
+        public string Button1Text { get { return arrButtons[0].Text; } set { arrButtons[0].Text = value; } }
+        /// <summary>Text of button 2.</summary>
+        public string Button2Text { get { return arrButtons[1].Text; } set { arrButtons[1].Text = value; } }
+        /// <summary>Text of button 3.</summary>
+        public string Button3Text { get { return arrButtons[2].Text; } set { arrButtons[2].Text = value; } }
+        /// <summary>Text of button 4.</summary>
+        public string Button4Text { get { return arrButtons[3].Text; } set { arrButtons[3].Text = value; } }
+
+        /// <summary>Whether button 1 is enabled.</summary>
+        public bool Button1Enabled { get { return arrButtons[0].Enabled; } set { arrButtons[0].Enabled = value; } }
+        /// <summary>Whether button 2 is enabled.</summary>
+        public bool Button2Enabled { get { return arrButtons[1].Enabled; } set { arrButtons[1].Enabled = value; } }
+        /// <summary>Whether button 3 is enabled.</summary>
+        public bool Button3Enabled { get { return arrButtons[2].Enabled; } set { arrButtons[2].Enabled = value; } }
+        /// <summary>Whether button 4 is enabled.</summary>
+        public bool Button4Enabled { get { return arrButtons[3].Enabled; } set { arrButtons[3].Enabled = value; } }
+
+        /// <summary>Whether button 1 is shown.</summary>
+        public bool ShowButton1 { get { return arrShow[0]; } set { SetShow(0, value); } }
+        /// <summary>Whether button 2 is shown.</summary>
+        public bool ShowButton2 { get { return arrShow[1]; } set { SetShow(1, value); } }
+        /// <summary>Whether button 3 is shown.</summary>
+        public bool ShowButton3 { get { return arrShow[2]; } set { SetShow(2, value); } }
+        /// <summary>Whether button 4 is shown.</summary>
+        public bool ShowButton4 { get { return arrShow[3]; } set { SetShow(3, value); } }
+
+        #endregion
+
+        /// <summary>
+        /// Shows or hides one button.
+        /// </summary>
+        private void SetShow(int index, bool show)
+        {
+            arrShow[index] = show;
+            arrButtons[index].Visible = show;
+        }
+    }
+
+    #endregion
+
+    #region DTGLabel
+
+    /// <summary>
+    /// Label showing a caption (later bound to an item by ObjectNameLabel).
+    /// </summary>
+    public class DTGLabel : UserControl, IRegUnregister
+    {
+        private readonly Label objLabel = new Label();
+
+        /// <summary>
+        /// Creates the label.
+        /// </summary>
+        public DTGLabel()
+        {
+            objLabel.Dock = DockStyle.Fill;
+            objLabel.AutoSize = false;
+            objLabel.TextAlign = ContentAlignment.MiddleLeft;
+            Controls.Add(objLabel);
+        }
+
+        #region Properties
+
+        /// <summary>Shown caption.</summary>
+        public string Caption
+        {
+            get { return objLabel.Text; }
+            set { SetCaption(value); }
+        }
+
+        /// <summary>Shown caption (same as Caption).</summary>
+        public override string Text
+        {
+            get { return objLabel.Text; }
+            set { SetCaption(value); }
+        }
+
+        /// <summary>Alignment of the caption.</summary>
+        public ContentAlignment TextAlign
+        {
+            get { return objLabel.TextAlign; }
+            set { objLabel.TextAlign = value; }
+        }
+
+        /// <summary>Resource id of the caption.</summary>
+        public string LabelTextID { get; set; }
+
+        /// <summary>Resource id of the tool tip.</summary>
+        public string ToolTipTextID { get; set; }
+
+        /// <summary>Item whose value is shown.</summary>
+        public string ObjectNameLabel { get; set; }
+
+        /// <summary>Number of decimals shown.</summary>
+        public int SetPrecision { get; set; }
+
+        #endregion
+
+        #region IRegUnregister
+
+        /// <summary>
+        /// Binds the label to its item (nothing yet).
+        /// </summary>
+        public void Register(IAppletItemManager appletItemManager, IResource resource)
+        {
+        }
+
+        /// <summary>
+        /// Releases the item (nothing yet).
+        /// </summary>
+        public void UnRegister()
+        {
+        }
+
+        #endregion
+
+        /// <summary>
+        /// Sets the caption and fits the size when AutoSize is on.
+        /// </summary>
+        private void SetCaption(string value)
+        {
+            objLabel.Text = value;
+            FitSize();
+        }
+
+        /// <summary>
+        /// Refits after a font change.
+        /// </summary>
+        protected override void OnFontChanged(EventArgs e)
+        {
+            base.OnFontChanged(e);
+            FitSize();
+        }
+
+        /// <summary>
+        /// Sizes the control to its caption when AutoSize is on.
+        /// </summary>
+        private void FitSize()
+        {
+            if (AutoSize)
+            {
+                Size = objLabel.GetPreferredSize(Size.Empty);
+            }
+        }
+    }
+
+    #endregion
+
+    #region DTGLabelTextUnit
+
+    /// <summary>
+    /// Caption label, text box and unit label in one row, placed by the Left*/Width* properties.
+    /// </summary>
+    public class DTGLabelTextUnit : UserControl
+    {
+        private readonly Label objLabel = new Label();
+        private readonly TextBox objText = new TextBox();
+        private readonly Label objUnit = new Label();
+        private readonly ToolTip objToolTip = new ToolTip();
+        private int intLeftLabel;
+        private int intWidthLabel = 100;
+        private int intLeftText = 100;
+        private int intTextWidth = 60;
+        private int intLeftUnit = 160;
+        private int intWidthUnit = 40;
+        private bool blnVisibleLabel = true;
+        private bool blnVisibleUnit = true;
+
+        /// <summary>
+        /// Creates the three parts.
+        /// </summary>
+        public DTGLabelTextUnit()
+        {
+            objLabel.AutoSize = false;
+            objLabel.TextAlign = ContentAlignment.MiddleLeft;
+            objUnit.AutoSize = false;
+            objUnit.TextAlign = ContentAlignment.MiddleLeft;
+            Controls.Add(objLabel);
+            Controls.Add(objText);
+            Controls.Add(objUnit);
+            PlaceParts();
+        }
+
+        #region Layout properties
+
+        /// <summary>Left of the caption.</summary>
+        public int LeftLabel { get { return intLeftLabel; } set { intLeftLabel = value; PlaceParts(); } }
+        /// <summary>Width of the caption.</summary>
+        public int WidthLabel { get { return intWidthLabel; } set { intWidthLabel = value; PlaceParts(); } }
+        /// <summary>Left of the text box.</summary>
+        public int LeftText { get { return intLeftText; } set { intLeftText = value; PlaceParts(); } }
+        /// <summary>Width of the text box.</summary>
+        public int TextWidth { get { return intTextWidth; } set { intTextWidth = value; PlaceParts(); } }
+        /// <summary>Left of the unit.</summary>
+        public int LeftUnit { get { return intLeftUnit; } set { intLeftUnit = value; PlaceParts(); } }
+        /// <summary>Width of the unit.</summary>
+        public int WidthUnit { get { return intWidthUnit; } set { intWidthUnit = value; PlaceParts(); } }
+        /// <summary>Whether the caption is shown.</summary>
+        public bool VisibleLabel { get { return blnVisibleLabel; } set { blnVisibleLabel = value; objLabel.Visible = value; } }
+        /// <summary>Whether the unit is shown.</summary>
+        public bool VisibleUnit { get { return blnVisibleUnit; } set { blnVisibleUnit = value; objUnit.Visible = value; } }
+        /// <summary>Alignment of the caption.</summary>
+        public ContentAlignment AlignmentLabel { get { return objLabel.TextAlign; } set { objLabel.TextAlign = value; } }
+        /// <summary>Alignment of the unit.</summary>
+        public ContentAlignment AlignmentUnit { get { return objUnit.TextAlign; } set { objUnit.TextAlign = value; } }
+        /// <summary>Whether the control keeps its size (kept only).</summary>
+        public bool SuppressResize { get; set; }
+
+        #endregion
+
+        #region Text properties
+
+        /// <summary>Caption text.</summary>
+        public string CaptionLabel { get { return objLabel.Text; } set { objLabel.Text = value; } }
+        /// <summary>Unit text.</summary>
+        public string CaptionUnit { get { return objUnit.Text; } set { objUnit.Text = value; } }
+        /// <summary>Caption text (same as CaptionLabel).</summary>
+        public override string Text { get { return objLabel.Text; } set { objLabel.Text = value; } }
+        /// <summary>Tool tip of the text box.</summary>
+        public string ToolTipText { get { return objToolTip.GetToolTip(objText); } set { objToolTip.SetToolTip(objText, value); } }
+        /// <summary>Resource id of the caption.</summary>
+        public string LabelTextId { get; set; }
+        /// <summary>Resource id of the unit.</summary>
+        public string UnitTextId { get; set; }
+        /// <summary>Lower limit shown to the user (kept only).</summary>
+        public string MinLimt { get; set; }
+        /// <summary>Upper limit shown to the user (kept only).</summary>
+        public string MaxLimt { get; set; }
+
+        #endregion
+
+        #region Text box properties
+
+        /// <summary>Back colour of the text box.</summary>
+        public Color BackColorControl { get { return objText.BackColor; } set { objText.BackColor = value; } }
+        /// <summary>Text box AcceptsReturn.</summary>
+        public bool AcceptsReturn { get { return objText.AcceptsReturn; } set { objText.AcceptsReturn = value; } }
+        /// <summary>Text box AutoCompleteMode.</summary>
+        public AutoCompleteMode AutoCompleteMode { get { return objText.AutoCompleteMode; } set { objText.AutoCompleteMode = value; } }
+        /// <summary>Text box AutoCompleteSource.</summary>
+        public AutoCompleteSource AutoCompleteSource { get { return objText.AutoCompleteSource; } set { objText.AutoCompleteSource = value; } }
+        /// <summary>Text box CharacterCasing.</summary>
+        public CharacterCasing CharacterCasing { get { return objText.CharacterCasing; } set { objText.CharacterCasing = value; } }
+        /// <summary>Text box HideSelection.</summary>
+        public bool HideSelection { get { return objText.HideSelection; } set { objText.HideSelection = value; } }
+        /// <summary>Text box Lines.</summary>
+        public string[] Lines { get { return objText.Lines; } set { objText.Lines = value; } }
+        /// <summary>Text box MaxLength.</summary>
+        public int MaxLength { get { return objText.MaxLength; } set { objText.MaxLength = value; } }
+        /// <summary>Text box Multiline.</summary>
+        public bool Multiline { get { return objText.Multiline; } set { objText.Multiline = value; } }
+        /// <summary>Text box PasswordChar.</summary>
+        public char PasswordChar { get { return objText.PasswordChar; } set { objText.PasswordChar = value; } }
+        /// <summary>Text box ReadOnly.</summary>
+        public bool ReadOnly { get { return objText.ReadOnly; } set { objText.ReadOnly = value; } }
+        /// <summary>Text box ScrollBars.</summary>
+        public ScrollBars ScrollBars { get { return objText.ScrollBars; } set { objText.ScrollBars = value; } }
+        /// <summary>Text box TextAlign.</summary>
+        public HorizontalAlignment TextAlign { get { return objText.TextAlign; } set { objText.TextAlign = value; } }
+        /// <summary>Text box UseSystemPasswordChar.</summary>
+        public bool UseSystemPasswordChar { get { return objText.UseSystemPasswordChar; } set { objText.UseSystemPasswordChar = value; } }
+        /// <summary>Text box WordWrap.</summary>
+        public bool WordWrap { get { return objText.WordWrap; } set { objText.WordWrap = value; } }
+
+        #endregion
+
+        #region Item binding properties
+
+        /// <summary>Item shown in the text box.</summary>
+        public string ObjectNameText { get; set; }
+        /// <summary>Item giving the unit.</summary>
+        public string ObjectNameUnit { get; set; }
+        /// <summary>Item whose value is displayed instead (optional).</summary>
+        public string ObjectNameDispVal { get; set; }
+        /// <summary>Whether the text item is registered.</summary>
+        public bool RegisterStatusText { get; set; }
+        /// <summary>Whether the unit item is registered.</summary>
+        public bool RegisterStatusUnit { get; set; }
+        /// <summary>Refresh cycle of the text item.</summary>
+        public short CycleTimeText { get; set; }
+        /// <summary>Refresh cycle of the unit item.</summary>
+        public short CycleTimeUnit { get; set; }
+        /// <summary>Number of decimals shown.</summary>
+        public int SetPrecision { get; set; }
+        /// <summary>State icon shown beside the value.</summary>
+        public ParameterIcon SetIcon { get; set; }
+        /// <summary>Whether the state icon is shown.</summary>
+        public bool ShowIcon { get; set; }
+        /// <summary>Icon of the tool tip.</summary>
+        public Image ToolTipIcon { get; set; }
+
+        #endregion
+
+        /// <summary>
+        /// Places the parts after a size change.
+        /// </summary>
+        protected override void OnResize(EventArgs e)
+        {
+            base.OnResize(e);
+            PlaceParts();
+        }
+
+        /// <summary>
+        /// Places caption, text box and unit by their Left/Width values.
+        /// </summary>
+        private void PlaceParts()
+        {
+            int intHeight = Math.Max(ClientSize.Height, 1);
+            objLabel.SetBounds(intLeftLabel, 0, intWidthLabel, intHeight);
+            objText.SetBounds(intLeftText, 0, intTextWidth, intHeight);
+            objUnit.SetBounds(intLeftUnit, 0, intWidthUnit, intHeight);
+        }
+    }
+
+    #endregion
+
+    #region DTGLblCmbUnit
+
+    /// <summary>
+    /// Caption label, combo box and unit label in one row, placed by the Left*/Width* properties.
+    /// </summary>
+    public class DTGLblCmbUnit : UserControl
+    {
+        private readonly Label objLabel = new Label();
+        private readonly ComboBox objCombo = new ComboBox();
+        private readonly Label objUnit = new Label();
+        private readonly ToolTip objToolTip = new ToolTip();
+        private int intLeftLabel;
+        private int intWidthLabel = 100;
+        private int intLeftCombo = 100;
+        private int intComboWidth = 120;
+        private int intLeftUnit = 220;
+        private int intWidthUnit = 40;
+        private bool blnVisibleLabel = true;
+        private bool blnVisibleUnit = true;
+        private bool blnEditable = true;
+
+        /// <summary>Raised when the selected entry changes.</summary>
+        public event EventHandler SelectedIndexChanged;
+
+        /// <summary>
+        /// Creates the three parts.
+        /// </summary>
+        public DTGLblCmbUnit()
+        {
+            objLabel.AutoSize = false;
+            objLabel.TextAlign = ContentAlignment.MiddleLeft;
+            objUnit.AutoSize = false;
+            objUnit.TextAlign = ContentAlignment.MiddleLeft;
+            objCombo.SelectedIndexChanged += delegate(object sender, EventArgs e)
+            {
+                if (SelectedIndexChanged != null)
+                {
+                    SelectedIndexChanged(this, e);
+                }
+            };
+            Controls.Add(objLabel);
+            Controls.Add(objCombo);
+            Controls.Add(objUnit);
+            PlaceParts();
+        }
+
+        #region Layout properties
+
+        /// <summary>Left of the caption.</summary>
+        public int LeftLabel { get { return intLeftLabel; } set { intLeftLabel = value; PlaceParts(); } }
+        /// <summary>Width of the caption.</summary>
+        public int WidthLabel { get { return intWidthLabel; } set { intWidthLabel = value; PlaceParts(); } }
+        /// <summary>Left of the combo box.</summary>
+        public int LeftCombo { get { return intLeftCombo; } set { intLeftCombo = value; PlaceParts(); } }
+        /// <summary>Width of the combo box.</summary>
+        public int ComboWidth { get { return intComboWidth; } set { intComboWidth = value; PlaceParts(); } }
+        /// <summary>Left of the unit.</summary>
+        public int LeftUnit { get { return intLeftUnit; } set { intLeftUnit = value; PlaceParts(); } }
+        /// <summary>Width of the unit.</summary>
+        public int WidthUnit { get { return intWidthUnit; } set { intWidthUnit = value; PlaceParts(); } }
+        /// <summary>Whether the caption is shown.</summary>
+        public bool VisibleLabel { get { return blnVisibleLabel; } set { blnVisibleLabel = value; objLabel.Visible = value; } }
+        /// <summary>Whether the unit is shown.</summary>
+        public bool VisibleUnit { get { return blnVisibleUnit; } set { blnVisibleUnit = value; objUnit.Visible = value; } }
+        /// <summary>Alignment of the caption.</summary>
+        public ContentAlignment AlignmentLabel { get { return objLabel.TextAlign; } set { objLabel.TextAlign = value; } }
+        /// <summary>Alignment of the unit.</summary>
+        public ContentAlignment AlignmentUnit { get { return objUnit.TextAlign; } set { objUnit.TextAlign = value; } }
+        /// <summary>Whether the control keeps its size (kept only).</summary>
+        public bool SuppressResize { get; set; }
+
+        #endregion
+
+        #region Text properties
+
+        /// <summary>Caption text.</summary>
+        public string CaptionLabel { get { return objLabel.Text; } set { objLabel.Text = value; } }
+        /// <summary>Unit text.</summary>
+        public string CaptionUnit { get { return objUnit.Text; } set { objUnit.Text = value; } }
+        /// <summary>Tool tip of the combo box.</summary>
+        public string ToolTipText { get { return objToolTip.GetToolTip(objCombo); } set { objToolTip.SetToolTip(objCombo, value); } }
+        /// <summary>Resource id of the caption.</summary>
+        public string LabelTextId { get; set; }
+        /// <summary>Resource id of the unit.</summary>
+        public string UnitTextId { get; set; }
+
+        #endregion
+
+        #region Combo box properties
+
+        /// <summary>Whether the user may change the selection.</summary>
+        public bool Editable { get { return blnEditable; } set { blnEditable = value; objCombo.Enabled = value; } }
+        /// <summary>Back colour of the combo box.</summary>
+        public Color BackColorControl { get { return objCombo.BackColor; } set { objCombo.BackColor = value; } }
+        /// <summary>Combo box AutoCompleteMode.</summary>
+        public AutoCompleteMode AutoCompleteMode { get { return objCombo.AutoCompleteMode; } set { objCombo.AutoCompleteMode = value; } }
+        /// <summary>Combo box AutoCompleteSource.</summary>
+        public AutoCompleteSource AutoCompleteSource { get { return objCombo.AutoCompleteSource; } set { objCombo.AutoCompleteSource = value; } }
+        /// <summary>Combo box DataSource.</summary>
+        public object DataSource { get { return objCombo.DataSource; } set { objCombo.DataSource = value; } }
+        /// <summary>Combo box DrawMode.</summary>
+        public DrawMode DrawMode { get { return objCombo.DrawMode; } set { objCombo.DrawMode = value; } }
+        /// <summary>Combo box DropDownHeight.</summary>
+        public int DropDownHeight { get { return objCombo.DropDownHeight; } set { objCombo.DropDownHeight = value; } }
+        /// <summary>Combo box DropDownStyle.</summary>
+        public ComboBoxStyle DropDownStyle { get { return objCombo.DropDownStyle; } set { objCombo.DropDownStyle = value; } }
+        /// <summary>Combo box DropDownWidth.</summary>
+        public int DropDownWidth { get { return objCombo.DropDownWidth; } set { objCombo.DropDownWidth = value; } }
+        /// <summary>Combo box FlatStyle.</summary>
+        public FlatStyle FlatStyle { get { return objCombo.FlatStyle; } set { objCombo.FlatStyle = value; } }
+        /// <summary>Combo box FormatInfo.</summary>
+        public IFormatProvider FormatInfo { get { return objCombo.FormatInfo; } set { objCombo.FormatInfo = value; } }
+        /// <summary>Combo box FormattingEnabled.</summary>
+        public bool FormattingEnabled { get { return objCombo.FormattingEnabled; } set { objCombo.FormattingEnabled = value; } }
+        /// <summary>Combo box IntegralHeight.</summary>
+        public bool IntegralHeight { get { return objCombo.IntegralHeight; } set { objCombo.IntegralHeight = value; } }
+        /// <summary>Combo box ItemHeight.</summary>
+        public int ItemHeight { get { return objCombo.ItemHeight; } set { objCombo.ItemHeight = value; } }
+        /// <summary>Combo box MaxDropDownItems.</summary>
+        public int MaxDropDownItems { get { return objCombo.MaxDropDownItems; } set { objCombo.MaxDropDownItems = value; } }
+        /// <summary>Combo box MaxLength.</summary>
+        public int MaxLength { get { return objCombo.MaxLength; } set { objCombo.MaxLength = value; } }
+        /// <summary>Combo box Sorted.</summary>
+        public bool Sorted { get { return objCombo.Sorted; } set { objCombo.Sorted = value; } }
+        /// <summary>Combo box SelectedItem.</summary>
+        public object SelectedItem { get { return objCombo.SelectedItem; } set { objCombo.SelectedItem = value; } }
+
+        /// <summary>
+        /// Index of the selected entry; an index outside the entries is ignored.
+        /// </summary>
+        public int SelectedIndex
+        {
+            get { return objCombo.SelectedIndex; }
+            set
+            {
+                if (value >= -1 && value < objCombo.Items.Count)
+                {
+                    objCombo.SelectedIndex = value;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Combo box SelectedValue (only with a data source).
+        /// </summary>
+        public object SelectedValue
+        {
+            get { return objCombo.SelectedValue; }
+            set
+            {
+                if (objCombo.DataSource != null)
+                {
+                    objCombo.SelectedValue = value;
+                }
+            }
+        }
+
+        #endregion
+
+        #region Item binding properties
+
+        /// <summary>Item shown in the combo box.</summary>
+        public string ObjectNameCombo { get; set; }
+        /// <summary>Item giving the unit.</summary>
+        public string ObjectNameUnit { get; set; }
+        /// <summary>Whether the combo item is registered.</summary>
+        public bool RegisterStatusCombo { get; set; }
+        /// <summary>Whether the unit item is registered.</summary>
+        public bool RegisterStatusUnit { get; set; }
+        /// <summary>Refresh cycle of the combo item.</summary>
+        public int CycleTimeCombo { get; set; }
+        /// <summary>State icon shown beside the value.</summary>
+        public ComboParameterIcon SetIcon { get; set; }
+        /// <summary>Whether the state icon is shown.</summary>
+        public bool ShowIcon { get; set; }
+        /// <summary>Icon of the tool tip.</summary>
+        public Image ToolTipIcon { get; set; }
+
+        #endregion
+
+        /// <summary>
+        /// Places the parts after a size change.
+        /// </summary>
+        protected override void OnResize(EventArgs e)
+        {
+            base.OnResize(e);
+            PlaceParts();
+        }
+
+        /// <summary>
+        /// Places caption, combo box and unit by their Left/Width values.
+        /// </summary>
+        private void PlaceParts()
+        {
+            int intHeight = Math.Max(ClientSize.Height, 1);
+            objLabel.SetBounds(intLeftLabel, 0, intWidthLabel, intHeight);
+            objCombo.SetBounds(intLeftCombo, 0, intComboWidth, objCombo.Height);
+            objUnit.SetBounds(intLeftUnit, 0, intWidthUnit, intHeight);
+        }
+    }
+
+    #endregion
+
+    #region DTGStatusBar
+
+    /// <summary>
+    /// Status strip showing connection state, data source, instance data set, diagnosis,
+    /// user role and a progress bar.
+    /// </summary>
+    public class DTGStatusBar : UserControl
+    {
+        private readonly StatusStrip objStrip = new StatusStrip();
+        private readonly ToolStripStatusLabel lblConnection = new ToolStripStatusLabel();
+        private readonly ToolStripStatusLabel lblDataSource = new ToolStripStatusLabel();
+        private readonly ToolStripStatusLabel lblDataSet = new ToolStripStatusLabel();
+        private readonly ToolStripStatusLabel lblDiagnosis = new ToolStripStatusLabel();
+        private readonly ToolStripStatusLabel lblUserRole = new ToolStripStatusLabel();
+        private readonly ToolStripProgressBar objProgress = new ToolStripProgressBar();
+        private ConnectionState enmConnectionState;
+        private DataSource enmDataSource;
+        private InstanceDataSet enmInstanceDataSet;
+        private DeviceDiagnosisStatus enmDiagnosis;
+
+        /// <summary>
+        /// Creates the strip.
+        /// </summary>
+        public DTGStatusBar()
+        {
+            objStrip.Dock = DockStyle.Fill;
+            objStrip.SizingGrip = false;
+            lblUserRole.Spring = true;
+            lblUserRole.TextAlign = ContentAlignment.MiddleRight;
+            objStrip.Items.AddRange(new ToolStripItem[] { lblConnection, lblDataSource, lblDataSet, lblDiagnosis, lblUserRole, objProgress });
+            Controls.Add(objStrip);
+            ShowState();
+        }
+
+        #region Properties
+
+        /// <summary>Connection state shown.</summary>
+        public ConnectionState ConnectionState { get { return enmConnectionState; } set { enmConnectionState = value; ShowState(); } }
+        /// <summary>Source of the data set shown.</summary>
+        public DataSource DataSetSource { get { return enmDataSource; } set { enmDataSource = value; ShowState(); } }
+        /// <summary>State of the instance data set shown.</summary>
+        public InstanceDataSet InstanceDataSet { get { return enmInstanceDataSet; } set { enmInstanceDataSet = value; ShowState(); } }
+        /// <summary>Device diagnosis shown.</summary>
+        public DeviceDiagnosisStatus DeviceDiagnosisStatus { get { return enmDiagnosis; } set { enmDiagnosis = value; ShowState(); } }
+        /// <summary>User role shown.</summary>
+        public string UserRole { get { return lblUserRole.Text; } set { lblUserRole.Text = value; } }
+        /// <summary>Lower end of the progress bar.</summary>
+        public int ProgressBarMinimum { get { return objProgress.Minimum; } set { objProgress.Minimum = value; } }
+        /// <summary>Upper end of the progress bar.</summary>
+        public int ProgressBarMaximum { get { return objProgress.Maximum; } set { objProgress.Maximum = value; } }
+
+        /// <summary>
+        /// Position of the progress bar, held within its range.
+        /// </summary>
+        public int ProgressBarValue
+        {
+            get { return objProgress.Value; }
+            set { objProgress.Value = Math.Max(objProgress.Minimum, Math.Min(objProgress.Maximum, value)); }
+        }
+
+        /// <summary>Whether changes go straight to the device (kept only).</summary>
+        public bool ChangeDirectOnDevice { get; set; }
+        /// <summary>Whether communication is active (kept only).</summary>
+        public bool CommunicationActive { get; set; }
+        /// <summary>Whether communication is running (kept only).</summary>
+        public bool CommunicationInProgress { get; set; }
+        /// <summary>Whether own sequences are registered (kept only).</summary>
+        public bool CustomSequenceRegiser { get; set; }
+        /// <summary>Whether direct mode is on (kept only).</summary>
+        public bool DirectMode { get; set; }
+        /// <summary>Whether a communication channel is set (kept only).</summary>
+        public bool IsCommunicationSet { get; set; }
+        /// <summary>Sequences followed by the progress bar (kept only).</summary>
+        public string[] SequenceObjects { get; set; }
+
+        #endregion
+
+        /// <summary>
+        /// Writes the state values into the labels.
+        /// </summary>
+        private void ShowState()
+        {
+            lblConnection.Text = enmConnectionState.ToString();
+            lblDataSource.Text = enmDataSource.ToString();
+            lblDataSet.Text = enmInstanceDataSet.ToString();
+            lblDiagnosis.Text = enmDiagnosis.ToString();
+        }
+    }
+
+    #endregion
+
+    #region DTGTrend
+
+    /// <summary>
+    /// Trend chart of an item: a plain panel for now.
+    /// </summary>
+    public class DTGTrend : UserControl
+    {
+        /// <summary>Item drawn.</summary>
+        public string ObjectNameTrend { get; set; }
+        /// <summary>Resource id of the caption.</summary>
+        public string CaptionId { get; set; }
+        /// <summary>Resource id of the tool tip.</summary>
+        public string ToolTipTextId { get; set; }
+        /// <summary>Help context.</summary>
+        public int HelpContextId { get; set; }
+        /// <summary>Colour under the curve.</summary>
+        public Color AreaColor { get; set; }
+        /// <summary>Back colour of the chart.</summary>
+        public Color ChartBackColor { get; set; }
+        /// <summary>Colour of the grid.</summary>
+        public Color GridColor { get; set; }
+        /// <summary>Whether the grid is drawn.</summary>
+        public bool DrawGrid { get; set; }
+        /// <summary>Whether the data are saved automatically.</summary>
+        public bool EnableAutoSave { get; set; }
+        /// <summary>Whether the chart scrolls with time.</summary>
+        public bool EnableAutoScroll { get; set; }
+        /// <summary>Whether zooming is allowed.</summary>
+        public bool EnableZoom { get; set; }
+        /// <summary>Status shown.</summary>
+        public enmStatusType StatusType { get; set; }
+        /// <summary>Time shown, in seconds.</summary>
+        public int TimeScopeInSeconds { get; set; }
+        /// <summary>Grid lines on the X axis.</summary>
+        public int XAxisIntervals { get; set; }
+        /// <summary>Grid lines on the Y axis.</summary>
+        public int YAxisIntervals { get; set; }
+        /// <summary>Configuration file.</summary>
+        public string ConfigFilename { get; set; }
+        /// <summary>Log file.</summary>
+        public string LogFilename { get; set; }
+        /// <summary>Folder for saved data.</summary>
+        public string SavePath { get; set; }
+        /// <summary>Time base of the X axis.</summary>
+        public string TimeBase { get; set; }
+    }
+
+    #endregion
+
+    #region Observe
+
+    /// <summary>
+    /// Live view of items: a plain panel for now.
+    /// </summary>
+    public class Observe : UserControl
+    {
+        /// <summary>Item observed.</summary>
+        public string ObjectNameObserve { get; set; }
+
+        /// <summary>
+        /// Binds the view to its items (nothing yet).
+        /// </summary>
+        public void Init(IAppletItemManager appletItemManager, IResource resource, ObserveObject_struct[] observeObjects)
+        {
+        }
+    }
+
+    #endregion
+
+    #region DTGCtrlItemHandler
+
+    /// <summary>
+    /// Invisible helper binding the DTG controls of a view to their items.
+    /// </summary>
+    public class DTGCtrlItemHandler : UserControl
+    {
+        /// <summary>Whether the controls are registered.</summary>
+        public bool RegisterStatus { get; set; }
+
+        /// <summary>
+        /// Binds the controls of the view (nothing yet).
+        /// </summary>
+        public void Register(IAppletItemManager appletItemManager, IResource resource)
+        {
+        }
+
+        /// <summary>
+        /// Releases the controls (nothing yet).
+        /// </summary>
+        public void UnRegister()
+        {
+        }
+
+        /// <summary>
+        /// Writes the edits to the items (nothing yet).
+        /// </summary>
+        public void CommitDataChanges()
+        {
+        }
+
+        /// <summary>
+        /// Drops the edits (nothing yet).
+        /// </summary>
+        public void DiscardDataChanges()
+        {
+        }
+
+        /// <summary>
+        /// Whether the controls hold edits.
+        /// </summary>
+        public DataState ControlDataModifiedStatus()
+        {
+            return DataState.NotModified;
+        }
+    }
+
+    #endregion
+}

@@ -1,0 +1,263 @@
+// Stand-in for the DTM object of the framework (DRAVEVIO.DTM500.Library) as the FDT frame holds
+// it: implements IDtm and IFDTManagerCallback, owns one item manager, creates the plug-in's start
+// always view and sets it going, takes the frame's settings (user level, country code, FDT lock),
+// connects to the device stand-in and runs sequences of records against it, one after another.
+using System;
+using System.Collections.Generic;
+using DRAVEVIO.DTM500.Library;
+using DTGSVItemManager;
+using Jigfdt.Fdt100;
+
+namespace DTGInterfaces
+{
+    /// <summary>
+    /// The DTM.
+    /// </summary>
+    public sealed class Dtm : IDtm, IFDTManagerCallback, IDtmHost
+    {
+        #region Fields
+        private readonly IDTMStartAlwaysCallback objAlwaysView;
+        private readonly Queue<Action> objQueue = new Queue<Action>();
+        private readonly Dictionary<string, IView> objViews = new Dictionary<string, IView>();
+        private readonly HashSet<string> objAbortRequests = new HashSet<string>();
+        private bool blnRunning;
+        private RecordState? enmRecordAction;
+        #endregion
+
+        /// <summary>
+        /// Creates the DTM on a device, with the plug-in's start always view.
+        /// </summary>
+        public Dtm(IDTMStartAlwaysCallback alwaysView, Device device)
+        {
+            Device = device;
+            ItemManager = new AppletItemManager();
+            ItemManager.Host = this;
+            objAlwaysView = alwaysView;
+            objAlwaysView.Initialize(this);
+            IView objView = (IView)objAlwaysView;
+            objView.SetAppletItemManagRef(ItemManager.RegisterView(objView), ItemManager);
+        }
+
+        #region Public members of the stand-in
+
+        public AppletItemManager ItemManager { get; private set; }
+        public Device Device { get; private set; }
+
+        /// <summary>Raised when a view asks the frame to close it (its invoke id).</summary>
+        public event Action<string> CloseRequested;
+
+        /// <summary>Item list changes reported by the plug-in.</summary>
+        public int ItemListChanges { get; private set; }
+
+        /// <summary>Audit trail entries reported by the views.</summary>
+        public readonly List<string> AuditTrail = new List<string>();
+
+        /// <summary>Sequences run so far, in order.</summary>
+        public readonly List<string> SequencesRun = new List<string>();
+
+        /// <summary>
+        /// The frame's settings: user level, country code (LCID) and FDT lock.
+        /// </summary>
+        public void SetFrameSettings(int userLevel, int countryCode, bool locked)
+        {
+            ItemManager.SetValue("&&private&&UserLevel", userLevel, 1, true);
+            ItemManager.SetValue("&&private&&CountryCode", countryCode, 1, true);
+            ItemManager.SetValue("&&private_Fdt&&Locked", locked, 1, true);
+        }
+
+        /// <summary>
+        /// Connects: the menus go active (bit value 2 registers the sequences and records), the
+        /// connection state goes connected, then the identification is read.
+        /// </summary>
+        public GeneralCodes Connect()
+        {
+            ItemManager.SetValue("&&Menu_State&&Connect", 3, 8, true);
+            ItemManager.SetValue("&&private&&Connect", (int)ConnectState.Connected, 8, true);
+            if (ItemManager.Description.Sequences.ContainsKey("IDENTIFY_UPLOAD"))
+                StartSequence("IDENTIFY_UPLOAD");
+            return GeneralCodes.OK;
+        }
+
+        public void Disconnect()
+        {
+            ItemManager.SetValue("&&private&&Connect", (int)ConnectState.Disconnected, 8, true);
+            ItemManager.SetValue("&&Menu_State&&Connect", 0, 8, true);
+        }
+
+        /// <summary>
+        /// The view registered under the invoke id, if still open.
+        /// </summary>
+        public IView GetView(string invokeId)
+        {
+            IView objView;
+            return objViews.TryGetValue(invokeId, out objView) ? objView : null;
+        }
+
+        #endregion
+
+        #region IFDTManagerCallback
+
+        IAppletItemManager IFDTManagerCallback.FetchAppletItemmanager()
+        {
+            return ItemManager;
+        }
+
+        IDTMStartAlwaysCallback IFDTManagerCallback.FetchStartAlwaysView()
+        {
+            return objAlwaysView;
+        }
+
+        bool IFDTManagerCallback.InvokeSVAppletRegisterView(ref IView view, string p2, string p3)
+        {
+            ItemManager.RegisterView(view);
+            objViews[p2 ?? string.Empty] = view;
+            return true;
+        }
+
+        bool IFDTManagerCallback.NormalSequenceRequest(string requestId, string sequenceIdentifier)
+        {
+            return StartSequence(sequenceIdentifier) == GeneralCodes.OK;
+        }
+
+        void IFDTManagerCallback.OnItemListChanged(ItemListtype type)
+        {
+            ItemListChanges++;
+        }
+
+        void IFDTManagerCallback.ProcessAuditTrailVariableEvent(string parameterName, string changedFrom, string changedTo)
+        {
+            AuditTrail.Add(parameterName + ": " + changedFrom + " -> " + changedTo);
+        }
+
+        void IFDTManagerCallback.ReleaseStartAlwaysViewRef()
+        {
+        }
+
+        #endregion
+
+        #region IDtmHost
+
+        GeneralCodes IDtmHost.Connect()
+        {
+            return Connect();
+        }
+
+        void IDtmHost.CloseActivex(string invokeId)
+        {
+            objViews.Remove(invokeId ?? string.Empty);
+            if (CloseRequested != null)
+                CloseRequested(invokeId);
+        }
+
+        /// <summary>
+        /// Queues the sequence; it runs once the one running now has ended.
+        /// </summary>
+        public GeneralCodes StartSequence(string sequenceName)
+        {
+            if (!ItemManager.Description.Sequences.ContainsKey(sequenceName))
+                return GeneralCodes.ItemNotFound;
+            Run(() => RunSequence(sequenceName));
+            return GeneralCodes.OK;
+        }
+
+        /// <summary>
+        /// Queues the adjust step: the values the sequence read become the instance dataset's.
+        /// </summary>
+        public void StartAdjust(string sequenceName)
+        {
+            Run(() =>
+            {
+                SetState(sequenceName, Sequence.AdjustActive);
+                foreach (string strRecord in ItemManager.Description.Sequences[sequenceName])
+                {
+                    RecordDefinition objRecord;
+                    if (!ItemManager.Description.Records.TryGetValue(strRecord, out objRecord) || objRecord.Write)
+                        continue;
+                    foreach (string strItem in objRecord.Items)
+                        ItemManager.SetShadow(strItem, ItemManager.GetValue(strItem, false));
+                }
+                SetState(sequenceName, Sequence.Aborted);
+            });
+        }
+
+        GeneralCodes IDtmHost.LoadFromDevice()
+        {
+            return StartSequence(Convert.ToInt32(ItemManager.GetValue("CMD_REV", false)) == 7 ? "UPLOAD_HART7" : "UPLOAD");
+        }
+
+        void IDtmHost.SequenceAction(string sequenceName, Sequence action)
+        {
+            if (action == Sequence.Abort || action == Sequence.Stop)
+                objAbortRequests.Add(sequenceName);
+        }
+
+        void IDtmHost.RecordAction(string recordName, RecordState action)
+        {
+            enmRecordAction = action;
+        }
+
+        #endregion
+
+        #region Sequence runner
+
+        private void Run(Action objAction)
+        {
+            objQueue.Enqueue(objAction);
+            if (blnRunning)
+                return;
+            blnRunning = true;
+            try
+            {
+                while (objQueue.Count > 0)
+                    objQueue.Dequeue()();
+            }
+            finally
+            {
+                blnRunning = false;
+                objQueue.Clear();
+            }
+        }
+
+        private void SetState(string strSequence, Sequence enmState)
+        {
+            ItemManager.SetValue(strSequence, (int)enmState, 8, false);
+        }
+
+        /// <summary>
+        /// Runs the records of the sequence against the device. A record the views abort with a
+        /// communication error is tried again (at most 12 times); any other aborted record is
+        /// skipped; an abort of the sequence ends it.
+        /// </summary>
+        private void RunSequence(string strSequence)
+        {
+            SequencesRun.Add(strSequence);
+            objAbortRequests.Remove(strSequence);
+            List<string> lstRecords = ItemManager.Description.Sequences[strSequence];
+            bool blnWrite = lstRecords.Exists(r => ItemManager.Description.Records.ContainsKey(r) && ItemManager.Description.Records[r].Write);
+            SetState(strSequence, blnWrite ? Sequence.WriteActive : Sequence.ReadActive);
+            foreach (string strRecord in lstRecords)
+            {
+                RecordDefinition objRecord;
+                if (!ItemManager.Description.Records.TryGetValue(strRecord, out objRecord))
+                    continue;
+                for (int intTry = 0; intTry < 12 && !objAbortRequests.Contains(strSequence); intTry++)
+                {
+                    int[] arrResponse = Device.Execute(objRecord, ItemManager);
+                    AppletItem objItem = ItemManager.EnsureItem(strRecord, DataTypeId.UnsignedInt, DTGSVItemType.Record, 0);
+                    objItem.Response = arrResponse;
+                    enmRecordAction = null;
+                    ItemManager.SetValue(strRecord, (int)(objRecord.Write ? RecordState.WriteCompleted : RecordState.ReadCompleted), 8, false);
+                    bool blnCommError = arrResponse[1] >= 0x80 || arrResponse[1] == 0x20;
+                    if (enmRecordAction != RecordState.Abort || !blnCommError)
+                        break;
+                }
+                if (objAbortRequests.Contains(strSequence))
+                    break;
+            }
+            objAbortRequests.Remove(strSequence);
+            SetState(strSequence, Sequence.Aborted);
+        }
+
+        #endregion
+    }
+}

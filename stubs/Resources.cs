@@ -1,0 +1,216 @@
+// Stand-in for the DTM framework library (DRAVEVIO.DTM500.Library) and its resource part
+// (DTGResourceServer): the texts, icons and images of the DTM. Texts come from an English string
+// catalogue beside the library, strings.xml:
+//     <strings><string id="KEY">text</string>...</strings>
+// An id that is not there is returned as it is. Icons and images are blank placeholders.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Reflection;
+using System.Xml;
+using DRAVEVIO.DTM500.Library;
+
+namespace DTGResourceServer
+{
+    /// <summary>
+    /// String catalogues, each file loaded once.
+    /// </summary>
+    public static class StringCatalogue
+    {
+        #region Constants
+
+        /// <summary>
+        /// The catalogue of the library.
+        /// </summary>
+        public const string DEFAULT_FILE = "strings.xml";
+
+        #endregion
+
+        #region Fields
+
+        private static readonly Dictionary<string, Dictionary<string, string>> dicFiles =
+            new Dictionary<string, Dictionary<string, string>>(StringComparer.OrdinalIgnoreCase);
+
+        #endregion
+
+        #region Members
+
+        /// <summary>
+        /// The folder of the library.
+        /// </summary>
+        public static string Folder
+        {
+            get { return Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location); }
+        }
+
+        /// <summary>
+        /// The text of id in the catalogue file (relative to the library folder; ".xml" is added
+        /// when the name has no such file); id itself when the file or the id is missing.
+        /// </summary>
+        public static string Lookup(string id, string fileName)
+        {
+            if (id == null)
+                return null;
+            string strText;
+            if (Load(fileName).TryGetValue(id, out strText))
+                return strText;
+            return id;
+        }
+
+        /// <summary>
+        /// The entries of a catalogue file; empty when it is missing or unreadable.
+        /// </summary>
+        private static Dictionary<string, string> Load(string fileName)
+        {
+            string strKey = fileName ?? string.Empty;
+            lock (dicFiles)
+            {
+                Dictionary<string, string> dicStrings;
+                if (dicFiles.TryGetValue(strKey, out dicStrings))
+                    return dicStrings;
+                dicStrings = new Dictionary<string, string>(StringComparer.Ordinal);
+                string strPath = Path.Combine(Folder, strKey);
+                if (!File.Exists(strPath) && File.Exists(strPath + ".xml"))
+                    strPath += ".xml";
+                if (File.Exists(strPath))
+                {
+                    try
+                    {
+                        XmlDocument objDoc = new XmlDocument();
+                        objDoc.Load(strPath);
+                        foreach (XmlNode objNode in objDoc.SelectNodes("/strings/string"))
+                        {
+                            XmlAttribute objId = objNode.Attributes["id"];
+                            if (objId != null)
+                                dicStrings[objId.Value] = objNode.InnerText;
+                        }
+                    }
+                    catch (XmlException ex)
+                    {
+                        DebugTrace.LogError("ResourceServer", "String catalogue " + strPath + " unreadable: " + ex.Message);
+                    }
+                }
+                dicFiles[strKey] = dicStrings;
+                return dicStrings;
+            }
+        }
+
+        #endregion
+    }
+}
+
+namespace DRAVEVIO.DTM500.Library
+{
+    /// <summary>
+    /// Texts, icons and images of the DTM.
+    /// </summary>
+    public class ResourceServer : IResourceServer
+    {
+        #region Fields
+
+        private CultureInfo objCulture = CultureInfo.InvariantCulture;
+
+        #endregion
+
+        #region Members
+
+        /// <summary>
+        /// The culture last set.
+        /// </summary>
+        public CultureInfo Culture
+        {
+            get { return objCulture; }
+        }
+
+        #endregion
+
+        #region IResourceServer Members
+
+        public void SetCulture(string cultureName)
+        {
+            try
+            {
+                objCulture = new CultureInfo(cultureName);
+            }
+            catch (ArgumentException)
+            {
+                DebugTrace.LogError("ResourceServer", "Unknown culture " + cultureName);
+            }
+        }
+
+        public void SetCulture(int lcid)
+        {
+            try
+            {
+                objCulture = new CultureInfo(lcid);
+            }
+            catch (ArgumentException)
+            {
+                DebugTrace.LogError("ResourceServer", "Unknown culture " + lcid.ToString(CultureInfo.InvariantCulture));
+            }
+        }
+
+        /// <summary>
+        /// The text of the id in strings.xml, or the id.
+        /// </summary>
+        public string GetString(string resourceId)
+        {
+            return DTGResourceServer.StringCatalogue.Lookup(resourceId, DTGResourceServer.StringCatalogue.DEFAULT_FILE);
+        }
+
+        /// <summary>
+        /// The text of the id in the named catalogue file, or the id.
+        /// </summary>
+        public string GetStringFromFile(string resourceId, string fileName)
+        {
+            return DTGResourceServer.StringCatalogue.Lookup(resourceId, fileName);
+        }
+
+        /// <summary>
+        /// A blank 16x16 icon; null where icons cannot be made.
+        /// </summary>
+        public Icon GetIcon(string resourceId)
+        {
+            return BlankIcon();
+        }
+
+        /// <summary>
+        /// A blank 16x16 icon; null where icons cannot be made.
+        /// </summary>
+        public object GetIconFromFile(string resourceId, string fileName)
+        {
+            return BlankIcon();
+        }
+
+        /// <summary>
+        /// A blank 16x16 image.
+        /// </summary>
+        public object GetImageFromFile(string resourceId, string fileName)
+        {
+            return new Bitmap(16, 16);
+        }
+
+        #endregion
+
+        #region Helpers
+
+        private static Icon BlankIcon()
+        {
+            try
+            {
+                using (Bitmap objBitmap = new Bitmap(16, 16))
+                {
+                    return Icon.FromHandle(objBitmap.GetHicon());
+                }
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+        }
+
+        #endregion
+    }
+}
