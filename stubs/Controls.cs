@@ -2,6 +2,8 @@
 // (button bar, label, label-text-unit and label-combo-unit fields, status bar, trend, observe and
 // the control item handler), as plain WinForms controls. The header bar is in Controls.HeaderBar.cs.
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -98,11 +100,14 @@ namespace DRAVEVIO.DTM500.Library
     #region DTGLabel
 
     /// <summary>
-    /// Label showing a caption (later bound to an item by ObjectNameLabel).
+    /// Label showing a caption, or the value of the item named by ObjectNameLabel.
     /// </summary>
-    public class DTGLabel : UserControl, IRegUnregister
+    public class DTGLabel : UserControl, IRegUnregister, IItemBound
     {
         private readonly Label objLabel = new Label();
+        private readonly ToolTip objToolTip = new ToolTip();
+        private ItemContext objContext;
+        private ItemWatch objWatch;
 
         /// <summary>
         /// Creates the label.
@@ -155,20 +160,73 @@ namespace DRAVEVIO.DTM500.Library
         #region IRegUnregister
 
         /// <summary>
-        /// Binds the label to its item (nothing yet).
+        /// Binds the label alone to its item (again, with the ObjectNameLabel now set).
         /// </summary>
         public void Register(IAppletItemManager appletItemManager, IResource resource)
         {
+            ((IItemBound)this).Bind(ItemContext.Create(appletItemManager, resource, null));
         }
 
         /// <summary>
-        /// Releases the item (nothing yet).
+        /// Releases the item.
         /// </summary>
         public void UnRegister()
         {
+            ((IItemBound)this).Unbind();
         }
 
         #endregion
+
+        #region IItemBound
+
+        /// <summary>
+        /// Translates caption and tool tip and follows the item.
+        /// </summary>
+        void IItemBound.Bind(ItemContext context)
+        {
+            ((IItemBound)this).Unbind();
+            objContext = context;
+            if (context == null)
+                return;
+            if (!string.IsNullOrEmpty(LabelTextID) && string.IsNullOrEmpty(ObjectNameLabel))
+                Caption = context.Text(LabelTextID);
+            if (!string.IsNullOrEmpty(ToolTipTextID))
+                objToolTip.SetToolTip(objLabel, context.Text(ToolTipTextID));
+            objWatch = context.Watch(ObjectNameLabel, this, false, ((IItemBound)this).ShowValues);
+            ((IItemBound)this).ShowValues();
+        }
+
+        /// <summary>
+        /// Stops following the item.
+        /// </summary>
+        void IItemBound.Unbind()
+        {
+            if (objWatch != null)
+                objWatch.Release();
+            objWatch = null;
+            objContext = null;
+        }
+
+        /// <summary>
+        /// Shows the item value.
+        /// </summary>
+        void IItemBound.ShowValues()
+        {
+            if (objContext != null && !string.IsNullOrEmpty(ObjectNameLabel))
+                Caption = objContext.Format(ObjectNameLabel, SetPrecision);
+        }
+
+        #endregion
+
+        /// <summary>
+        /// Releases the item with the control.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                ((IItemBound)this).Unbind();
+            base.Dispose(disposing);
+        }
 
         /// <summary>
         /// Sets the caption and fits the size when AutoSize is on.
@@ -207,7 +265,7 @@ namespace DRAVEVIO.DTM500.Library
     /// <summary>
     /// Caption label, text box and unit label in one row, placed by the Left*/Width* properties.
     /// </summary>
-    public class DTGLabelTextUnit : UserControl
+    public class DTGLabelTextUnit : UserControl, IItemBound
     {
         private readonly Label objLabel = new Label();
         private readonly TextBox objText = new TextBox();
@@ -221,12 +279,18 @@ namespace DRAVEVIO.DTM500.Library
         private int intWidthUnit = 40;
         private bool blnVisibleLabel = true;
         private bool blnVisibleUnit = true;
+        private ItemContext objContext;
+        private readonly List<ItemWatch> lstWatches = new List<ItemWatch>();
+        private string strShown = string.Empty;
+        private string strToolTipId;
 
         /// <summary>
-        /// Creates the three parts.
+        /// Creates the three parts; a typed text is taken on Enter and when the box is left.
         /// </summary>
         public DTGLabelTextUnit()
         {
+            objText.KeyDown += delegate(object sender, KeyEventArgs e) { if (e.KeyCode == Keys.Enter) TakeEdit(); };
+            objText.Leave += delegate(object sender, EventArgs e) { TakeEdit(); };
             objLabel.AutoSize = false;
             objLabel.TextAlign = ContentAlignment.MiddleLeft;
             objUnit.AutoSize = false;
@@ -278,9 +342,9 @@ namespace DRAVEVIO.DTM500.Library
         public string LabelTextId { get; set; }
         /// <summary>Resource id of the unit.</summary>
         public string UnitTextId { get; set; }
-        /// <summary>Lower limit shown to the user (kept only).</summary>
+        /// <summary>Lowest number a typed value may have (none when empty).</summary>
         public string MinLimt { get; set; }
-        /// <summary>Upper limit shown to the user (kept only).</summary>
+        /// <summary>Highest number a typed value may have (none when empty).</summary>
         public string MaxLimt { get; set; }
 
         #endregion
@@ -347,6 +411,91 @@ namespace DRAVEVIO.DTM500.Library
 
         #endregion
 
+        #region IItemBound
+
+        /// <summary>
+        /// Translates caption, unit and tool tip and follows the text, display and unit items.
+        /// </summary>
+        void IItemBound.Bind(ItemContext context)
+        {
+            ((IItemBound)this).Unbind();
+            objContext = context;
+            if (strToolTipId == null)
+                strToolTipId = ToolTipText;
+            if (!string.IsNullOrEmpty(LabelTextId))
+                CaptionLabel = context.Text(LabelTextId);
+            if (!string.IsNullOrEmpty(UnitTextId))
+                CaptionUnit = context.Text(UnitTextId);
+            if (!string.IsNullOrEmpty(strToolTipId))
+                ToolTipText = context.Text(strToolTipId);
+            Action objShow = ((IItemBound)this).ShowValues;
+            lstWatches.Add(context.Watch(ObjectNameText, this, false, objShow));
+            lstWatches.Add(context.Watch(ObjectNameDispVal, this, true, objShow));
+            lstWatches.Add(context.Watch(ObjectNameUnit, this, true, objShow));
+            lstWatches.RemoveAll(w => w == null);
+            RegisterStatusText = !string.IsNullOrEmpty(ObjectNameText);
+            RegisterStatusUnit = context.Exists(ObjectNameUnit);
+            objShow();
+        }
+
+        /// <summary>
+        /// Stops following the items.
+        /// </summary>
+        void IItemBound.Unbind()
+        {
+            foreach (ItemWatch objWatch in lstWatches)
+                objWatch.Release();
+            lstWatches.Clear();
+            objContext = null;
+            RegisterStatusText = false;
+            RegisterStatusUnit = false;
+        }
+
+        /// <summary>
+        /// Shows the value (of the display item when there is one) and a unit item's text; a
+        /// rejected text stays until it is corrected, committed or discarded.
+        /// </summary>
+        void IItemBound.ShowValues()
+        {
+            if (objContext == null)
+                return;
+            string strName = string.IsNullOrEmpty(ObjectNameDispVal) ? ObjectNameText : ObjectNameDispVal;
+            if (!string.IsNullOrEmpty(strName) && (objContext.Edits == null || !objContext.Edits.IsInvalid(this)))
+            {
+                strShown = objContext.Format(strName, SetPrecision);
+                objText.Text = strShown;
+            }
+            if (RegisterStatusUnit && objContext.IsText(ObjectNameUnit))
+                CaptionUnit = objContext.Format(ObjectNameUnit, -1);
+        }
+
+        /// <summary>
+        /// Takes a changed text as an edit of the text item, or marks it rejected.
+        /// </summary>
+        private void TakeEdit()
+        {
+            if (objContext == null || objContext.Edits == null || ReadOnly || string.IsNullOrEmpty(ObjectNameText))
+                return;
+            object objValue = null;
+            bool blnChanged = objText.Text != strShown;
+            bool blnValid = !blnChanged || objContext.Parse(ObjectNameText, objText.Text, MinLimt, MaxLimt, out objValue);
+            objContext.Edits.SetInvalid(this, !blnValid);
+            if (blnValid && blnChanged)
+                objContext.Put(ObjectNameText, objValue);
+        }
+
+        #endregion
+
+        /// <summary>
+        /// Releases the items with the control.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                ((IItemBound)this).Unbind();
+            base.Dispose(disposing);
+        }
+
         /// <summary>
         /// Places the parts after a size change.
         /// </summary>
@@ -375,7 +524,7 @@ namespace DRAVEVIO.DTM500.Library
     /// <summary>
     /// Caption label, combo box and unit label in one row, placed by the Left*/Width* properties.
     /// </summary>
-    public class DTGLblCmbUnit : UserControl
+    public class DTGLblCmbUnit : UserControl, IItemBound
     {
         private readonly Label objLabel = new Label();
         private readonly ComboBox objCombo = new ComboBox();
@@ -390,12 +539,17 @@ namespace DRAVEVIO.DTM500.Library
         private bool blnVisibleLabel = true;
         private bool blnVisibleUnit = true;
         private bool blnEditable = true;
+        private ItemContext objContext;
+        private readonly List<ItemWatch> lstWatches = new List<ItemWatch>();
+        private int[] arrValues = new int[0];
+        private bool blnShowing;
+        private string strToolTipId;
 
         /// <summary>Raised when the selected entry changes.</summary>
         public event EventHandler SelectedIndexChanged;
 
         /// <summary>
-        /// Creates the three parts.
+        /// Creates the three parts; a chosen entry is taken as an edit before the event is raised.
         /// </summary>
         public DTGLblCmbUnit()
         {
@@ -405,6 +559,7 @@ namespace DRAVEVIO.DTM500.Library
             objUnit.TextAlign = ContentAlignment.MiddleLeft;
             objCombo.SelectedIndexChanged += delegate(object sender, EventArgs e)
             {
+                TakeChoice();
                 if (SelectedIndexChanged != null)
                 {
                     SelectedIndexChanged(this, e);
@@ -549,6 +704,107 @@ namespace DRAVEVIO.DTM500.Library
         public Image ToolTipIcon { get; set; }
 
         #endregion
+
+        #region IItemBound
+
+        /// <summary>
+        /// Translates caption, unit and tool tip and follows the combo item, its
+        /// &amp;&amp;ObjectLimit&amp;&amp; item and the unit item.
+        /// </summary>
+        void IItemBound.Bind(ItemContext context)
+        {
+            ((IItemBound)this).Unbind();
+            objContext = context;
+            if (strToolTipId == null)
+                strToolTipId = ToolTipText;
+            if (!string.IsNullOrEmpty(LabelTextId))
+                CaptionLabel = context.Text(LabelTextId);
+            if (!string.IsNullOrEmpty(UnitTextId))
+                CaptionUnit = context.Text(UnitTextId);
+            if (!string.IsNullOrEmpty(strToolTipId))
+                ToolTipText = context.Text(strToolTipId);
+            if (!string.IsNullOrEmpty(ObjectNameCombo))
+            {
+                Action objShow = ((IItemBound)this).ShowValues;
+                lstWatches.Add(context.Watch(ObjectNameCombo, this, false, objShow));
+                lstWatches.Add(context.Watch("&&ObjectLimit&&" + ObjectNameCombo, this, false, objShow));
+                lstWatches.Add(context.Watch(ObjectNameUnit, this, true, objShow));
+                lstWatches.RemoveAll(w => w == null);
+            }
+            RegisterStatusCombo = !string.IsNullOrEmpty(ObjectNameCombo);
+            RegisterStatusUnit = context.Exists(ObjectNameUnit);
+            ((IItemBound)this).ShowValues();
+        }
+
+        /// <summary>
+        /// Stops following the items.
+        /// </summary>
+        void IItemBound.Unbind()
+        {
+            foreach (ItemWatch objWatch in lstWatches)
+                objWatch.Release();
+            lstWatches.Clear();
+            objContext = null;
+            RegisterStatusCombo = false;
+            RegisterStatusUnit = false;
+        }
+
+        /// <summary>
+        /// Fills the entries offered (refilled only when they change) and selects the item value.
+        /// </summary>
+        void IItemBound.ShowValues()
+        {
+            if (objContext == null || string.IsNullOrEmpty(ObjectNameCombo))
+                return;
+            blnShowing = true;
+            try
+            {
+                List<KeyValuePair<int, string>> lstEntries = objContext.Entries(objContext.Manager.FindItem(ObjectNameCombo));
+                int[] arrNew = lstEntries.ConvertAll(p => p.Key).ToArray();
+                if (!((IStructuralEquatable)arrNew).Equals(arrValues, StructuralComparisons.StructuralEqualityComparer))
+                {
+                    objCombo.BeginUpdate();
+                    objCombo.Items.Clear();
+                    foreach (KeyValuePair<int, string> objEntry in lstEntries)
+                        objCombo.Items.Add(objEntry.Value);
+                    objCombo.EndUpdate();
+                    arrValues = arrNew;
+                }
+                double dblValue;
+                int intIndex = ItemContext.TryNumber(objContext.Value(ObjectNameCombo), out dblValue) ? Array.IndexOf(arrValues, (int)Math.Round(dblValue)) : -1;
+                if (objCombo.SelectedIndex != intIndex)
+                    objCombo.SelectedIndex = intIndex;
+            }
+            finally
+            {
+                blnShowing = false;
+            }
+            if (RegisterStatusUnit && objContext.IsText(ObjectNameUnit))
+                CaptionUnit = objContext.Format(ObjectNameUnit, -1);
+        }
+
+        /// <summary>
+        /// Takes an entry the user (or the view) chose as an edit of the combo item.
+        /// </summary>
+        private void TakeChoice()
+        {
+            int intIndex = objCombo.SelectedIndex;
+            if (blnShowing || objContext == null || intIndex < 0 || intIndex >= arrValues.Length)
+                return;
+            objContext.Put(ObjectNameCombo, (double)arrValues[intIndex]);
+        }
+
+        #endregion
+
+        /// <summary>
+        /// Releases the items with the control.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                ((IItemBound)this).Unbind();
+            base.Dispose(disposing);
+        }
 
         /// <summary>
         /// Places the parts after a size change.

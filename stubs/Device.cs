@@ -42,7 +42,7 @@ namespace DTGInterfaces
         /// </summary>
         public static string DefaultPath
         {
-            get { return Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Device.xml"); }
+            get { return Path.Combine(Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().CodeBase).LocalPath), "Device.xml"); }
         }
 
         /// <summary>Field device status bits.</summary>

@@ -62,7 +62,7 @@ namespace DTGDlg
         {
             get
             {
-                string strFolder = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
+                string strFolder = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().CodeBase).LocalPath);
                 if (!strFolder.EndsWith(Path.DirectorySeparatorChar.ToString(), StringComparison.Ordinal))
                     strFolder += Path.DirectorySeparatorChar;
                 return strFolder;

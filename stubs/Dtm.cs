@@ -168,7 +168,7 @@ namespace DTGInterfaces
             Run(() =>
             {
                 SetState(sequenceName, Sequence.AdjustActive);
-                foreach (string strRecord in ItemManager.Description.Sequences[sequenceName])
+                foreach (string strRecord in ItemManager.Description.Sequences[sequenceName].ToArray())
                 {
                     RecordDefinition objRecord;
                     if (!ItemManager.Description.Records.TryGetValue(strRecord, out objRecord) || objRecord.Write)
@@ -232,7 +232,7 @@ namespace DTGInterfaces
         {
             SequencesRun.Add(strSequence);
             objAbortRequests.Remove(strSequence);
-            List<string> lstRecords = ItemManager.Description.Sequences[strSequence];
+            List<string> lstRecords = new List<string>(ItemManager.Description.Sequences[strSequence]);
             bool blnWrite = lstRecords.Exists(r => ItemManager.Description.Records.ContainsKey(r) && ItemManager.Description.Records[r].Write);
             SetState(strSequence, blnWrite ? Sequence.WriteActive : Sequence.ReadActive);
             foreach (string strRecord in lstRecords)

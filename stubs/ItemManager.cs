@@ -136,7 +136,7 @@ namespace DTGSVItemManager
         /// </summary>
         public static string DefaultPath
         {
-            get { return Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Description.xml"); }
+            get { return Path.Combine(Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().CodeBase).LocalPath), "Description.xml"); }
         }
     }
 
@@ -181,6 +181,7 @@ namespace DTGSVItemManager
     public sealed class AppletItemManager : IAppletItemManager, ISequence
     {
         #region Fields
+        private const string LIMIT_PREFIX = "&&ObjectLimit&&";
         private readonly Dictionary<string, AppletItem> objItems = new Dictionary<string, AppletItem>();
         private readonly List<AppletItem> objItemsByHandle = new List<AppletItem>();
         private readonly Dictionary<int, IView> objViews = new Dictionary<int, IView>();
@@ -235,6 +236,16 @@ namespace DTGSVItemManager
                 objItem.ItemType = DTGSVItemType.Record;
             else if (Description.Sequences.ContainsKey(strName))
                 objItem.ItemType = DTGSVItemType.Sequence;
+            // A limit item starts by allowing every entry (255) of its item's enumeration.
+            List<KeyValuePair<int, string>> lstEnum;
+            if (strName.StartsWith(LIMIT_PREFIX, StringComparison.Ordinal) && Description.Items.TryGetValue(strName.Substring(LIMIT_PREFIX.Length), out objDef)
+                && objDef.Enumeration != null && Description.Enumerations.TryGetValue(objDef.Enumeration, out lstEnum))
+            {
+                int[] arrAllowed = new int[lstEnum.Count];
+                for (int i = 0; i < arrAllowed.Length; i++)
+                    arrAllowed[i] = 255;
+                objItem.Value = objItem.Shadow = arrAllowed;
+            }
             if (objItem.Value == null)
                 objItem.Value = objItem.Shadow = Convert(objItem, null);
             objItems[strName] = objItem;

@@ -42,7 +42,7 @@ namespace DTGResourceServer
         /// </summary>
         public static string Folder
         {
-            get { return Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location); }
+            get { return Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().CodeBase).LocalPath); }
         }
 
         /// <summary>

@@ -1,0 +1,143 @@
+// The frame's part and no more: creates the DTM stand-in with the plug-in's AlwaysView on a
+// device data file, connects, and runs the frame's requests named on the command line.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Windows.Forms;
+using DRAVEVIO.DTM500.Library;
+using DTGInterfaces;
+using RENSATO;
+
+namespace Example
+{
+    internal static class Program
+    {
+        private const string USAGE =
+            "example [--device FILE] [--user-level N] [--country LCID] [--locked] [--no-dialogs]\n" +
+            "        [--show ITEM,ITEM,...] [--view Operate|Calibration|Parameterize|Extras]\n" +
+            "        [set:ITEM=VALUE | upload | download | cancel | print:ITEM] ...";
+
+        private static readonly string[] arrDefaultShow = { "TAG", "DESCRIPTOR", "DEVICE_ID_DISPLAY", "HARDWARE_REVISION", "SOFTWARE_REVISION", "SENSORTYPE1", "PRIMARY_UNITS", "PRIMARY_DAMP" };
+
+        [STAThread]
+        private static int Main(string[] args)
+        {
+            string strDevice = Device.DefaultPath;
+            int intUserLevel = (int)SV4USER.USER_SPECIALIST;
+            int intCountry = 1033;
+            bool blnLocked = false;
+            string[] arrShow = arrDefaultShow;
+            string strView = null;
+            List<string> lstRequests = new List<string>();
+            for (int i = 0; i < args.Length; i++)
+            {
+                switch (args[i])
+                {
+                    case "--device": strDevice = args[++i]; break;
+                    case "--user-level": intUserLevel = int.Parse(args[++i], CultureInfo.InvariantCulture); break;
+                    case "--country": intCountry = int.Parse(args[++i], CultureInfo.InvariantCulture); break;
+                    case "--locked": blnLocked = true; break;
+                    case "--no-dialogs": Dlg.Answer = (text, caption) => { Console.WriteLine("dialog: " + caption + ": " + text); return DialogResult.OK; }; break;
+                    case "--show": arrShow = args[++i].Split(','); break;
+                    case "--view": strView = args[++i]; break;
+                    case "--help": Console.WriteLine(USAGE); return 0;
+                    default: lstRequests.Add(args[i]); break;
+                }
+            }
+
+            AlwaysView objAlwaysView = new AlwaysView();
+            Dtm objDtm = new Dtm(objAlwaysView, new Device(strDevice));
+            objDtm.SetFrameSettings(intUserLevel, intCountry, blnLocked);
+            objDtm.Connect();
+            Console.WriteLine("connected: " + objAlwaysView.IsConnected + ", HART revision " + objAlwaysView.HARTRevision);
+
+            foreach (string strRequest in lstRequests)
+            {
+                if (!RunRequest(objDtm, objAlwaysView, strRequest, arrShow))
+                    return 2;
+            }
+            if (strView != null)
+                return OpenView(objDtm, objAlwaysView, strView, arrShow);
+            return 0;
+        }
+
+        /// <summary>
+        /// Runs one of the frame's requests and prints what it brought.
+        /// </summary>
+        private static bool RunRequest(Dtm objDtm, AlwaysView objAlwaysView, string strRequest, string[] arrShow)
+        {
+            Console.WriteLine("request: " + strRequest);
+            if (strRequest.StartsWith("set:", StringComparison.Ordinal))
+            {
+                string[] arrPair = strRequest.Substring(4).Split(new char[] { '=' }, 2);
+                objDtm.ItemManager.SetValue(arrPair[0], arrPair[1], 1, false);
+            }
+            else if (strRequest.StartsWith("print:", StringComparison.Ordinal))
+            {
+                string strItem = strRequest.Substring(6);
+                Console.WriteLine("  device " + strItem + " = " + objDtm.Device[strItem]);
+            }
+            else if (strRequest == "upload" || strRequest == "download" || strRequest == "cancel")
+            {
+                OnlineParameterizeRequest enmRequest = strRequest == "upload" ? OnlineParameterizeRequest.DeviceToDtm
+                    : strRequest == "download" ? OnlineParameterizeRequest.DtmToDevice
+                    : OnlineParameterizeRequest.DeviceToDtm | OnlineParameterizeRequest.Cancel;
+                GeneralCodes enmResult = objAlwaysView.Do(enmRequest, blnDone => Console.WriteLine("  completion: " + blnDone), null);
+                Console.WriteLine("  result: " + enmResult + ", sequences: " + string.Join(" ", objDtm.SequencesRun));
+                objDtm.SequencesRun.Clear();
+                foreach (string strItem in arrShow)
+                    Console.WriteLine("  " + strItem + " = " + Convert.ToString(objDtm.ItemManager.GetValue(strItem, false), CultureInfo.InvariantCulture));
+            }
+            else
+            {
+                Console.WriteLine("unknown request; " + USAGE);
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Opens the named view in a window as the frame does (Init, then the view sets itself up
+        /// through the DTM); the window closes when the view asks the frame to close it, and the
+        /// view is released when the window closes. The frame's requests stay in its menu.
+        /// </summary>
+        private static int OpenView(Dtm objDtm, AlwaysView objAlwaysView, string strView, string[] arrShow)
+        {
+            Application.EnableVisualStyles();
+            Type objType = typeof(AlwaysView).Assembly.GetType("RENSATO." + strView);
+            if (objType == null)
+            {
+                Console.WriteLine("no view named " + strView);
+                return 2;
+            }
+            UserControl objControl = (UserControl)Activator.CreateInstance(objType);
+            Jigfdt.Fdt100.IDtmActiveXControl objActiveX = (Jigfdt.Fdt100.IDtmActiveXControl)objControl;
+            string strInvokeId = Guid.NewGuid().ToString();
+            Form objForm = new Form();
+            objForm.Text = strView;
+            objForm.ClientSize = new System.Drawing.Size(780, 680);
+            MenuStrip objMenu = new MenuStrip();
+            ToolStripMenuItem objFrame = new ToolStripMenuItem("Frame");
+            foreach (string strRequest in new string[] { "upload", "download", "cancel" })
+            {
+                string strThis = strRequest;
+                objFrame.DropDownItems.Add(strRequest, null, (s, e) => RunRequest(objDtm, objAlwaysView, strThis, arrShow));
+            }
+            objMenu.Items.Add(objFrame);
+            objControl.Dock = DockStyle.Fill;
+            objForm.Controls.Add(objControl);
+            objForm.Controls.Add(objMenu);
+            objForm.MainMenuStrip = objMenu;
+            objDtm.CloseRequested += id => { if (id == strInvokeId) objForm.Close(); };
+            objForm.FormClosed += (s, e) => objActiveX.PrepareToRelease();
+            if (!objActiveX.Init(strInvokeId, strView, objDtm))
+            {
+                Console.WriteLine("the view did not initialise");
+                return 1;
+            }
+            Console.WriteLine("view open: " + strView);
+            Application.Run(objForm);
+            return 0;
+        }
+    }
+}
