@@ -338,14 +338,13 @@ namespace DRAVEVIO.DTM500.Library
     {
         /// <summary>Not shown.</summary>
         ITEM_HIDDEN = 0,
-        /// <summary>Shown, not active.</summary>
-        MenuDisabled = 1,
         /// <summary>Shown and active.</summary>
         ITEM_VISIBLE = 3,
         /// <summary>The for-display-only bit.</summary>
         IN_DISPLAY = 4,
-        /// <summary>Shown for display only.</summary>
-        READ_ONLY = 5
+        /// <summary>Shown for display only: the menu cannot be used.</summary>
+        READ_ONLY = 5,
+        MenuDisabled = 5
     }
 
     /// <summary>

@@ -278,15 +278,15 @@ namespace DTGSVItemManager
 
         /// <summary>
         /// Puts a value and notifies the registered views. State bit 1: a view or control put
-        /// it; 8: it came from the device or the dataset. Record and sequence items notify on
-        /// every put, other items only on a change.
+        /// it; 8: it came from the device or the dataset. Record and sequence items (and forced
+        /// puts) notify on every put, other items only on a change.
         /// </summary>
-        public GeneralCodes SetValue(string strName, object objValue, int intState, bool blnShadowToo)
+        public GeneralCodes SetValue(string strName, object objValue, int intState, bool blnShadowToo, bool blnForce = false)
         {
             AppletItem objItem = EnsureItem(strName, DataTypeId.Float, DTGSVItemType.SVD_APPLET_ITEM, 0);
             object objNew = Convert(objItem, objValue);
             bool blnChanged = !Equal(objItem.Value, objNew) || (blnShadowToo && !Equal(objItem.Shadow, objNew));
-            bool blnAlways = objItem.ItemType == DTGSVItemType.Record || objItem.ItemType == DTGSVItemType.Sequence;
+            bool blnAlways = blnForce || objItem.ItemType == DTGSVItemType.Record || objItem.ItemType == DTGSVItemType.Sequence;
             if (!Equal(objItem.Value, objNew))
                 objItem.OldValue = objItem.Value;
             objItem.Value = objNew;

@@ -69,7 +69,9 @@ namespace DTGMenuStateManager
     using DRAVEVIO.DTM500.Library;
 
     /// <summary>
-    /// The &amp;&amp;Menu_State&amp;&amp; items: bit value 1 enables a menu.
+    /// The &amp;&amp;Menu_State&amp;&amp; items: bit value 1 shows a menu, 2 makes it active, 4
+    /// makes it display only. Every call tells the views again, so their rules (such as the HART
+    /// read-only mode) apply to the menu anew.
     /// </summary>
     public static class MenuStates
     {
@@ -78,7 +80,7 @@ namespace DTGMenuStateManager
         public static void SetEnabled(DTGSVItems items, string menu, bool enabled)
         {
             int intState = Convert.ToInt32(items.GetItemCurrentValue(Prefix + menu), CultureInfo.InvariantCulture);
-            items.PutItemValue(Prefix + menu, enabled ? intState | 1 : intState & ~1);
+            items.Manager.SetValue(Prefix + menu, enabled ? (intState & ~4) | 3 : (intState & ~2) | 1, 1, false, true);
         }
     }
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using DRAVEVIO.DTM500.Library;
 using DTGInterfaces;
 using Xunit;
@@ -91,6 +92,34 @@ namespace RENSATO.Tests
             Assert.Single(Dlg.Shown);
             Assert.Contains(objAlwaysView.LoadResString("30007"), Dlg.Shown[0]);
             Assert.NotEqual("2.5", objDtm.Device["PRIMARY_DAMP"]);
+        }
+    
+        [Fact]
+        public void MenusFollowTheConnectionAndTheHartReadOnlyMode()
+        {
+            Dtm objDtm = Harness.Create();
+            objDtm.Connect();
+            Assert.Equal(3.0, objDtm.Value("&&Menu_State&&calibration"));
+            objDtm.Device["HART_READ_ONLY_MODE"] = "1";
+            Do(objDtm, OnlineParameterizeRequest.DeviceToDtm);
+            Assert.Equal(7.0, objDtm.Value("&&Menu_State&&calibration"));
+            Assert.Equal(3.0, objDtm.Value("&&Menu_State&&Operate"));
+            objDtm.Disconnect();
+            Assert.Equal(1.0, objDtm.Value("&&Menu_State&&Operate"));
+        }
+    
+        [Fact]
+        public void CommunicationErrorsAreRetriedThenAbortTheSequence()
+        {
+            Dtm objDtm = Harness.Create();
+            objDtm.Connect();
+            objDtm.Device.ForcedResponseCode = 0x84;
+            objDtm.Device.Commands.Clear();
+            List<bool> lstCalls = Do(objDtm, OnlineParameterizeRequest.DeviceToDtm);
+            Assert.Equal(new[] { true }, lstCalls);
+            // Twelve tries of the first record of MAIN_UPLOAD, then of UPLOAD_HART7; nothing after.
+            Assert.Equal(Enumerable.Repeat(0, 24), objDtm.Device.Commands);
+            Assert.Empty(Dlg.Shown);
         }
     }
 }
