@@ -15,7 +15,8 @@ namespace Example
         private const string USAGE =
             "example [--device FILE] [--user-level N] [--country LCID] [--locked] [--no-dialogs]\n" +
             "        [--show ITEM,ITEM,...] [--view Operate|Calibration|Parameterize|Extras]\n" +
-            "        [set:ITEM=VALUE | upload | download | cancel | print:ITEM] ...";
+            "        [set:ITEM=VALUE | upload | download | cancel | print:ITEM] ...\n" +
+            "        [compare-fetch | compare | single:TYPE | single-verify:TYPE | status | verify] ...";
 
         private static readonly string[] arrDefaultShow = { "TAG", "DESCRIPTOR", "DEVICE_ID_DISPLAY", "HARDWARE_REVISION", "SOFTWARE_REVISION", "SENSORTYPE1", "PRIMARY_UNITS", "PRIMARY_DAMP" };
 
@@ -88,12 +89,74 @@ namespace Example
                 foreach (string strItem in arrShow)
                     Console.WriteLine("  " + strItem + " = " + Convert.ToString(objDtm.ItemManager.GetValue(strItem, false), CultureInfo.InvariantCulture));
             }
+            else if (strRequest == "compare-fetch" || strRequest == "compare" || strRequest == "status" || strRequest == "verify"
+                || strRequest.StartsWith("single:", StringComparison.Ordinal) || strRequest.StartsWith("single-verify:", StringComparison.Ordinal))
+            {
+                RunDatasetRequest(((IFDTManagerCallback)objDtm).FetchStartAlwaysView(), strRequest);
+            }
             else
             {
                 Console.WriteLine("unknown request; " + USAGE);
                 return false;
             }
             return true;
+        }
+
+        /// <summary>
+        /// Runs one of the frame's dataset requests on the start always view and prints the
+        /// dataset rows and status entries it brought.
+        /// </summary>
+        private static void RunDatasetRequest(IDTMStartAlwaysCallback objCallback, string strRequest)
+        {
+            DatasetItem[] arrDataset = null;
+            StatusInformation[] arrStatus = null;
+            bool blnResult;
+            if (strRequest == "compare-fetch")
+                blnResult = objCallback.FetchDatasetforDiagnosisComparison(ref arrDataset);
+            else if (strRequest == "compare")
+            {
+                DatasetComparisonStatusFlag enmStatus = DatasetComparisonStatusFlag.dsSuccess;
+                blnResult = objCallback.CompareOnlineDiagnosisDataset(ref enmStatus, ref arrStatus);
+                Console.WriteLine("  status: " + enmStatus);
+            }
+            else if (strRequest == "status")
+            {
+                DeviceStatusFlag enmStatus = DeviceStatusFlag.OK;
+                blnResult = objCallback.GetOnlineDeviceStatus(ref enmStatus, ref arrStatus);
+                Console.WriteLine("  status: " + enmStatus);
+            }
+            else if (strRequest == "verify")
+                blnResult = objCallback.VerifyDataset();
+            else
+            {
+                SingleDataAccessType enmType = (SingleDataAccessType)Enum.Parse(typeof(SingleDataAccessType), strRequest.Substring(strRequest.IndexOf(':') + 1), true);
+                blnResult = objCallback.FetchDatasetforSingleDataAccess(ref arrDataset, enmType);
+                if (strRequest.StartsWith("single-verify:", StringComparison.Ordinal))
+                {
+                    Console.WriteLine("  fetch result: " + blnResult + ", rows: " + arrDataset.Length);
+                    blnResult = objCallback.VerifyDatasetandUpdateforSingleDataAccess(ref arrDataset, ref arrStatus, enmType);
+                    arrDataset = null;
+                }
+            }
+            Console.WriteLine("  result: " + blnResult);
+            if (arrDataset != null)
+            {
+                int intFilled = Array.FindAll(arrDataset, r => r.Parameter != null).Length;
+                Console.WriteLine("  rows: " + intFilled + " filled of " + arrDataset.Length);
+                for (int i = 0; i < arrDataset.Length; i++)
+                {
+                    if (arrDataset[i].Parameter != null)
+                        Console.WriteLine("  [" + i + "] " + arrDataset[i].Parameter + " = " + arrDataset[i].Value);
+                }
+            }
+            if (arrStatus != null)
+            {
+                foreach (StatusInformation objEntry in arrStatus)
+                {
+                    if (objEntry.name != null)
+                        Console.WriteLine("  entry " + objEntry.index + ": " + objEntry.name + " (" + objEntry.description + ")");
+                }
+            }
         }
 
         /// <summary>

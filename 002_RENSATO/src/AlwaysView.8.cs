@@ -47,56 +47,57 @@ namespace RENSATO
                 else
                     fetchDiagnosisComp = false;
                 // A new array replaces whatever the caller passed in, so earlier contents are
-                // never kept.
-                Dataset = new DatasetItem[200];
+                // never kept. It has one row per item below: 22 named, 5 * 32 * 2 fixpoint and
+                // 4 identification items.
+                Dataset = new DatasetItem[346];
 
                 int iIndex = 0;
 
                 // Because the updates are joined with &&, after the first failure the later
                 // updates are no longer called and the result stays false.
-                result = result && UpdateDataSetforSingleDataAccess("SENSORTYPE1", (DataTypeId)(ushort)DTGSVDataType.TypeEnumString, (int)ExportType.All, iIndex, ref Dataset, fetchDiagnosisComp);
+                result = result && UpdateDataSetforSingleDataAccess("SENSORTYPE1", (DataTypeId)(ushort)DTGSVDataType.TypeEnumString, (int)ExportType.All, iIndex++, ref Dataset, fetchDiagnosisComp);
 
-                result = result && UpdateDataSetforSingleDataAccess("WIRE_NUMBER1", (DataTypeId)(ushort)DTGSVDataType.TypeEnumString, (int)ExportType.All, iIndex, ref Dataset, fetchDiagnosisComp);
+                result = result && UpdateDataSetforSingleDataAccess("WIRE_NUMBER1", (DataTypeId)(ushort)DTGSVDataType.TypeEnumString, (int)ExportType.All, iIndex++, ref Dataset, fetchDiagnosisComp);
 
-                result = result && UpdateDataSetforSingleDataAccess("MEASTYPE_CJMODE1", (DataTypeId)(ushort)DTGSVDataType.TypeEnumString, (int)ExportType.All, iIndex, ref Dataset, fetchDiagnosisComp);
+                result = result && UpdateDataSetforSingleDataAccess("MEASTYPE_CJMODE1", (DataTypeId)(ushort)DTGSVDataType.TypeEnumString, (int)ExportType.All, iIndex++, ref Dataset, fetchDiagnosisComp);
 
-                result = result && UpdateDataSetforSingleDataAccess("SENSORTYPE2", (DataTypeId)(ushort)DTGSVDataType.TypeEnumString, (int)ExportType.All, iIndex, ref Dataset, fetchDiagnosisComp);
+                result = result && UpdateDataSetforSingleDataAccess("SENSORTYPE2", (DataTypeId)(ushort)DTGSVDataType.TypeEnumString, (int)ExportType.All, iIndex++, ref Dataset, fetchDiagnosisComp);
 
-                result = result && UpdateDataSetforSingleDataAccess("WIRE_NUMBER2", (DataTypeId)(ushort)DTGSVDataType.TypeEnumString, (int)ExportType.All, iIndex, ref Dataset, fetchDiagnosisComp);
+                result = result && UpdateDataSetforSingleDataAccess("WIRE_NUMBER2", (DataTypeId)(ushort)DTGSVDataType.TypeEnumString, (int)ExportType.All, iIndex++, ref Dataset, fetchDiagnosisComp);
 
-                result = result && UpdateDataSetforSingleDataAccess("MEASTYPE_CJMODE2", (DataTypeId)(ushort)DTGSVDataType.TypeEnumString, (int)ExportType.All, iIndex, ref Dataset, fetchDiagnosisComp);
+                result = result && UpdateDataSetforSingleDataAccess("MEASTYPE_CJMODE2", (DataTypeId)(ushort)DTGSVDataType.TypeEnumString, (int)ExportType.All, iIndex++, ref Dataset, fetchDiagnosisComp);
 
-                result = result && UpdateDataSetforSingleDataAccess("Drift_limit_2", (DataTypeId)(ushort)DTGSVDataType.TypeReal64, (int)ExportType.All, iIndex, ref Dataset, fetchDiagnosisComp);
+                result = result && UpdateDataSetforSingleDataAccess("Drift_limit_2", (DataTypeId)(ushort)DTGSVDataType.TypeReal64, (int)ExportType.All, iIndex++, ref Dataset, fetchDiagnosisComp);
 
-                result = result && UpdateDataSetforSingleDataAccess("DriftTimeLimit", (DataTypeId)(ushort)DTGSVDataType.TypeReal64, (int)ExportType.All, iIndex, ref Dataset, fetchDiagnosisComp);
+                result = result && UpdateDataSetforSingleDataAccess("DriftTimeLimit", (DataTypeId)(ushort)DTGSVDataType.TypeReal64, (int)ExportType.All, iIndex++, ref Dataset, fetchDiagnosisComp);
 
-                result = result && UpdateDataSetforSingleDataAccess("PRIMARY_UNITS", (DataTypeId)(ushort)DTGSVDataType.TypeEnumString, (int)ExportType.All, iIndex, ref Dataset, fetchDiagnosisComp);
+                result = result && UpdateDataSetforSingleDataAccess("PRIMARY_UNITS", (DataTypeId)(ushort)DTGSVDataType.TypeEnumString, (int)ExportType.All, iIndex++, ref Dataset, fetchDiagnosisComp);
 
-                result = result && UpdateDataSetforSingleDataAccess("PRIMARY_DAMP", (DataTypeId)(ushort)DTGSVDataType.TypeReal64, (int)ExportType.All, iIndex, ref Dataset, fetchDiagnosisComp);
+                result = result && UpdateDataSetforSingleDataAccess("PRIMARY_DAMP", (DataTypeId)(ushort)DTGSVDataType.TypeReal64, (int)ExportType.All, iIndex++, ref Dataset, fetchDiagnosisComp);
 
-                result = result && UpdateDataSetforSingleDataAccess("AO_REACTION", (DataTypeId)(ushort)DTGSVDataType.TypeEnumString, (int)ExportType.All, iIndex, ref Dataset, fetchDiagnosisComp);
+                result = result && UpdateDataSetforSingleDataAccess("AO_REACTION", (DataTypeId)(ushort)DTGSVDataType.TypeEnumString, (int)ExportType.All, iIndex++, ref Dataset, fetchDiagnosisComp);
 
-                result = result && UpdateDataSetforSingleDataAccess("PRIMARY_RANGE_LOW", (DataTypeId)(ushort)DTGSVDataType.TypeReal64, (int)ExportType.All, iIndex, ref Dataset, fetchDiagnosisComp);
+                result = result && UpdateDataSetforSingleDataAccess("PRIMARY_RANGE_LOW", (DataTypeId)(ushort)DTGSVDataType.TypeReal64, (int)ExportType.All, iIndex++, ref Dataset, fetchDiagnosisComp);
 
-                result = result && UpdateDataSetforSingleDataAccess("PRIMARY_RANGE_HIGH", (DataTypeId)(ushort)DTGSVDataType.TypeReal64, (int)ExportType.All, iIndex, ref Dataset, fetchDiagnosisComp);
+                result = result && UpdateDataSetforSingleDataAccess("PRIMARY_RANGE_HIGH", (DataTypeId)(ushort)DTGSVDataType.TypeReal64, (int)ExportType.All, iIndex++, ref Dataset, fetchDiagnosisComp);
 
-                result = result && UpdateDataSetforSingleDataAccess("PRIMARY_ALARM_LOW_LIMIT", (DataTypeId)(ushort)DTGSVDataType.TypeReal64, (int)ExportType.All, iIndex, ref Dataset, fetchDiagnosisComp);
+                result = result && UpdateDataSetforSingleDataAccess("PRIMARY_ALARM_LOW_LIMIT", (DataTypeId)(ushort)DTGSVDataType.TypeReal64, (int)ExportType.All, iIndex++, ref Dataset, fetchDiagnosisComp);
 
-                result = result && UpdateDataSetforSingleDataAccess("PRIMARY_ALARM_HIGH_LIMIT", (DataTypeId)(ushort)DTGSVDataType.TypeReal64, (int)ExportType.All, iIndex, ref Dataset, fetchDiagnosisComp);
+                result = result && UpdateDataSetforSingleDataAccess("PRIMARY_ALARM_HIGH_LIMIT", (DataTypeId)(ushort)DTGSVDataType.TypeReal64, (int)ExportType.All, iIndex++, ref Dataset, fetchDiagnosisComp);
 
-                result = result && UpdateDataSetforSingleDataAccess("PRIMARY_WARNING_LOW_LIMIT", (DataTypeId)(ushort)DTGSVDataType.TypeReal64, (int)ExportType.All, iIndex, ref Dataset, fetchDiagnosisComp);
+                result = result && UpdateDataSetforSingleDataAccess("PRIMARY_WARNING_LOW_LIMIT", (DataTypeId)(ushort)DTGSVDataType.TypeReal64, (int)ExportType.All, iIndex++, ref Dataset, fetchDiagnosisComp);
 
-                result = result && UpdateDataSetforSingleDataAccess("PRIMARY_WARNING_HIGH_LIMIT", (DataTypeId)(ushort)DTGSVDataType.TypeReal64, (int)ExportType.All, iIndex, ref Dataset, fetchDiagnosisComp);
+                result = result && UpdateDataSetforSingleDataAccess("PRIMARY_WARNING_HIGH_LIMIT", (DataTypeId)(ushort)DTGSVDataType.TypeReal64, (int)ExportType.All, iIndex++, ref Dataset, fetchDiagnosisComp);
 
-                result = result && UpdateDataSetforSingleDataAccess("CFG_SV_SELECT", (DataTypeId)(ushort)DTGSVDataType.TypeEnumString, (int)ExportType.All, iIndex, ref Dataset, fetchDiagnosisComp);
+                result = result && UpdateDataSetforSingleDataAccess("CFG_SV_SELECT", (DataTypeId)(ushort)DTGSVDataType.TypeEnumString, (int)ExportType.All, iIndex++, ref Dataset, fetchDiagnosisComp);
 
-                result = result && UpdateDataSetforSingleDataAccess("CFG_QV_SELECT", (DataTypeId)(ushort)DTGSVDataType.TypeEnumString, (int)ExportType.All, iIndex, ref Dataset, fetchDiagnosisComp);
+                result = result && UpdateDataSetforSingleDataAccess("CFG_QV_SELECT", (DataTypeId)(ushort)DTGSVDataType.TypeEnumString, (int)ExportType.All, iIndex++, ref Dataset, fetchDiagnosisComp);
 
-                result = result && UpdateDataSetforSingleDataAccess("CFG_TV_SELECT", (DataTypeId)(ushort)DTGSVDataType.TypeEnumString, (int)ExportType.All, iIndex, ref Dataset, fetchDiagnosisComp);
+                result = result && UpdateDataSetforSingleDataAccess("CFG_TV_SELECT", (DataTypeId)(ushort)DTGSVDataType.TypeEnumString, (int)ExportType.All, iIndex++, ref Dataset, fetchDiagnosisComp);
 
-                result = result && UpdateDataSetforSingleDataAccess("INPUT_ENG_UNIT_SENSOR1", (DataTypeId)(ushort)DTGSVDataType.TypeEnumString, (int)ExportType.All, iIndex, ref Dataset, fetchDiagnosisComp);
+                result = result && UpdateDataSetforSingleDataAccess("INPUT_ENG_UNIT_SENSOR1", (DataTypeId)(ushort)DTGSVDataType.TypeEnumString, (int)ExportType.All, iIndex++, ref Dataset, fetchDiagnosisComp);
 
-                result = result && UpdateDataSetforSingleDataAccess("OUTPUT_ENG_UNIT_SENSOR1", (DataTypeId)(ushort)DTGSVDataType.TypeEnumString, (int)ExportType.All, iIndex, ref Dataset, fetchDiagnosisComp);
+                result = result && UpdateDataSetforSingleDataAccess("OUTPUT_ENG_UNIT_SENSOR1", (DataTypeId)(ushort)DTGSVDataType.TypeEnumString, (int)ExportType.All, iIndex++, ref Dataset, fetchDiagnosisComp);
 
                 string strP, strPoint;
                 // Five fixpoint tables (0 to 4) of 32 points (0 to 31), each with an x and a y
@@ -108,20 +109,20 @@ namespace RENSATO
                     {
                         strP = "FIXPOINT_TABLE" + iOuter + "_VALUE" + iInner + "_x";
                         strPoint = "FIXPOINT_TABLE" + iOuter + "_VALUE" + iInner + "_y";
-                        result = result && UpdateDataSetforSingleDataAccess(strP, (DataTypeId)(ushort)DTGSVDataType.TypeReal64, (int)ExportType.All, iIndex, ref Dataset, fetchDiagnosisComp);
+                        result = result && UpdateDataSetforSingleDataAccess(strP, (DataTypeId)(ushort)DTGSVDataType.TypeReal64, (int)ExportType.All, iIndex++, ref Dataset, fetchDiagnosisComp);
 
-                        result = result && UpdateDataSetforSingleDataAccess(strPoint, (DataTypeId)(ushort)DTGSVDataType.TypeReal64, (int)ExportType.All, iIndex, ref Dataset, fetchDiagnosisComp);
+                        result = result && UpdateDataSetforSingleDataAccess(strPoint, (DataTypeId)(ushort)DTGSVDataType.TypeReal64, (int)ExportType.All, iIndex++, ref Dataset, fetchDiagnosisComp);
 
 
                     }
                 }
-                result = result && UpdateDataSetforSingleDataAccess("MFR_ID", (DataTypeId)(ushort)DTGSVDataType.TypeEnumString, (int)ExportType.All, iIndex, ref Dataset, fetchDiagnosisComp);
+                result = result && UpdateDataSetforSingleDataAccess("MFR_ID", (DataTypeId)(ushort)DTGSVDataType.TypeEnumString, (int)ExportType.All, iIndex++, ref Dataset, fetchDiagnosisComp);
 
-                result = result && UpdateDataSetforSingleDataAccess("MFR_DEVICE_TYPE", (DataTypeId)(ushort)DTGSVDataType.TypeEnumString, (int)ExportType.All, iIndex, ref Dataset, fetchDiagnosisComp);
+                result = result && UpdateDataSetforSingleDataAccess("MFR_DEVICE_TYPE", (DataTypeId)(ushort)DTGSVDataType.TypeEnumString, (int)ExportType.All, iIndex++, ref Dataset, fetchDiagnosisComp);
 
-                result = result && UpdateDataSetforSingleDataAccess("DEVICE_ID", (DataTypeId)(ushort)DTGSVDataType.TypeEnumString, (int)ExportType.All, iIndex, ref Dataset, fetchDiagnosisComp);
+                result = result && UpdateDataSetforSingleDataAccess("DEVICE_ID", (DataTypeId)(ushort)DTGSVDataType.TypeEnumString, (int)ExportType.All, iIndex++, ref Dataset, fetchDiagnosisComp);
 
-                result = result && UpdateDataSetforSingleDataAccess("FINAL_ASSEMBLY_NUMBER", (DataTypeId)(ushort)DTGSVDataType.TypeEnumString, (int)ExportType.All, iIndex, ref Dataset, fetchDiagnosisComp);
+                result = result && UpdateDataSetforSingleDataAccess("FINAL_ASSEMBLY_NUMBER", (DataTypeId)(ushort)DTGSVDataType.TypeEnumString, (int)ExportType.All, iIndex++, ref Dataset, fetchDiagnosisComp);
 
                 // The item list type follows the access type: Single for Compare/Diagnosis and All
                 // for Download/Upload. Any other type leaves enumType as it was.
