@@ -1,11 +1,13 @@
 // Stands in for the DTM framework library's user controls placed by the views' designers
-// (button bar, label, label-text-unit and label-combo-unit fields, status bar, trend, observe and
-// the control item handler), as plain WinForms controls. The header bar is in Controls.HeaderBar.cs.
+// (button bar, label, label-text-unit and label-combo-unit fields, status bar and the control
+// item handler), as plain WinForms controls bound to items (Controls.Binding.cs). The header bar
+// is in Controls.HeaderBar.cs, observe and trend in Controls.Observe.cs.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using DTGSVItemManager;
 
 namespace DRAVEVIO.DTM500.Library
 {
@@ -833,10 +835,19 @@ namespace DRAVEVIO.DTM500.Library
 
     /// <summary>
     /// Status strip showing connection state, data source, instance data set, diagnosis,
-    /// user role and a progress bar.
+    /// user role and a progress bar. Bound by DTGCtrlItemHandler, it follows the DTM's items
+    /// &amp;&amp;private&amp;&amp;Connect, CurrentSource, DiagnosisStatus and UserLevel.
     /// </summary>
-    public class DTGStatusBar : UserControl
+    public class DTGStatusBar : UserControl, IItemBound
     {
+        private const string ITEM_CONNECT = "&&private&&Connect";
+        private const string ITEM_SOURCE = "&&private&&CurrentSource";
+        private const string ITEM_DIAGNOSIS = "&&private&&DiagnosisStatus";
+        private const string ITEM_USERLEVEL = "&&private&&UserLevel";
+        private static readonly string[] arrUserRoles = { string.Empty, "Observer", "Operator", "Maintenance", "Specialist" };
+        private static readonly string[] arrDiagnosis = { string.Empty, "OK", "Maintenance required", "Out of specification", "Function check", "Failure" };
+        private ItemContext objContext;
+        private readonly List<ItemWatch> lstWatches = new List<ItemWatch>();
         private readonly StatusStrip objStrip = new StatusStrip();
         private readonly ToolStripStatusLabel lblConnection = new ToolStripStatusLabel();
         private readonly ToolStripStatusLabel lblDataSource = new ToolStripStatusLabel();
@@ -906,84 +917,77 @@ namespace DRAVEVIO.DTM500.Library
 
         #endregion
 
+        #region IItemBound
+
+        /// <summary>
+        /// Follows the DTM's connection, source, diagnosis and user level items.
+        /// </summary>
+        void IItemBound.Bind(ItemContext context)
+        {
+            ((IItemBound)this).Unbind();
+            objContext = context;
+            foreach (string strName in new string[] { ITEM_CONNECT, ITEM_SOURCE, ITEM_DIAGNOSIS, ITEM_USERLEVEL })
+                lstWatches.Add(context.Watch(strName, this, false, ((IItemBound)this).ShowValues));
+            ((IItemBound)this).ShowValues();
+        }
+
+        /// <summary>
+        /// Stops following the items.
+        /// </summary>
+        void IItemBound.Unbind()
+        {
+            foreach (ItemWatch objWatch in lstWatches)
+                objWatch.Release();
+            lstWatches.Clear();
+            objContext = null;
+        }
+
+        /// <summary>
+        /// Takes the item values into the properties.
+        /// </summary>
+        void IItemBound.ShowValues()
+        {
+            if (objContext == null)
+                return;
+            enmConnectionState = Number(ITEM_CONNECT) == (int)ConnectState.Connected ? ConnectionState.Connected : ConnectionState.Disconnected;
+            enmDataSource = (DataSource)Number(ITEM_SOURCE);
+            enmDiagnosis = (DeviceDiagnosisStatus)Number(ITEM_DIAGNOSIS);
+            int intLevel = Number(ITEM_USERLEVEL);
+            UserRole = intLevel >= 0 && intLevel < arrUserRoles.Length ? arrUserRoles[intLevel] : string.Empty;
+            ShowState();
+        }
+
+        /// <summary>
+        /// The item value as a whole number (0 when it is none).
+        /// </summary>
+        private int Number(string name)
+        {
+            double dblValue;
+            return ItemContext.TryNumber(objContext.Value(name), out dblValue) ? (int)Math.Round(dblValue) : 0;
+        }
+
+        #endregion
+
+        /// <summary>
+        /// Releases the items with the control.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                ((IItemBound)this).Unbind();
+            base.Dispose(disposing);
+        }
+
         /// <summary>
         /// Writes the state values into the labels.
         /// </summary>
         private void ShowState()
         {
-            lblConnection.Text = enmConnectionState.ToString();
-            lblDataSource.Text = enmDataSource.ToString();
-            lblDataSet.Text = enmInstanceDataSet.ToString();
-            lblDiagnosis.Text = enmDiagnosis.ToString();
-        }
-    }
-
-    #endregion
-
-    #region DTGTrend
-
-    /// <summary>
-    /// Trend chart of an item: a plain panel for now.
-    /// </summary>
-    public class DTGTrend : UserControl
-    {
-        /// <summary>Item drawn.</summary>
-        public string ObjectNameTrend { get; set; }
-        /// <summary>Resource id of the caption.</summary>
-        public string CaptionId { get; set; }
-        /// <summary>Resource id of the tool tip.</summary>
-        public string ToolTipTextId { get; set; }
-        /// <summary>Help context.</summary>
-        public int HelpContextId { get; set; }
-        /// <summary>Colour under the curve.</summary>
-        public Color AreaColor { get; set; }
-        /// <summary>Back colour of the chart.</summary>
-        public Color ChartBackColor { get; set; }
-        /// <summary>Colour of the grid.</summary>
-        public Color GridColor { get; set; }
-        /// <summary>Whether the grid is drawn.</summary>
-        public bool DrawGrid { get; set; }
-        /// <summary>Whether the data are saved automatically.</summary>
-        public bool EnableAutoSave { get; set; }
-        /// <summary>Whether the chart scrolls with time.</summary>
-        public bool EnableAutoScroll { get; set; }
-        /// <summary>Whether zooming is allowed.</summary>
-        public bool EnableZoom { get; set; }
-        /// <summary>Status shown.</summary>
-        public enmStatusType StatusType { get; set; }
-        /// <summary>Time shown, in seconds.</summary>
-        public int TimeScopeInSeconds { get; set; }
-        /// <summary>Grid lines on the X axis.</summary>
-        public int XAxisIntervals { get; set; }
-        /// <summary>Grid lines on the Y axis.</summary>
-        public int YAxisIntervals { get; set; }
-        /// <summary>Configuration file.</summary>
-        public string ConfigFilename { get; set; }
-        /// <summary>Log file.</summary>
-        public string LogFilename { get; set; }
-        /// <summary>Folder for saved data.</summary>
-        public string SavePath { get; set; }
-        /// <summary>Time base of the X axis.</summary>
-        public string TimeBase { get; set; }
-    }
-
-    #endregion
-
-    #region Observe
-
-    /// <summary>
-    /// Live view of items: a plain panel for now.
-    /// </summary>
-    public class Observe : UserControl
-    {
-        /// <summary>Item observed.</summary>
-        public string ObjectNameObserve { get; set; }
-
-        /// <summary>
-        /// Binds the view to its items (nothing yet).
-        /// </summary>
-        public void Init(IAppletItemManager appletItemManager, IResource resource, ObserveObject_struct[] observeObjects)
-        {
+            lblConnection.Text = enmConnectionState == ConnectionState.Connected ? "Connected" : "Disconnected";
+            lblDataSource.Text = enmDataSource == DataSource.Device ? "Device" : enmDataSource == DataSource.DB ? "Data set" : string.Empty;
+            lblDataSet.Text = enmInstanceDataSet == InstanceDataSet.Valid ? "Data set valid" : enmInstanceDataSet == InstanceDataSet.Null ? "No data set" : string.Empty;
+            int intDiagnosis = (int)enmDiagnosis;
+            lblDiagnosis.Text = intDiagnosis >= 0 && intDiagnosis < arrDiagnosis.Length ? arrDiagnosis[intDiagnosis] : string.Empty;
         }
     }
 
@@ -992,47 +996,105 @@ namespace DRAVEVIO.DTM500.Library
     #region DTGCtrlItemHandler
 
     /// <summary>
-    /// Invisible helper binding the DTG controls of a view to their items.
+    /// Invisible helper binding the DTG controls of the view it sits in (its parent, searched
+    /// through all child controls) to the items named by their ObjectName* properties, and
+    /// keeping their edits (see EditLog for what an edit does) until commit or discard.
     /// </summary>
     public class DTGCtrlItemHandler : UserControl
     {
+        private readonly EditLog objEdits = new EditLog();
+        private readonly List<IItemBound> lstBound = new List<IItemBound>();
+        private AppletItemManager objManager;
+
         /// <summary>Whether the controls are registered.</summary>
         public bool RegisterStatus { get; set; }
 
         /// <summary>
-        /// Binds the controls of the view (nothing yet).
+        /// Binds the DTG controls of the view; texts come through the view's resource.
         /// </summary>
         public void Register(IAppletItemManager appletItemManager, IResource resource)
         {
+            UnRegister();
+            ItemContext objContext = ItemContext.Create(appletItemManager, resource, objEdits);
+            if (objContext == null || Parent == null)
+                return;
+            objManager = objContext.Manager;
+            Collect(Parent);
+            foreach (IItemBound objBound in lstBound)
+                objBound.Bind(objContext);
+            RegisterStatus = true;
         }
 
         /// <summary>
-        /// Releases the controls (nothing yet).
+        /// Releases the controls and forgets the edits (their values stay in the items).
         /// </summary>
         public void UnRegister()
         {
+            foreach (IItemBound objBound in lstBound)
+                objBound.Unbind();
+            lstBound.Clear();
+            objEdits.Commit();
+            RegisterStatus = false;
         }
 
         /// <summary>
-        /// Writes the edits to the items (nothing yet).
+        /// Keeps the edits: they are in their items already; rejected texts are dropped.
         /// </summary>
         public void CommitDataChanges()
         {
+            objEdits.Commit();
+            ShowAll();
         }
 
         /// <summary>
-        /// Drops the edits (nothing yet).
+        /// Puts back the values the items had before the edits and shows them.
         /// </summary>
         public void DiscardDataChanges()
         {
+            objEdits.Discard(objManager);
+            ShowAll();
         }
 
         /// <summary>
-        /// Whether the controls hold edits.
+        /// Invalid while a rejected text is shown, Modified while edits are kept, else NotModified.
         /// </summary>
         public DataState ControlDataModifiedStatus()
         {
-            return DataState.NotModified;
+            return objEdits.State;
+        }
+
+        /// <summary>
+        /// Collects the DTG controls below a control (not searching inside them).
+        /// </summary>
+        private void Collect(Control parent)
+        {
+            foreach (Control objChild in parent.Controls)
+            {
+                IItemBound objBound = objChild as IItemBound;
+                if (objBound != null)
+                    lstBound.Add(objBound);
+                else
+                    Collect(objChild);
+            }
+        }
+
+        /// <summary>
+        /// Shows the item values in all bound controls.
+        /// </summary>
+        private void ShowAll()
+        {
+            foreach (IItemBound objBound in lstBound)
+                objBound.ShowValues();
+        }
+
+        /// <summary>
+        /// Releases the controls with the handler.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                UnRegister();
+            base.Dispose(disposing);
         }
     }
 

@@ -2,7 +2,9 @@
 // (DTGResourceServer): the texts, icons and images of the DTM. Texts come from an English string
 // catalogue beside the library, strings.xml:
 //     <strings><string id="KEY">text</string>...</strings>
-// An id that is not there is returned as it is. Icons and images are blank placeholders.
+// An id that is not there is returned as it is. Icons and images are blank placeholders. The
+// *FromFile calls name a device resource file; there is only the one catalogue, so the file name
+// is not used.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -161,11 +163,11 @@ namespace DRAVEVIO.DTM500.Library
         }
 
         /// <summary>
-        /// The text of the id in the named catalogue file, or the id.
+        /// The text of the id in strings.xml, or the id; the file name is not used.
         /// </summary>
         public string GetStringFromFile(string resourceId, string fileName)
         {
-            return DTGResourceServer.StringCatalogue.Lookup(resourceId, fileName);
+            return DTGResourceServer.StringCatalogue.Lookup(resourceId, DTGResourceServer.StringCatalogue.DEFAULT_FILE);
         }
 
         /// <summary>
@@ -177,7 +179,7 @@ namespace DRAVEVIO.DTM500.Library
         }
 
         /// <summary>
-        /// A blank 16x16 icon; null where icons cannot be made.
+        /// A blank 16x16 icon; null where icons cannot be made. The file name is not used.
         /// </summary>
         public object GetIconFromFile(string resourceId, string fileName)
         {
@@ -185,7 +187,7 @@ namespace DRAVEVIO.DTM500.Library
         }
 
         /// <summary>
-        /// A blank 16x16 image.
+        /// A blank 16x16 image. The file name is not used.
         /// </summary>
         public object GetImageFromFile(string resourceId, string fileName)
         {
