@@ -15,8 +15,9 @@ namespace Example
         private const string USAGE =
             "example [--device FILE] [--user-level N] [--country LCID] [--locked] [--no-dialogs]\n" +
             "        [--show ITEM,ITEM,...] [--view Operate|Calibration|Parameterize|Extras]\n" +
-            "        [set:ITEM=VALUE | upload | download | cancel | print:ITEM] ...\n" +
-            "        [compare-fetch | compare | single:TYPE | single-verify:TYPE | status | verify] ...";
+            "        [set:ITEM=VALUE | dataset:ITEM=VALUE | upload | download | cancel | print:ITEM] ...\n" +
+            "        [compare-fetch | compare | single:TYPE | single-verify:TYPE | status | verify] ...\n" +
+            "        [--then REQUEST ...]   (requests after --then run once the view is open)";
 
         private static readonly string[] arrDefaultShow = { "TAG", "DESCRIPTOR", "DEVICE_ID_DISPLAY", "HARDWARE_REVISION", "SOFTWARE_REVISION", "SENSORTYPE1", "PRIMARY_UNITS", "PRIMARY_DAMP" };
 
@@ -30,6 +31,8 @@ namespace Example
             string[] arrShow = arrDefaultShow;
             string strView = null;
             List<string> lstRequests = new List<string>();
+            List<string> lstThen = new List<string>();
+            List<string> lstAdd = lstRequests;
             for (int i = 0; i < args.Length; i++)
             {
                 switch (args[i])
@@ -42,7 +45,8 @@ namespace Example
                     case "--show": arrShow = args[++i].Split(','); break;
                     case "--view": strView = args[++i]; break;
                     case "--help": Console.WriteLine(USAGE); return 0;
-                    default: lstRequests.Add(args[i]); break;
+                    case "--then": lstAdd = lstThen; break;
+                    default: lstAdd.Add(args[i]); break;
                 }
             }
 
@@ -58,7 +62,7 @@ namespace Example
                     return 2;
             }
             if (strView != null)
-                return OpenView(objDtm, objAlwaysView, strView, arrShow);
+                return OpenView(objDtm, objAlwaysView, strView, arrShow, lstThen);
             return 0;
         }
 
@@ -68,10 +72,11 @@ namespace Example
         private static bool RunRequest(Dtm objDtm, AlwaysView objAlwaysView, string strRequest, string[] arrShow)
         {
             Console.WriteLine("request: " + strRequest);
-            if (strRequest.StartsWith("set:", StringComparison.Ordinal))
+            if (strRequest.StartsWith("set:", StringComparison.Ordinal) || strRequest.StartsWith("dataset:", StringComparison.Ordinal))
             {
-                string[] arrPair = strRequest.Substring(4).Split(new char[] { '=' }, 2);
-                objDtm.ItemManager.SetValue(arrPair[0], arrPair[1], 1, false);
+                // dataset: edits the instance dataset value too, as the views' rules read it.
+                string[] arrPair = strRequest.Substring(strRequest.IndexOf(':') + 1).Split(new char[] { '=' }, 2);
+                objDtm.ItemManager.SetValue(arrPair[0], arrPair[1], 1, strRequest.StartsWith("dataset:", StringComparison.Ordinal));
             }
             else if (strRequest.StartsWith("print:", StringComparison.Ordinal))
             {
@@ -162,9 +167,10 @@ namespace Example
         /// <summary>
         /// Opens the named view in a window as the frame does (Init, then the view sets itself up
         /// through the DTM); the window closes when the view asks the frame to close it, and the
-        /// view is released when the window closes. The frame's requests stay in its menu.
+        /// view is released when the window closes. The requests after --then run once it is
+        /// open; the frame's requests stay in its menu.
         /// </summary>
-        private static int OpenView(Dtm objDtm, AlwaysView objAlwaysView, string strView, string[] arrShow)
+        private static int OpenView(Dtm objDtm, AlwaysView objAlwaysView, string strView, string[] arrShow, List<string> lstThen)
         {
             Application.EnableVisualStyles();
             Type objType = typeof(AlwaysView).Assembly.GetType("RENSATO." + strView);
@@ -186,12 +192,24 @@ namespace Example
                 string strThis = strRequest;
                 objFrame.DropDownItems.Add(strRequest, null, (s, e) => RunRequest(objDtm, objAlwaysView, strThis, arrShow));
             }
+            objFrame.DropDownItems.Add("release", null, (s, e) => objDtm.RequestRelease());
+            objFrame.DropDownItems.Add("device values", null, (s, e) => PrintDevice(objDtm, arrShow));
             objMenu.Items.Add(objFrame);
             objControl.Dock = DockStyle.Fill;
             objForm.Controls.Add(objControl);
             objForm.Controls.Add(objMenu);
             objForm.MainMenuStrip = objMenu;
             objDtm.CloseRequested += id => { if (id == strInvokeId) objForm.Close(); };
+            objDtm.OpenViewRequested += view =>
+            {
+                Form objViewForm = new Form();
+                objViewForm.Text = view.GetType().Name;
+                objViewForm.ClientSize = view.Size;
+                view.Dock = DockStyle.Fill;
+                objViewForm.Controls.Add(view);
+                objViewForm.Show(objForm);
+                Console.WriteLine("view open: " + view.GetType().Name);
+            };
             objForm.FormClosed += (s, e) => objActiveX.PrepareToRelease();
             if (!objActiveX.Init(strInvokeId, strView, objDtm))
             {
@@ -199,8 +217,21 @@ namespace Example
                 return 1;
             }
             Console.WriteLine("view open: " + strView);
+            foreach (string strRequest in lstThen)
+                RunRequest(objDtm, objAlwaysView, strRequest, arrShow);
             Application.Run(objForm);
+            PrintDevice(objDtm, arrShow);
             return 0;
+        }
+
+        /// <summary>
+        /// Prints the device's values of the shown items and the commands it answered so far.
+        /// </summary>
+        private static void PrintDevice(Dtm objDtm, string[] arrShow)
+        {
+            foreach (string strItem in arrShow)
+                Console.WriteLine("  device " + strItem + " = " + objDtm.Device[strItem]);
+            Console.WriteLine("  commands: " + string.Join(" ", objDtm.Device.Commands));
         }
     }
 }

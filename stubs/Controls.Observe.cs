@@ -46,20 +46,42 @@ namespace DRAVEVIO.DTM500.Library
             foreach (ObserveObject_struct objObserve in observeObjects)
             {
                 if (!string.IsNullOrEmpty(objObserve.DisplaySVDObject))
-                    AddRow(objContext, objObserve.DisplaySVDObject);
+                    AddRow(objContext, objObserve);
+            }
+        }
+
+        /// <summary>Rows shown, as "caption|value|unit" (for checks).</summary>
+        public string[] RowTexts
+        {
+            get
+            {
+                List<string> lstRows = new List<string>();
+                for (int intRow = 0; intRow < objTable.RowCount; intRow++)
+                {
+                    string[] arrCells = new string[3];
+                    for (int intColumn = 0; intColumn < 3; intColumn++)
+                    {
+                        Control objCell = objTable.GetControlFromPosition(intColumn, intRow);
+                        arrCells[intColumn] = objCell == null ? string.Empty : objCell.Text;
+                    }
+                    lstRows.Add(string.Join("|", arrCells));
+                }
+                return lstRows.ToArray();
             }
         }
 
         /// <summary>
-        /// Adds the row of one item: caption through the resource, value, and the text of a
-        /// unit item named NAME_UNIT or NAME_UNITS when the description has one.
+        /// Adds the row of one entry: its caption through the resource (the item name when it
+        /// has none), the value, and the unit: the text of the unit item, or of the unit's
+        /// resource id when no item has that name.
         /// </summary>
-        private void AddRow(ItemContext context, string name)
+        private void AddRow(ItemContext context, ObserveObject_struct observe)
         {
-            string strUnit = context.Exists(name + "_UNIT") ? name + "_UNIT" : context.Exists(name + "_UNITS") ? name + "_UNITS" : null;
-            Label lblCaption = NewLabel(context.Text(name), ContentAlignment.MiddleLeft);
+            string name = observe.DisplaySVDObject;
+            string strUnit = context.Exists(observe.UnitSVDObject) ? observe.UnitSVDObject : null;
+            Label lblCaption = NewLabel(context.Text(string.IsNullOrEmpty(observe.CaptionId) ? name : observe.CaptionId), ContentAlignment.MiddleLeft);
             Label lblValue = NewLabel(string.Empty, ContentAlignment.MiddleRight);
-            Label lblUnit = NewLabel(string.Empty, ContentAlignment.MiddleLeft);
+            Label lblUnit = NewLabel(strUnit == null ? context.Text(observe.UnitSVDObject) : string.Empty, ContentAlignment.MiddleLeft);
             lblValue.Font = new Font(Font, FontStyle.Bold);
             int intRow = objTable.RowCount++;
             objTable.Controls.Add(lblCaption, 0, intRow);
@@ -68,7 +90,7 @@ namespace DRAVEVIO.DTM500.Library
             Action objShow = delegate
             {
                 lblValue.Text = context.Format(name, OBSERVE_PRECISION);
-                if (strUnit != null && context.IsText(strUnit))
+                if (strUnit != null)
                     lblUnit.Text = context.Format(strUnit, -1);
             };
             lstWatches.Add(context.Watch(name, this, false, objShow));
@@ -123,8 +145,8 @@ namespace DRAVEVIO.DTM500.Library
     #region DTGTrend
 
     /// <summary>
-    /// Trend chart, bound by DTGCtrlItemHandler: draws the items of the observe entries named by
-    /// the 1-based positions in TREND_FILTER ("1;2;10;17;20;", see Operate.LoadObserveObjects), or
+    /// Trend chart, bound by DTGCtrlItemHandler: draws the items of the observe entries (with
+    /// their captions through the view's resource) named by the 1-based positions in TREND_FILTER ("1;2;10;17;20;", see Operate.LoadObserveObjects), or
     /// the item ObjectNameTrend when the filter names none. It samples on each item change and
     /// every second while shown, over the last TimeScopeInSeconds.
     /// </summary>
@@ -205,6 +227,12 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>Time base of the X axis (kept only).</summary>
         public string TimeBase { get; set; }
 
+        /// <summary>Captions of the items drawn, in order (for checks).</summary>
+        public string[] TrendCaptions
+        {
+            get { return lstCurves.ConvertAll(c => c.Caption).ToArray(); }
+        }
+
         /// <summary>Items drawn, in order (for checks).</summary>
         public string[] TrendItems
         {
@@ -257,25 +285,38 @@ namespace DRAVEVIO.DTM500.Library
             if (objContext == null)
                 return;
             List<string> lstNames = new List<string>();
-            List<string> lstObserve = objContext.Manager.Description.ObserveObjects;
+            List<string> lstCaptions = new List<string>();
+            List<ObserveObject_struct> lstObserve = objContext.Manager.Description.ObserveObjects;
             foreach (string strPart in Convert.ToString(objContext.Value(ITEM_FILTER)).Split(';'))
             {
                 int intPos;
-                if (int.TryParse(strPart.Trim(), out intPos) && intPos >= 1 && intPos <= lstObserve.Count
-                    && !string.IsNullOrEmpty(lstObserve[intPos - 1]) && !lstNames.Contains(lstObserve[intPos - 1]))
-                    lstNames.Add(lstObserve[intPos - 1]);
+                if (!int.TryParse(strPart.Trim(), out intPos) || intPos < 1 || intPos > lstObserve.Count)
+                    continue;
+                ObserveObject_struct objEntry = lstObserve[intPos - 1];
+                if (string.IsNullOrEmpty(objEntry.DisplaySVDObject) || lstNames.Contains(objEntry.DisplaySVDObject))
+                    continue;
+                lstNames.Add(objEntry.DisplaySVDObject);
+                lstCaptions.Add(objContext.Text(string.IsNullOrEmpty(objEntry.CaptionId) ? objEntry.DisplaySVDObject : objEntry.CaptionId));
             }
             if (lstNames.Count == 0 && objContext.Exists(ObjectNameTrend))
+            {
                 lstNames.Add(ObjectNameTrend);
+                lstCaptions.Add(objContext.Text(ObjectNameTrend));
+            }
             if (string.Join("\n", lstNames.ToArray()) == string.Join("\n", TrendItems))
+            {
+                for (int intCurve = 0; intCurve < lstCurves.Count; intCurve++)
+                    lstCurves[intCurve].Caption = lstCaptions[intCurve];
+                Invalidate();
                 return;
+            }
             ReleaseCurves();
-            foreach (string strName in lstNames)
+            for (int intCurve = 0; intCurve < lstNames.Count; intCurve++)
             {
                 Curve objCurve = new Curve();
-                objCurve.Name = strName;
-                objCurve.Caption = objContext.Text(strName);
-                objCurve.Watch = objContext.Watch(strName, this, false, delegate { Sample(objCurve); });
+                objCurve.Name = lstNames[intCurve];
+                objCurve.Caption = lstCaptions[intCurve];
+                objCurve.Watch = objContext.Watch(objCurve.Name, this, false, delegate { Sample(objCurve); });
                 lstCurves.Add(objCurve);
                 Sample(objCurve);
             }

@@ -16,7 +16,7 @@ namespace DRAVEVIO.DTM500.Library
     /// <summary>
     /// Bar of up to four buttons, right aligned, button 1 leftmost.
     /// </summary>
-    public class DTGButtonControl : UserControl
+    public class DTGButtonControl : UserControl, IItemBound
     {
         private readonly Button[] arrButtons = new Button[4];
         private readonly bool[] arrShow = new bool[] { true, true, true, true };
@@ -95,6 +95,31 @@ namespace DRAVEVIO.DTM500.Library
             arrShow[index] = show;
             arrButtons[index].Visible = show;
         }
+
+        #region IItemBound
+
+        private string[] arrTextIds;
+
+        /// <summary>
+        /// The button texts are resource ids: their texts come through the view's resource.
+        /// </summary>
+        void IItemBound.Bind(ItemContext context)
+        {
+            if (arrTextIds == null)
+                arrTextIds = Array.ConvertAll(arrButtons, b => b.Text);
+            for (int intCount = 0; intCount < arrButtons.Length; intCount++)
+                arrButtons[intCount].Text = context.Text(arrTextIds[intCount]);
+        }
+
+        void IItemBound.Unbind()
+        {
+        }
+
+        void IItemBound.ShowValues()
+        {
+        }
+
+        #endregion
     }
 
     #endregion

@@ -290,17 +290,7 @@ namespace DRAVEVIO.DTM500.Library
 
         public ObserveObject_struct[] GetObserveObjects()
         {
-            List<ObserveObject_struct> lstObjects = new List<ObserveObject_struct>();
-            if (objManager != null)
-            {
-                foreach (string strObject in objManager.Description.ObserveObjects)
-                {
-                    ObserveObject_struct objObserve = new ObserveObject_struct();
-                    objObserve.DisplaySVDObject = strObject;
-                    lstObjects.Add(objObserve);
-                }
-            }
-            return lstObjects.ToArray();
+            return objManager == null ? new ObserveObject_struct[0] : objManager.Description.ObserveObjects.ToArray();
         }
 
         #endregion
@@ -330,47 +320,73 @@ namespace DRAVEVIO.DTM500.Library
         }
 
         /// <summary>
-        /// Device values differing from the instance dataset are marked in
-        /// &amp;&amp;private_FDT&amp;&amp;modifiedInDevice.
+        /// The parameters an instance dataset holds: the existing items that the description's
+        /// write records write.
         /// </summary>
-        public void CompareDeviceAndInstanceDataset()
+        private List<string> DatasetItems()
         {
+            List<string> lstItems = new List<string>();
+            foreach (RecordDefinition objRecord in objManager.Description.Records.Values)
+            {
+                foreach (string strItem in objRecord.Items)
+                {
+                    if (objRecord.Write && !lstItems.Contains(strItem) && objManager.FindItem(strItem) != null)
+                        lstItems.Add(strItem);
+                }
+            }
+            return lstItems;
         }
 
         /// <summary>
-        /// The instance dataset becomes the current values.
+        /// Compares the device values of the dataset's parameters with the instance dataset:
+        /// &amp;&amp;private&amp;&amp;DatasetEqualsDevice tells whether all are equal, and a
+        /// difference is marked in &amp;&amp;private_FDT&amp;&amp;modifiedInDevice.
+        /// </summary>
+        public void CompareDeviceAndInstanceDataset()
+        {
+            if (objManager == null)
+                return;
+            bool blnEqual = DatasetItems().TrueForAll(s => Equals(objManager.GetValue(s, false), objManager.GetValue(s, true)));
+            objManager.SetValue("&&private&&DatasetEqualsDevice", blnEqual, 8, true);
+            if (!blnEqual)
+                objManager.SetValue("&&private_FDT&&modifiedInDevice", true, 8, true);
+        }
+
+        /// <summary>
+        /// The instance dataset's parameters become the current values.
         /// </summary>
         public GeneralCodes LoadFromDatabase(string p)
         {
             if (objManager == null)
                 return GeneralCodes.FAIL;
-            foreach (string strName in objManager.ItemNames)
-            {
-                AppletItem objItem = objManager.FindItem(strName);
-                if (objItem.ItemType != DTGSVItemType.Record && objItem.ItemType != DTGSVItemType.Sequence && !strName.StartsWith("&&", StringComparison.Ordinal))
-                    objManager.SetValue(strName, objItem.Shadow, 8, false);
-            }
+            foreach (string strName in DatasetItems())
+                objManager.SetValue(strName, objManager.GetValue(strName, true), 8, false);
             return GeneralCodes.OK;
         }
 
+        /// <summary>
+        /// The DTM's upload from the device (its adjust step makes the values read the instance
+        /// dataset's), then the comparison.
+        /// </summary>
         public GeneralCodes LoadFromDevice(string p)
         {
-            return objManager != null && objManager.Host != null ? objManager.Host.LoadFromDevice() : GeneralCodes.FAIL;
+            if (objManager == null || objManager.Host == null)
+                return GeneralCodes.FAIL;
+            GeneralCodes enmResult = objManager.Host.LoadFromDevice();
+            if (enmResult == GeneralCodes.OK)
+                CompareDeviceAndInstanceDataset();
+            return enmResult;
         }
 
         /// <summary>
-        /// The current values become the instance dataset.
+        /// The current values of the dataset's parameters become the instance dataset.
         /// </summary>
         public GeneralCodes SaveToDatabase(string p)
         {
             if (objManager == null)
                 return GeneralCodes.FAIL;
-            foreach (string strName in objManager.ItemNames)
-            {
-                AppletItem objItem = objManager.FindItem(strName);
-                if (objItem.ItemType != DTGSVItemType.Record && objItem.ItemType != DTGSVItemType.Sequence)
-                    objItem.Shadow = objItem.Value;
-            }
+            foreach (string strName in DatasetItems())
+                objManager.SetShadow(strName, objManager.GetValue(strName, false));
             return GeneralCodes.OK;
         }
 

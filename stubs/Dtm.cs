@@ -1,7 +1,8 @@
 // Stand-in for the DTM object of the framework (DRAVEVIO.DTM500.Library) as the FDT frame holds
 // it: implements IDtm and IFDTManagerCallback, owns one item manager, creates the plug-in's start
 // always view and sets it going, takes the frame's settings (user level, country code, FDT lock),
-// connects to the device stand-in and runs sequences of records against it, one after another.
+// connects to the device stand-in and runs sequences of records against it, one after another;
+// a sequence a view forces (a cyclic read) runs again every second while the view is registered.
 using System;
 using System.Collections.Generic;
 using DRAVEVIO.DTM500.Library;
@@ -22,6 +23,8 @@ namespace DTGInterfaces
         private readonly HashSet<string> objAbortRequests = new HashSet<string>();
         private bool blnRunning;
         private RecordState? enmRecordAction;
+        private readonly Dictionary<string, int> objCyclic = new Dictionary<string, int>();
+        private System.Windows.Forms.Timer objCycleTimer;
         #endregion
 
         /// <summary>
@@ -36,7 +39,48 @@ namespace DTGInterfaces
             objAlwaysView.Initialize(this);
             IView objView = (IView)objAlwaysView;
             objView.SetAppletItemManagRef(ItemManager.RegisterView(objView), ItemManager);
+            ItemManager.Register(ItemManager.EnsureItem(FDT_OPERATION, DataTypeId.VisibleString, DTGSVItemType.SVD_APPLET_ITEM, 0), ItemManager.RegisterView(new FrameRequests(this)), false, null);
         }
+
+        #region Open view requests of the views
+
+        private const string FDT_OPERATION = "&&private_FDT&&FDT_Operation";
+
+        /// <summary>
+        /// Opens the view named in &amp;&amp;private_FDT&amp;&amp;ActiveX_Viewname when a view
+        /// writes the open request into &amp;&amp;private_FDT&amp;&amp;FDT_Operation.
+        /// </summary>
+        private sealed class FrameRequests : IView
+        {
+            private readonly Dtm objDtm;
+
+            public FrameRequests(Dtm dtm)
+            {
+                objDtm = dtm;
+            }
+
+            ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
+            {
+                if ((string)objDtm.ItemManager.GetValue(FDT_OPERATION, false) != "IFdtActiveX::OpenActiveXControlRequest")
+                    return ViewResult.OK;
+                objDtm.ItemManager.SetValue(FDT_OPERATION, string.Empty, 8, false);
+                string strView = (string)objDtm.ItemManager.GetValue("&&private_FDT&&ActiveX_Viewname", false);
+                if (strView == typeof(DTGAbout).FullName && objDtm.OpenViewRequested != null)
+                {
+                    DTGAbout objAbout = new DTGAbout();
+                    objAbout.Init(objDtm.ItemManager);
+                    objDtm.OpenViewRequested(objAbout);
+                }
+                return ViewResult.OK;
+            }
+
+            ViewResult IView.SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager) { return ViewResult.OK; }
+            ViewResult IView.Show() { return ViewResult.OK; }
+            ViewResult IView.Hide() { return ViewResult.OK; }
+            ViewResult IView.Destroy() { return ViewResult.OK; }
+        }
+
+        #endregion
 
         #region Public members of the stand-in
 
@@ -45,6 +89,17 @@ namespace DTGInterfaces
 
         /// <summary>Raised when a view asks the frame to close it (its invoke id).</summary>
         public event Action<string> CloseRequested;
+
+        /// <summary>Raised when a view asks the frame to open another view (such as About).</summary>
+        public event Action<System.Windows.Forms.Control> OpenViewRequested;
+
+        /// <summary>
+        /// The frame asks the open views to release (they close themselves).
+        /// </summary>
+        public void RequestRelease()
+        {
+            ItemManager.SetValue("&&private&&PreparetoReleaseComm", true, 1, true, true);
+        }
 
         /// <summary>Item list changes reported by the plug-in.</summary>
         public int ItemListChanges { get; private set; }
@@ -188,12 +243,68 @@ namespace DTGInterfaces
         void IDtmHost.SequenceAction(string sequenceName, Sequence action)
         {
             if (action == Sequence.Abort || action == Sequence.Stop)
+            {
                 objAbortRequests.Add(sequenceName);
+                objCyclic.Remove(sequenceName);
+            }
+        }
+
+        /// <summary>
+        /// Starts the sequence and repeats it every second (a WinForms timer: only where a message
+        /// loop runs) until it is aborted or the view leaves its item. Tests call RunCyclicReads.
+        /// </summary>
+        GeneralCodes IDtmHost.ForceSequence(string sequenceName, int viewHandle)
+        {
+            objCyclic[sequenceName] = viewHandle;
+            if (objCycleTimer == null)
+            {
+                objCycleTimer = new System.Windows.Forms.Timer();
+                objCycleTimer.Interval = 1000;
+                objCycleTimer.Tick += delegate { RunCyclicReads(); };
+            }
+            objCycleTimer.Start();
+            return StartSequence(sequenceName);
+        }
+
+        /// <summary>
+        /// One cycle: runs each forced sequence again whose view is still registered at it; the
+        /// others stop repeating.
+        /// </summary>
+        public void RunCyclicReads()
+        {
+            foreach (KeyValuePair<string, int> objPair in new List<KeyValuePair<string, int>>(objCyclic))
+            {
+                AppletItem objItem = ItemManager.FindItem(objPair.Key);
+                if (objItem != null && objItem.Registrations.Exists(r => r.ViewHandle == objPair.Value))
+                    StartSequence(objPair.Key);
+                else
+                    objCyclic.Remove(objPair.Key);
+            }
+            if (objCyclic.Count == 0)
+                objCycleTimer.Stop();
         }
 
         void IDtmHost.RecordAction(string recordName, RecordState action)
         {
             enmRecordAction = action;
+        }
+
+        /// <summary>
+        /// The first read of an item registered for cyclic update (such as squawk): the
+        /// description's sequence of the one record reading it runs, and the value read becomes
+        /// the instance dataset's too.
+        /// </summary>
+        void IDtmHost.ReadCyclic(string itemName)
+        {
+            foreach (KeyValuePair<string, List<string>> objSequence in ItemManager.Description.Sequences)
+            {
+                RecordDefinition objRecord;
+                if (objSequence.Value.Count != 1 || !ItemManager.Description.Records.TryGetValue(objSequence.Value[0], out objRecord) || objRecord.Write || !objRecord.Items.Contains(itemName))
+                    continue;
+                StartSequence(objSequence.Key);
+                Run(() => ItemManager.SetShadow(itemName, ItemManager.GetValue(itemName, false)));
+                return;
+            }
         }
 
         #endregion
@@ -224,22 +335,25 @@ namespace DTGInterfaces
         }
 
         /// <summary>
-        /// Runs the records of the sequence against the device. A record the views abort with a
-        /// communication error is tried again (at most 12 times); any other aborted record is
-        /// skipped; an abort of the sequence ends it.
+        /// Runs the records of the sequence against the device. The sequence item goes
+        /// SQ_STARTED, then WriteActive or ReadActive as the kind of record changes, then Aborted.
+        /// A record the views abort with a communication error is tried again (at most 12
+        /// times); any other aborted record is skipped; an abort of the sequence ends it.
         /// </summary>
         private void RunSequence(string strSequence)
         {
             SequencesRun.Add(strSequence);
             objAbortRequests.Remove(strSequence);
             List<string> lstRecords = new List<string>(ItemManager.Description.Sequences[strSequence]);
-            bool blnWrite = lstRecords.Exists(r => ItemManager.Description.Records.ContainsKey(r) && ItemManager.Description.Records[r].Write);
-            SetState(strSequence, blnWrite ? Sequence.WriteActive : Sequence.ReadActive);
+            Sequence enmActive = Sequence.SQ_STARTED;
+            SetState(strSequence, enmActive);
             foreach (string strRecord in lstRecords)
             {
                 RecordDefinition objRecord;
                 if (!ItemManager.Description.Records.TryGetValue(strRecord, out objRecord))
                     continue;
+                if (enmActive != (objRecord.Write ? Sequence.WriteActive : Sequence.ReadActive))
+                    SetState(strSequence, enmActive = objRecord.Write ? Sequence.WriteActive : Sequence.ReadActive);
                 for (int intTry = 0; intTry < 12 && !objAbortRequests.Contains(strSequence); intTry++)
                 {
                     int[] arrResponse = Device.Execute(objRecord, ItemManager);

@@ -82,7 +82,7 @@ namespace DTGSVItemManager
         public readonly Dictionary<string, RecordDefinition> Records = new Dictionary<string, RecordDefinition>();
         public readonly Dictionary<string, List<string>> Sequences = new Dictionary<string, List<string>>();
         public readonly Dictionary<string, string[]> Menus = new Dictionary<string, string[]>();
-        public readonly List<string> ObserveObjects = new List<string>();
+        public readonly List<ObserveObject_struct> ObserveObjects = new List<ObserveObject_struct>();
 
         /// <summary>
         /// Reads the description from the file, or gives an empty one when there is none.
@@ -127,7 +127,7 @@ namespace DTGSVItemManager
             foreach (XmlElement e in objDoc.SelectNodes("/Description/Menus/Menu"))
                 objDescription.Menus[e.GetAttribute("name")] = new string[] { e.GetAttribute("caption"), e.GetAttribute("sections"), e.GetAttribute("function") };
             foreach (XmlElement e in objDoc.SelectNodes("/Description/Observe/Object"))
-                objDescription.ObserveObjects.Add(e.InnerText.Trim());
+                objDescription.ObserveObjects.Add(new ObserveObject_struct { DisplaySVDObject = e.InnerText.Trim(), CaptionId = e.GetAttribute("caption"), UnitSVDObject = e.GetAttribute("unit") });
             return objDescription;
         }
 
@@ -298,21 +298,28 @@ namespace DTGSVItemManager
         }
 
         /// <summary>
-        /// Puts only the instance dataset value.
+        /// Puts only the instance dataset value; a change is told to the registrations made on
+        /// the instance dataset (state 8).
         /// </summary>
         public void SetShadow(string strName, object objValue)
         {
             AppletItem objItem = EnsureItem(strName, DataTypeId.Float, DTGSVItemType.SVD_APPLET_ITEM, 0);
-            objItem.Shadow = Convert(objItem, objValue);
+            object objNew = Convert(objItem, objValue);
+            bool blnChanged = !Equal(objItem.Shadow, objNew);
+            objItem.Shadow = objNew;
+            if (blnChanged)
+                Notify(objItem, 8, true);
         }
 
         /// <summary>
         /// Tells every registration of the item about its value.
         /// </summary>
-        public void Notify(AppletItem objItem, int intState)
+        public void Notify(AppletItem objItem, int intState, bool blnShadowOnly = false)
         {
             foreach (Registration objReg in objItem.Registrations.ToArray())
             {
+                if (blnShadowOnly && !objReg.Shadow)
+                    continue;
                 if (objReg.Owner != null)
                     objReg.Owner.RaiseValueChanged(objReg.Shadow ? objItem.Shadow : objItem.Value);
                 IView objView;
@@ -500,9 +507,13 @@ namespace DTGSVItemManager
             return objItem == null ? GeneralCodes.ItemNotFound : SetValue(objItem.Name, value, 1, false);
         }
 
+        /// <summary>
+        /// Registers the view and hands it its handle and this item manager (a page such as
+        /// Parameter_Setup registers its items there).
+        /// </summary>
         GeneralCodes IAppletItemManager.fncRegisterView(IView view)
         {
-            RegisterView(view);
+            view.SetAppletItemManagRef(RegisterView(view), this);
             return GeneralCodes.OK;
         }
 
@@ -521,6 +532,9 @@ namespace DTGSVItemManager
             AppletItem objItem = EnsureItem(itemName, DataTypeId.VisibleString, DTGSVItemType.SVD_APPLET_ITEM, 0);
             Register(objItem, viewHandle, shadow, null);
             itemHandle = objItem.Handle;
+            // An update interval (p6) asks for the item to be read cyclically.
+            if (p6 != 0 && Host != null)
+                Host.ReadCyclic(itemName);
             return GeneralCodes.OK;
         }
 
@@ -574,9 +588,11 @@ namespace DTGSVItemManager
         GeneralCodes Connect();
         void CloseActivex(string invokeId);
         GeneralCodes StartSequence(string sequenceName);
+        GeneralCodes ForceSequence(string sequenceName, int viewHandle);
         void StartAdjust(string sequenceName);
         GeneralCodes LoadFromDevice();
         void SequenceAction(string sequenceName, Sequence action);
         void RecordAction(string recordName, RecordState action);
+        void ReadCyclic(string itemName);
     }
 }

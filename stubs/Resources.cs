@@ -1,6 +1,7 @@
 // Stand-in for the DTM framework library (DRAVEVIO.DTM500.Library) and its resource part
-// (DTGResourceServer): the texts, icons and images of the DTM. Texts come from an English string
-// catalogue beside the library, strings.xml:
+// (DTGResourceServer): the texts, icons and images of the DTM. The framework has no texts of its
+// own here (GetString gives the id back); the plug-in's texts come from an English string
+// catalogue beside the library, strings.xml (GetStringFromFile):
 //     <strings><string id="KEY">text</string>...</strings>
 // An id that is not there is returned as it is. Icons and images are blank placeholders. The
 // *FromFile calls name a device resource file; there is only the one catalogue, so the file name
@@ -155,11 +156,13 @@ namespace DRAVEVIO.DTM500.Library
         }
 
         /// <summary>
-        /// The text of the id in strings.xml, or the id.
+        /// The framework's own texts: none here, so the id comes back (null for null). The
+        /// plug-in's texts are in its resource file (GetStringFromFile), which AlwaysView asks
+        /// next, after its PV/SV/TV/QV label overrides.
         /// </summary>
         public string GetString(string resourceId)
         {
-            return DTGResourceServer.StringCatalogue.Lookup(resourceId, DTGResourceServer.StringCatalogue.DEFAULT_FILE);
+            return resourceId;
         }
 
         /// <summary>

@@ -78,11 +78,12 @@ namespace DRAVEVIO.DTM500.Library
         }
 
         /// <summary>
-        /// Starts the sequence now.
+        /// Starts the sequence now and again cyclically while this view stays registered at it.
         /// </summary>
         public GeneralCodes Force()
         {
-            return objItems.StartSequence(Identifier);
+            IDtmHost objHost = objItems.Manager == null ? null : objItems.Manager.Host;
+            return objHost == null ? GeneralCodes.FAIL : objHost.ForceSequence(Identifier, objItems.ViewHandle);
         }
     }
 

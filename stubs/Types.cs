@@ -20,11 +20,14 @@ namespace DRAVEVIO.DTM500.Library
     }
 
     /// <summary>
-    /// One entry of the observe list of the description: the item it shows.
+    /// One entry of the observe list of the description: the item it shows, the resource id of
+    /// its caption, and its unit (an item whose text is the unit, or a resource id).
     /// </summary>
     public struct ObserveObject_struct
     {
         public string DisplaySVDObject;
+        public string CaptionId;
+        public string UnitSVDObject;
     }
 
     /// <summary>

@@ -36,9 +36,8 @@ namespace RENSATO
 		internal const string RES_GENERALSETTINGS = "DTM_DIAG_GEN_SETTINGS";
 
 		/// <summary>
-		/// File name must match the installed diagnosis configuration file exactly, spaces
-		/// included.
+		/// File name must match the installed diagnosis configuration file exactly.
 		/// </summary>
-		internal const string XMLFILENAME = "DRAVEVIO_TSP341-N-HART DiagnosisConfig.xml";
+		internal const string XMLFILENAME = "DiagnosisConfig.xml";
 	}
 }

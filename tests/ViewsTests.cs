@@ -1,0 +1,135 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using DRAVEVIO.DTM500.Library;
+using DTGInterfaces;
+using Jigfdt.Fdt100;
+using Telerik.WinControls.UI;
+using Xunit;
+
+namespace RENSATO.Tests
+{
+    /// <summary>
+    /// What the four views share, each opened by the frame (Init) on the DTM stand-in.
+    /// </summary>
+    public class ViewsTests
+    {
+        internal static T Field<T>(object objOwner, string strName)
+        {
+            return (T)objOwner.GetType().GetField(strName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(objOwner);
+        }
+
+        internal static UserControl Open(Dtm objDtm, string strView, string strInvokeId = "view")
+        {
+            UserControl objView = (UserControl)Activator.CreateInstance(typeof(AlwaysView).Assembly.GetType("RENSATO." + strView));
+            IntPtr hdlCreated = objView.Handle;
+            Assert.True(((IDtmActiveXControl)objView).Init(strInvokeId, strView, objDtm));
+            return objView;
+        }
+
+        private static Dtm Connected()
+        {
+            Dtm objDtm = Harness.Create();
+            objDtm.Connect();
+            return objDtm;
+        }
+
+        [Theory]
+        [InlineData("Operate", "Operate")]
+        [InlineData("Calibration", "Calibration")]
+        [InlineData("Parameterize", "Parameterize")]
+        [InlineData("Extras", "Extras")]
+        public void InitBuildsTheTreeCaptionsAndIdentification(string strView, string strRootText)
+        {
+            Dtm objDtm = Connected();
+            UserControl objView = Open(objDtm, strView);
+            RadTreeView objTree = Field<RadTreeView>(objView, "radTreeView1");
+            Assert.Equal(strRootText, objTree.Nodes[0].Text);
+            Assert.NotEmpty(objTree.Nodes[0].Nodes);
+            Assert.Contains("TT-101", AllTexts(Field<DTGHeaderBar>(objView, "dtgHeaderBar1")));
+            ((IDtmActiveXControl)objView).PrepareToRelease();
+        }
+
+        [Theory]
+        [InlineData("Operate", 1300, 2300)]
+        [InlineData("Calibration", 1100, 2100)]
+        [InlineData("Parameterize", 1410, 2410)]
+        [InlineData("Extras", 1200, 2200)]
+        public void CountryCodeChangeReachesTheOpenView(string strView, int intEnglishHelp, int intGermanHelp)
+        {
+            Dtm objDtm = Connected();
+            UserControl objView = Open(objDtm, strView);
+            Assert.Equal(intEnglishHelp, ((IContextHelp)objView).ContextHelpID);
+            objDtm.SetFrameSettings(4, 1031, false);
+            Assert.Equal(intGermanHelp, ((IContextHelp)objView).ContextHelpID);
+            ((IDtmActiveXControl)objView).PrepareToRelease();
+        }
+
+        [Theory]
+        [InlineData("Operate")]
+        [InlineData("Calibration")]
+        [InlineData("Parameterize")]
+        [InlineData("Extras")]
+        public void AboutCloseAndReleaseRequestsReachTheFrame(string strView)
+        {
+            Dtm objDtm = Connected();
+            List<string> lstClosed = new List<string>();
+            List<Control> lstOpened = new List<Control>();
+            objDtm.CloseRequested += lstClosed.Add;
+            objDtm.OpenViewRequested += lstOpened.Add;
+            UserControl objView = Open(objDtm, strView, "first");
+            DTGHeaderBar objHeader = Field<DTGHeaderBar>(objView, "dtgHeaderBar1");
+            objHeader.AboutToolStripMenuItem.PerformClick();
+            Assert.IsType<DTGAbout>(Assert.Single(lstOpened));
+            objHeader.CloseToolStripMenuItem.PerformClick();
+            Assert.Equal(new[] { "first" }, lstClosed);
+            ((IDtmActiveXControl)objView).PrepareToRelease();
+
+            UserControl objSecond = Open(objDtm, strView, "second");
+            objDtm.RequestRelease();
+            Assert.Equal(new[] { "first", "second" }, lstClosed);
+            ((IDtmActiveXControl)objSecond).PrepareToRelease();
+        }
+
+        [Fact]
+        public void BoundControlShowsItsItemAndTakesEditsUntilDiscarded()
+        {
+            Dtm objDtm = Connected();
+            objDtm.Put("PRIMARY_DAMP", 0.4);
+            UserControl objView = Open(objDtm, "Parameterize");
+            DTGLabelTextUnit objDamp = Find<DTGLabelTextUnit>(objView, c => c is DTGLabelTextUnit && ((DTGLabelTextUnit)c).ObjectNameText == "PRIMARY_DAMP");
+            TextBox objBox = Field<TextBox>(objDamp, "objText");
+            Assert.Equal(0.4, double.Parse(objBox.Text, System.Globalization.CultureInfo.InvariantCulture));
+            objBox.Text = "2.5";
+            objDamp.GetType().GetMethod("TakeEdit", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(objDamp, null);
+            Assert.Equal(2.5, objDtm.Value("PRIMARY_DAMP"));
+            DTGCtrlItemHandler objHandler = Field<DTGCtrlItemHandler>(objView, "dtgCtrlItemHandler1");
+            Assert.Equal(DataState.Modified, objHandler.ControlDataModifiedStatus());
+            objHandler.DiscardDataChanges();
+            Assert.Equal(0.4, objDtm.Value("PRIMARY_DAMP"));
+            ((IDtmActiveXControl)objView).PrepareToRelease();
+        }
+
+        private static T Find<T>(Control objParent, Func<Control, bool> fncMatch) where T : Control
+        {
+            foreach (Control objChild in objParent.Controls)
+            {
+                if (fncMatch(objChild))
+                    return (T)objChild;
+                Control objFound = Find<Control>(objChild, fncMatch);
+                if (objFound != null)
+                    return (T)objFound;
+            }
+            return null;
+        }
+
+        private static string AllTexts(Control objParent)
+        {
+            string strTexts = objParent.Text;
+            foreach (Control objChild in objParent.Controls)
+                strTexts += " " + AllTexts(objChild);
+            return strTexts;
+        }
+    }
+}
