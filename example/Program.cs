@@ -14,7 +14,7 @@ namespace Example
     {
         private const string USAGE =
             "example [--device FILE] [--user-level N] [--country LCID] [--locked] [--no-dialogs]\n" +
-            "        [--show ITEM,ITEM,...] [--view Operate|Calibration|Parameterize|Extras]\n" +
+            "        [--show ITEM,ITEM,...] [--view Operate|Calibration|Parameterize|Extras|Diagnosis]\n" +
             "        [set:ITEM=VALUE | dataset:ITEM=VALUE | upload | download | cancel | print:ITEM] ...\n" +
             "        [compare-fetch | compare | single:TYPE | single-verify:TYPE | status | verify] ...\n" +
             "        [--then REQUEST ...]   (requests after --then run once the view is open)";
@@ -194,6 +194,7 @@ namespace Example
             }
             objFrame.DropDownItems.Add("release", null, (s, e) => objDtm.RequestRelease());
             objFrame.DropDownItems.Add("device values", null, (s, e) => PrintDevice(objDtm, arrShow));
+            objFrame.DropDownItems.Add("lock/unlock", null, (s, e) => objDtm.ItemManager.SetValue("&&private_Fdt&&Locked", !Convert.ToBoolean(objDtm.ItemManager.GetValue("&&private_Fdt&&Locked", false), CultureInfo.InvariantCulture), 1, true));
             objMenu.Items.Add(objFrame);
             objControl.Dock = DockStyle.Fill;
             objForm.Controls.Add(objControl);
@@ -232,6 +233,7 @@ namespace Example
             foreach (string strItem in arrShow)
                 Console.WriteLine("  device " + strItem + " = " + objDtm.Device[strItem]);
             Console.WriteLine("  commands: " + string.Join(" ", objDtm.Device.Commands));
+            Console.WriteLine("  field status: 0x" + objDtm.Device.FieldStatus.ToString("X2", CultureInfo.InvariantCulture));
         }
     }
 }

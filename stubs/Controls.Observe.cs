@@ -390,12 +390,16 @@ namespace DRAVEVIO.DTM500.Library
         #region Drawing
 
         /// <summary>
-        /// Draws the plot area, the grid, the value range, the curves and their legend.
+        /// Draws the legend (caption and last value of each curve), the plot area, the grid, the
+        /// value range and the curves.
         /// </summary>
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            Rectangle rcPlot = new Rectangle(60, 10, Width - 70, Height - 30 - 16 * Math.Max(1, lstCurves.Count));
+            // Only the part the parent shows is used (the view's panel may be smaller than the chart).
+            Rectangle rcShown = Parent == null ? ClientRectangle : Rectangle.Intersect(ClientRectangle, RectangleToClient(Parent.RectangleToScreen(Parent.ClientRectangle)));
+            int intLegend = 16 * lstCurves.Count;
+            Rectangle rcPlot = new Rectangle(rcShown.Left + 60, rcShown.Top + 10 + intLegend, rcShown.Width - 70, rcShown.Height - 50 - intLegend);
             if (rcPlot.Width < 10 || rcPlot.Height < 10)
                 return;
             Graphics objGraphics = e.Graphics;
@@ -420,6 +424,9 @@ namespace DRAVEVIO.DTM500.Library
                 dblMin -= 1;
                 dblMax += 1;
             }
+            double dblMargin = (dblMax - dblMin) * 0.05;
+            dblMin -= dblMargin;
+            dblMax += dblMargin;
             if (DrawGrid)
             {
                 using (Pen objGrid = new Pen(GridColor))
@@ -441,16 +448,19 @@ namespace DRAVEVIO.DTM500.Library
                 List<PointF> lstPoints = objCurve.Samples.ConvertAll(s => new PointF(
                     (float)(rcPlot.Right - (dtEnd - s.Key).TotalSeconds / Scope * rcPlot.Width),
                     (float)(rcPlot.Bottom - (s.Value - dblMin) / (dblMax - dblMin) * rcPlot.Height)));
-                int intTop = rcPlot.Bottom + 18 + 16 * intCurve;
+                int intTop = rcShown.Top + 4 + 16 * intCurve;
                 using (Pen objPen = new Pen(arrColors[intCurve % arrColors.Length], 2))
                 {
+                    objGraphics.SetClip(rcPlot);
                     if (lstPoints.Count > 1)
                         objGraphics.DrawLines(objPen, lstPoints.ToArray());
                     else if (lstPoints.Count == 1)
                         objGraphics.DrawEllipse(objPen, lstPoints[0].X - 2, lstPoints[0].Y - 2, 4, 4);
+                    objGraphics.ResetClip();
                     objGraphics.DrawLine(objPen, rcPlot.Left, intTop + Font.Height / 2, rcPlot.Left + 20, intTop + Font.Height / 2);
                 }
-                objGraphics.DrawString(objCurve.Caption, Font, Brushes.Black, rcPlot.Left + 26, intTop);
+                string strLast = objCurve.Samples.Count == 0 ? string.Empty : ": " + objCurve.Samples[objCurve.Samples.Count - 1].Value.ToString("G6");
+                objGraphics.DrawString(objCurve.Caption + strLast, Font, Brushes.Black, rcPlot.Left + 26, intTop);
             }
         }
 

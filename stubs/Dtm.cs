@@ -250,19 +250,26 @@ namespace DTGInterfaces
         }
 
         /// <summary>
-        /// Starts the sequence and repeats it every second (a WinForms timer: only where a message
-        /// loop runs) until it is aborted or the view leaves its item. Tests call RunCyclicReads.
+        /// Starts the sequence. A read sequence a view forces (Operate's) is repeated every second
+        /// (a WinForms timer: only where a message loop runs) until it is aborted or the view
+        /// leaves its item; tests call RunCyclicReads. A sequence with a write record (a trim, a
+        /// fixed current, a reset), and any the start always view forces for the views, runs once.
         /// </summary>
         GeneralCodes IDtmHost.ForceSequence(string sequenceName, int viewHandle)
         {
-            objCyclic[sequenceName] = viewHandle;
-            if (objCycleTimer == null)
+            List<string> lstRecords;
+            if (viewHandle != ItemManager.GetViewHandle((IView)objAlwaysView) && ItemManager.Description.Sequences.TryGetValue(sequenceName, out lstRecords)
+                && !lstRecords.Exists(r => ItemManager.Description.Records.ContainsKey(r) && ItemManager.Description.Records[r].Write))
             {
-                objCycleTimer = new System.Windows.Forms.Timer();
-                objCycleTimer.Interval = 1000;
-                objCycleTimer.Tick += delegate { RunCyclicReads(); };
+                objCyclic[sequenceName] = viewHandle;
+                if (objCycleTimer == null)
+                {
+                    objCycleTimer = new System.Windows.Forms.Timer();
+                    objCycleTimer.Interval = 1000;
+                    objCycleTimer.Tick += delegate { RunCyclicReads(); };
+                }
+                objCycleTimer.Start();
             }
-            objCycleTimer.Start();
             return StartSequence(sequenceName);
         }
 
@@ -280,7 +287,7 @@ namespace DTGInterfaces
                 else
                     objCyclic.Remove(objPair.Key);
             }
-            if (objCyclic.Count == 0)
+            if (objCyclic.Count == 0 && objCycleTimer != null)
                 objCycleTimer.Stop();
         }
 
@@ -335,6 +342,23 @@ namespace DTGInterfaces
         }
 
         /// <summary>
+        /// A read of a cyclic sequence: the views hear of every value the device gave, changed or
+        /// not (Operate derives the value status from each read).
+        /// </summary>
+        private int[] ExecuteCyclicRead(RecordDefinition objRecord)
+        {
+            List<object> lstBefore = objRecord.Items.ConvertAll(strItem => ItemManager.GetValue(strItem, false));
+            int[] arrResponse = Device.Execute(objRecord, ItemManager);
+            for (int intItem = 0; intItem < lstBefore.Count && arrResponse[1] == 0; intItem++)
+            {
+                AppletItem objItem = ItemManager.FindItem(objRecord.Items[intItem]);
+                if (objItem != null && Equals(lstBefore[intItem], objItem.Value))
+                    ItemManager.Notify(objItem, 8);
+            }
+            return arrResponse;
+        }
+
+        /// <summary>
         /// Runs the records of the sequence against the device. The sequence item goes
         /// SQ_STARTED, then WriteActive or ReadActive as the kind of record changes, then Aborted.
         /// A record the views abort with a communication error is tried again (at most 12
@@ -356,7 +380,7 @@ namespace DTGInterfaces
                     SetState(strSequence, enmActive = objRecord.Write ? Sequence.WriteActive : Sequence.ReadActive);
                 for (int intTry = 0; intTry < 12 && !objAbortRequests.Contains(strSequence); intTry++)
                 {
-                    int[] arrResponse = Device.Execute(objRecord, ItemManager);
+                    int[] arrResponse = objCyclic.ContainsKey(strSequence) && !objRecord.Write ? ExecuteCyclicRead(objRecord) : Device.Execute(objRecord, ItemManager);
                     AppletItem objItem = ItemManager.EnsureItem(strRecord, DataTypeId.UnsignedInt, DTGSVItemType.Record, 0);
                     objItem.Response = arrResponse;
                     enmRecordAction = null;

@@ -406,6 +406,9 @@ namespace DTGSVItemManager
         {
             if (objValue is Array)
                 return objValue;
+            // An enumeration value is taken as its number, as COM passes it.
+            if (objValue is Enum)
+                objValue = System.Convert.ToInt64(objValue, CultureInfo.InvariantCulture);
             switch (objItem.Kind)
             {
                 case "string":
@@ -509,11 +512,13 @@ namespace DTGSVItemManager
 
         /// <summary>
         /// Registers the view and hands it its handle and this item manager (a page such as
-        /// Parameter_Setup registers its items there).
+        /// Parameter_Setup registers its items there), then the current values.
         /// </summary>
         GeneralCodes IAppletItemManager.fncRegisterView(IView view)
         {
-            view.SetAppletItemManagRef(RegisterView(view), this);
+            int intHandle = RegisterView(view);
+            view.SetAppletItemManagRef(intHandle, this);
+            NotifyCurrentValues(view, intHandle);
             return GeneralCodes.OK;
         }
 
@@ -551,7 +556,27 @@ namespace DTGSVItemManager
         {
             int intHandle = RegisterView(view);
             view.SetAppletItemManagRef(intHandle, this);
+            NotifyCurrentValues(view, intHandle);
             return GeneralCodes.OK;
+        }
+
+        /// <summary>
+        /// Tells a view that has just registered its items their current values (state 8), so a
+        /// view opened late still learns the connection, data source, lock and values the others
+        /// were told before. Records and sequences are left out: they have no state before a run.
+        /// </summary>
+        private void NotifyCurrentValues(IView view, int intViewHandle)
+        {
+            foreach (AppletItem objItem in objItemsByHandle.ToArray())
+            {
+                if (objItem == null || objItem.ItemType == DTGSVItemType.Record || objItem.ItemType == DTGSVItemType.Sequence)
+                    continue;
+                foreach (Registration objReg in objItem.Registrations.ToArray())
+                {
+                    if (objReg.ViewHandle == intViewHandle && objReg.Owner == null)
+                        view.NotifyChanged(objItem.Handle, objReg.Shadow, 8, 0);
+                }
+            }
         }
 
         #endregion

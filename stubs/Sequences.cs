@@ -78,7 +78,8 @@ namespace DRAVEVIO.DTM500.Library
         }
 
         /// <summary>
-        /// Starts the sequence now and again cyclically while this view stays registered at it.
+        /// Starts the sequence now; a read sequence a view forces repeats while the view stays
+        /// registered at it (the DTM's cyclic read).
         /// </summary>
         public GeneralCodes Force()
         {

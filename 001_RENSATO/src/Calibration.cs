@@ -32,7 +32,7 @@ namespace RENSATO
         private RadTreeNode radLastSelectedNode = new RadTreeNode();
         /// <summary>
         /// Fixed current, in mA, written to PRIMARY_FIXED_CURRENT by the Fixed Zero and Fixed Gain
-        /// handlers. It is 4 or 20, or the start point text when the scale index is 3.
+        /// handlers. It is 4 or 20, or the start or end point text when the scale index is 3.
         /// </summary>
         private int intTmp;
         private bool blnConnected;
@@ -821,7 +821,7 @@ namespace RENSATO
             else if (cmbOutScale.SelectedIndex == 1)
             {                
                 dblScale = Convert.ToDouble(txtMeasuredValue.Text, objCurrentCulture);
-                dblScale = ((dblScale * 0.06) + 4);
+                dblScale = ((dblScale * 0.16) + 4);
             }
             else if (cmbOutScale.SelectedIndex == 2)
             {                
@@ -1071,12 +1071,12 @@ namespace RENSATO
         private void rdoFixedGain_CheckedChanged(object sender, EventArgs e)
         {
             // Same as Fixed Zero, but forces 20 mA and uses the end point for the trim fields. It
-            // starts SIMULATE directly and stores the result in the shared rc. For ATOEMA it still
-            // uses the start point's value.
+            // starts SIMULATE directly and stores the result in the shared rc. For ATOEMA it forces
+            // the end point's value.
             if (rdoFixedGain.Checked)
             {
                 if (cmbOutScale.SelectedIndex == 3)
-                    intTmp = Convert.ToInt32(txtStratPoint.Text, objCurrentCulture);
+                    intTmp = Convert.ToInt32(txtEndPoint.Text, objCurrentCulture);
                 else
                     intTmp = 20;
                 

@@ -457,6 +457,7 @@ namespace RENSATO
 
                 //Deregister Event Handler Functions
                 objAlwaysView.OnCultureChanged -= objAlwaysView_OnCultureChanged;
+                objAlwaysView.OnWriteOrAccessProtected -= OnWriteOrAccessProtected;
                 // Both sequences share one handler, so it has to be removed from each of them
                 // separately.
                 objSeqReset.SequenceStateChanged -= objSeqReset_SequenceStateChanged;
