@@ -291,7 +291,6 @@ namespace RENSATO.Tests
             Extras objView = Open(objDtm);
             Assert.Contains("READ_WRITE_PROT", objDtm.SequencesRun);
             Assert.Equal(true, objDtm.Value("WRITE_PROTECTION_SOFTWARE"));
-            Load(objDtm);
             Assert.True(Always(objDtm).IsWriteProtcted);
             Click(objView, "btnDeviceReset");
             Assert.Equal(0, objDtm.Device.MasterResets);

@@ -174,9 +174,11 @@ namespace RENSATO
             if (objSequence == null)
             {
                 // The second argument of 0 is passed as given. The lookup right after it picks up
-                // the newly registered sequence.
+                // the newly registered sequence, whose states are handled (acknowledged) like
+                // those of the sequences registered on connect.
                 objSequenceManager.RegisterSequence(sequenceName, 0);
                 objSequence = objSequenceManager.GetSequenceByIdentifier(sequenceName);
+                objSequence.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seq_SequenceStateChanged);
             }
             // With force set, the sequence object starts itself through Force. Otherwise the start
             // goes through the item manager by name.
