@@ -22,6 +22,64 @@ namespace DRAVEVIO.DTM500.Library
         void ShowValues();
     }
 
+    /// <summary>
+    /// A bound control following its items in lstWatches: Bind releases what it followed before,
+    /// keeps the context, follows the items (WatchItems) and shows them; ShowValues (also the
+    /// watches' callback) shows them while bound; Unbind releases them.
+    /// </summary>
+    public abstract class ItemBoundControl : UserControl, IItemBound
+    {
+        private protected ItemContext objContext;
+        private protected readonly List<ItemWatch> lstWatches = new List<ItemWatch>();
+
+        /// <summary>
+        /// Follows the control's items in the context (instead of those it followed) and shows them.
+        /// </summary>
+        void IItemBound.Bind(ItemContext context)
+        {
+            ((IItemBound)this).Unbind();
+            objContext = context;
+            WatchItems(context);
+            ((IItemBound)this).ShowValues();
+        }
+
+        /// <summary>
+        /// Stops following the items.
+        /// </summary>
+        void IItemBound.Unbind()
+        {
+            ItemWatch.ReleaseAll(lstWatches);
+            objContext = null;
+            ReleaseItems();
+        }
+
+        /// <summary>
+        /// Shows the item values while bound.
+        /// </summary>
+        void IItemBound.ShowValues()
+        {
+            if (objContext != null)
+                ShowItems();
+        }
+
+        /// <summary>
+        /// Follows the control's items in lstWatches (translating its texts first where it has any).
+        /// </summary>
+        private protected abstract void WatchItems(ItemContext context);
+
+        /// <summary>
+        /// Resets what WatchItems set besides the watches.
+        /// </summary>
+        private protected virtual void ReleaseItems()
+        {
+        }
+
+        /// <summary>
+        /// Shows the item values (objContext is set).
+        /// </summary>
+        private protected abstract void ShowItems();
+    }
+
     #endregion
 
     #region ItemWatch
@@ -59,6 +117,20 @@ namespace DRAVEVIO.DTM500.Library
         public void Release()
         {
             objItems.UnRegister(objItem);
+        }
+
+        /// <summary>
+        /// Drops the registrations of a control's watches (skipping the items it did not follow)
+        /// and empties the list.
+        /// </summary>
+        public static void ReleaseAll(List<ItemWatch> watches)
+        {
+            foreach (ItemWatch objWatch in watches)
+            {
+                if (objWatch != null)
+                    objWatch.Release();
+            }
+            watches.Clear();
         }
     }
 

@@ -10,7 +10,7 @@ namespace DRAVEVIO.DTM500.Library
     /// Header bar: menu (File/View/Help), tool bar and identification strip (tag, descriptor,
     /// device), shown in one of the modes set by the Show* properties.
     /// </summary>
-    public class DTGHeaderBar : UserControl, IItemBound
+    public class DTGHeaderBar : ItemBoundControl
     {
         #region Declarations
 
@@ -447,36 +447,20 @@ namespace DRAVEVIO.DTM500.Library
 
         #region IItemBound
 
-        private ItemContext objContext;
-        private readonly System.Collections.Generic.List<ItemWatch> lstWatches = new System.Collections.Generic.List<ItemWatch>();
-
         /// <summary>
         /// The identification strip follows the tag, descriptor and device id of the DTM.
         /// </summary>
-        void IItemBound.Bind(ItemContext context)
+        private protected override void WatchItems(ItemContext context)
         {
-            ((IItemBound)this).Unbind();
-            objContext = context;
             foreach (string strItem in new string[] { "TAG", "DESCRIPTOR", "DEVICE_ID_DISPLAY" })
                 lstWatches.Add(context.Watch(strItem, this, true, ((IItemBound)this).ShowValues));
-            ((IItemBound)this).ShowValues();
         }
 
-        void IItemBound.Unbind()
+        /// <summary>
+        /// Shows tag, descriptor and device id.
+        /// </summary>
+        private protected override void ShowItems()
         {
-            foreach (ItemWatch objWatch in lstWatches)
-            {
-                if (objWatch != null)
-                    objWatch.Release();
-            }
-            lstWatches.Clear();
-            objContext = null;
-        }
-
-        void IItemBound.ShowValues()
-        {
-            if (objContext == null)
-                return;
             lblTagValue.Text = Convert.ToString(objContext.Value("TAG"));
             lblDescValue.Text = Convert.ToString(objContext.Value("DESCRIPTOR"));
             lblDeviceValue.Text = Convert.ToString(objContext.Value("DEVICE_ID_DISPLAY"));

@@ -117,9 +117,7 @@ namespace DRAVEVIO.DTM500.Library
         /// </summary>
         private void Release()
         {
-            foreach (ItemWatch objWatch in lstWatches)
-                objWatch.Release();
-            lstWatches.Clear();
+            ItemWatch.ReleaseAll(lstWatches);
             List<Control> lstRows = new List<Control>();
             foreach (Control objRow in objTable.Controls)
                 lstRows.Add(objRow);

@@ -129,12 +129,10 @@ namespace DRAVEVIO.DTM500.Library
     /// <summary>
     /// Label showing a caption, or the value of the item named by ObjectNameLabel.
     /// </summary>
-    public class DTGLabel : UserControl, IRegUnregister, IItemBound
+    public class DTGLabel : ItemBoundControl, IRegUnregister
     {
         private readonly Label objLabel = new Label();
         private readonly ToolTip objToolTip = new ToolTip();
-        private ItemContext objContext;
-        private ItemWatch objWatch;
 
         /// <summary>
         /// Creates the label.
@@ -207,39 +205,25 @@ namespace DRAVEVIO.DTM500.Library
         #region IItemBound
 
         /// <summary>
-        /// Translates caption and tool tip and follows the item.
+        /// Translates caption and tool tip and follows the item (none without a context).
         /// </summary>
-        void IItemBound.Bind(ItemContext context)
+        private protected override void WatchItems(ItemContext context)
         {
-            ((IItemBound)this).Unbind();
-            objContext = context;
             if (context == null)
                 return;
             if (!string.IsNullOrEmpty(LabelTextID) && string.IsNullOrEmpty(ObjectNameLabel))
                 Caption = context.Text(LabelTextID);
             if (!string.IsNullOrEmpty(ToolTipTextID))
                 objToolTip.SetToolTip(objLabel, context.Text(ToolTipTextID));
-            objWatch = context.Watch(ObjectNameLabel, this, false, ((IItemBound)this).ShowValues);
-            ((IItemBound)this).ShowValues();
-        }
-
-        /// <summary>
-        /// Stops following the item.
-        /// </summary>
-        void IItemBound.Unbind()
-        {
-            if (objWatch != null)
-                objWatch.Release();
-            objWatch = null;
-            objContext = null;
+            lstWatches.Add(context.Watch(ObjectNameLabel, this, false, ((IItemBound)this).ShowValues));
         }
 
         /// <summary>
         /// Shows the item value.
         /// </summary>
-        void IItemBound.ShowValues()
+        private protected override void ShowItems()
         {
-            if (objContext != null && !string.IsNullOrEmpty(ObjectNameLabel))
+            if (!string.IsNullOrEmpty(ObjectNameLabel))
                 Caption = objContext.Format(ObjectNameLabel, SetPrecision);
         }
 
@@ -287,46 +271,45 @@ namespace DRAVEVIO.DTM500.Library
 
     #endregion
 
-    #region DTGLabelTextUnit
+    #region LabelUnitControl
 
     /// <summary>
-    /// Caption label, text box and unit label in one row, placed by the Left*/Width* properties.
+    /// Caption label, a middle part and unit label in one row, placed by the Left*/Width*
+    /// properties: the parts DTGLabelTextUnit and DTGLblCmbUnit share.
     /// </summary>
-    public class DTGLabelTextUnit : UserControl, IItemBound
+    public abstract class LabelUnitControl : ItemBoundControl
     {
         private readonly Label objLabel = new Label();
-        private readonly TextBox objText = new TextBox();
         private readonly Label objUnit = new Label();
         private readonly ToolTip objToolTip = new ToolTip();
         private int intLeftLabel;
         private int intWidthLabel = 100;
-        private int intLeftText = 100;
-        private int intTextWidth = 60;
-        private int intLeftUnit = 160;
+        private int intLeftUnit;
         private int intWidthUnit = 40;
         private bool blnVisibleLabel = true;
         private bool blnVisibleUnit = true;
-        private ItemContext objContext;
-        private readonly List<ItemWatch> lstWatches = new List<ItemWatch>();
-        private string strShown = string.Empty;
         private string strToolTipId;
 
         /// <summary>
-        /// Creates the three parts; a typed text is taken on Enter and when the box is left.
+        /// Adds caption, middle part and unit and places them; the unit starts at leftUnit.
         /// </summary>
-        public DTGLabelTextUnit()
+        protected LabelUnitControl(int leftUnit)
         {
-            objText.KeyDown += delegate(object sender, KeyEventArgs e) { if (e.KeyCode == Keys.Enter) TakeEdit(); };
-            objText.Leave += delegate(object sender, EventArgs e) { TakeEdit(); };
+            intLeftUnit = leftUnit;
             objLabel.AutoSize = false;
             objLabel.TextAlign = ContentAlignment.MiddleLeft;
             objUnit.AutoSize = false;
             objUnit.TextAlign = ContentAlignment.MiddleLeft;
             Controls.Add(objLabel);
-            Controls.Add(objText);
+            Controls.Add(Middle);
             Controls.Add(objUnit);
             PlaceParts();
         }
+
+        /// <summary>
+        /// The middle part (text box or combo box).
+        /// </summary>
+        protected abstract Control Middle { get; }
 
         #region Layout properties
 
@@ -334,10 +317,6 @@ namespace DRAVEVIO.DTM500.Library
         public int LeftLabel { get { return intLeftLabel; } set { intLeftLabel = value; PlaceParts(); } }
         /// <summary>Width of the caption.</summary>
         public int WidthLabel { get { return intWidthLabel; } set { intWidthLabel = value; PlaceParts(); } }
-        /// <summary>Left of the text box.</summary>
-        public int LeftText { get { return intLeftText; } set { intLeftText = value; PlaceParts(); } }
-        /// <summary>Width of the text box.</summary>
-        public int TextWidth { get { return intTextWidth; } set { intTextWidth = value; PlaceParts(); } }
         /// <summary>Left of the unit.</summary>
         public int LeftUnit { get { return intLeftUnit; } set { intLeftUnit = value; PlaceParts(); } }
         /// <summary>Width of the unit.</summary>
@@ -361,14 +340,139 @@ namespace DRAVEVIO.DTM500.Library
         public string CaptionLabel { get { return objLabel.Text; } set { objLabel.Text = value; } }
         /// <summary>Unit text.</summary>
         public string CaptionUnit { get { return objUnit.Text; } set { objUnit.Text = value; } }
-        /// <summary>Caption text (same as CaptionLabel).</summary>
-        public override string Text { get { return objLabel.Text; } set { objLabel.Text = value; } }
-        /// <summary>Tool tip of the text box.</summary>
-        public string ToolTipText { get { return objToolTip.GetToolTip(objText); } set { objToolTip.SetToolTip(objText, value); } }
+        /// <summary>Tool tip of the middle part.</summary>
+        public string ToolTipText { get { return objToolTip.GetToolTip(Middle); } set { objToolTip.SetToolTip(Middle, value); } }
         /// <summary>Resource id of the caption.</summary>
         public string LabelTextId { get; set; }
         /// <summary>Resource id of the unit.</summary>
         public string UnitTextId { get; set; }
+        /// <summary>Back colour of the middle part.</summary>
+        public Color BackColorControl { get { return Middle.BackColor; } set { Middle.BackColor = value; } }
+
+        #endregion
+
+        #region Item binding properties
+
+        /// <summary>Item giving the unit.</summary>
+        public string ObjectNameUnit { get; set; }
+        /// <summary>Whether the unit item is registered.</summary>
+        public bool RegisterStatusUnit { get; set; }
+        /// <summary>Whether the state icon is shown.</summary>
+        public bool ShowIcon { get; set; }
+        /// <summary>Icon of the tool tip.</summary>
+        public Image ToolTipIcon { get; set; }
+
+        #endregion
+
+        #region IItemBound
+
+        /// <summary>
+        /// Translates caption, unit and tool tip and sees whether the unit item exists; the
+        /// middle part follows its items and the unit item after this.
+        /// </summary>
+        private protected override void WatchItems(ItemContext context)
+        {
+            if (strToolTipId == null)
+                strToolTipId = ToolTipText;
+            if (!string.IsNullOrEmpty(LabelTextId))
+                CaptionLabel = context.Text(LabelTextId);
+            if (!string.IsNullOrEmpty(UnitTextId))
+                CaptionUnit = context.Text(UnitTextId);
+            if (!string.IsNullOrEmpty(strToolTipId))
+                ToolTipText = context.Text(strToolTipId);
+            RegisterStatusUnit = context.Exists(ObjectNameUnit);
+        }
+
+        /// <summary>
+        /// The unit item is no longer registered.
+        /// </summary>
+        private protected override void ReleaseItems()
+        {
+            RegisterStatusUnit = false;
+        }
+
+        /// <summary>
+        /// Shows a unit item's text as the unit (the end of ShowItems).
+        /// </summary>
+        private protected void ShowUnit()
+        {
+            if (RegisterStatusUnit && objContext.IsText(ObjectNameUnit))
+                CaptionUnit = objContext.Format(ObjectNameUnit, -1);
+        }
+
+        #endregion
+
+        /// <summary>
+        /// Releases the items with the control.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                ((IItemBound)this).Unbind();
+            base.Dispose(disposing);
+        }
+
+        /// <summary>
+        /// Places the parts after a size change.
+        /// </summary>
+        protected override void OnResize(EventArgs e)
+        {
+            base.OnResize(e);
+            PlaceParts();
+        }
+
+        /// <summary>
+        /// Places caption, middle part and unit by their Left/Width values.
+        /// </summary>
+        protected void PlaceParts()
+        {
+            int intHeight = Math.Max(ClientSize.Height, 1);
+            objLabel.SetBounds(intLeftLabel, 0, intWidthLabel, intHeight);
+            PlaceMiddle(intHeight);
+            objUnit.SetBounds(intLeftUnit, 0, intWidthUnit, intHeight);
+        }
+
+        /// <summary>
+        /// Places the middle part in a row of the given height.
+        /// </summary>
+        protected abstract void PlaceMiddle(int height);
+    }
+
+    #endregion
+
+    #region DTGLabelTextUnit
+
+    /// <summary>
+    /// Caption label, text box and unit label in one row, placed by the Left*/Width* properties.
+    /// </summary>
+    public class DTGLabelTextUnit : LabelUnitControl
+    {
+        private readonly TextBox objText = new TextBox();
+        private int intLeftText = 100;
+        private int intTextWidth = 60;
+        private string strShown = string.Empty;
+
+        /// <summary>
+        /// Creates the three parts; a typed text is taken on Enter and when the box is left.
+        /// </summary>
+        public DTGLabelTextUnit()
+            : base(160)
+        {
+            objText.KeyDown += delegate(object sender, KeyEventArgs e) { if (e.KeyCode == Keys.Enter) TakeEdit(); };
+            objText.Leave += delegate(object sender, EventArgs e) { TakeEdit(); };
+        }
+
+        /// <summary>The text box.</summary>
+        protected override Control Middle { get { return objText; } }
+
+        #region Layout and text properties
+
+        /// <summary>Left of the text box.</summary>
+        public int LeftText { get { return intLeftText; } set { intLeftText = value; PlaceParts(); } }
+        /// <summary>Width of the text box.</summary>
+        public int TextWidth { get { return intTextWidth; } set { intTextWidth = value; PlaceParts(); } }
+        /// <summary>Caption text (same as CaptionLabel).</summary>
+        public override string Text { get { return CaptionLabel; } set { CaptionLabel = value; } }
         /// <summary>Lowest number a typed value may have (none when empty).</summary>
         public string MinLimt { get; set; }
         /// <summary>Highest number a typed value may have (none when empty).</summary>
@@ -378,8 +482,6 @@ namespace DRAVEVIO.DTM500.Library
 
         #region Text box properties
 
-        /// <summary>Back colour of the text box.</summary>
-        public Color BackColorControl { get { return objText.BackColor; } set { objText.BackColor = value; } }
         /// <summary>Text box AcceptsReturn.</summary>
         public bool AcceptsReturn { get { return objText.AcceptsReturn; } set { objText.AcceptsReturn = value; } }
         /// <summary>Text box AutoCompleteMode.</summary>
@@ -415,14 +517,10 @@ namespace DRAVEVIO.DTM500.Library
 
         /// <summary>Item shown in the text box.</summary>
         public string ObjectNameText { get; set; }
-        /// <summary>Item giving the unit.</summary>
-        public string ObjectNameUnit { get; set; }
         /// <summary>Item whose value is displayed instead (optional).</summary>
         public string ObjectNameDispVal { get; set; }
         /// <summary>Whether the text item is registered.</summary>
         public bool RegisterStatusText { get; set; }
-        /// <summary>Whether the unit item is registered.</summary>
-        public bool RegisterStatusUnit { get; set; }
         /// <summary>Refresh cycle of the text item.</summary>
         public short CycleTimeText { get; set; }
         /// <summary>Refresh cycle of the unit item.</summary>
@@ -431,69 +529,46 @@ namespace DRAVEVIO.DTM500.Library
         public int SetPrecision { get; set; }
         /// <summary>State icon shown beside the value.</summary>
         public ParameterIcon SetIcon { get; set; }
-        /// <summary>Whether the state icon is shown.</summary>
-        public bool ShowIcon { get; set; }
-        /// <summary>Icon of the tool tip.</summary>
-        public Image ToolTipIcon { get; set; }
 
         #endregion
 
         #region IItemBound
 
         /// <summary>
-        /// Translates caption, unit and tool tip and follows the text, display and unit items.
+        /// Follows the text, display and unit items.
         /// </summary>
-        void IItemBound.Bind(ItemContext context)
+        private protected override void WatchItems(ItemContext context)
         {
-            ((IItemBound)this).Unbind();
-            objContext = context;
-            if (strToolTipId == null)
-                strToolTipId = ToolTipText;
-            if (!string.IsNullOrEmpty(LabelTextId))
-                CaptionLabel = context.Text(LabelTextId);
-            if (!string.IsNullOrEmpty(UnitTextId))
-                CaptionUnit = context.Text(UnitTextId);
-            if (!string.IsNullOrEmpty(strToolTipId))
-                ToolTipText = context.Text(strToolTipId);
+            base.WatchItems(context);
             Action objShow = ((IItemBound)this).ShowValues;
             lstWatches.Add(context.Watch(ObjectNameText, this, false, objShow));
             lstWatches.Add(context.Watch(ObjectNameDispVal, this, true, objShow));
             lstWatches.Add(context.Watch(ObjectNameUnit, this, true, objShow));
-            lstWatches.RemoveAll(w => w == null);
             RegisterStatusText = !string.IsNullOrEmpty(ObjectNameText);
-            RegisterStatusUnit = context.Exists(ObjectNameUnit);
-            objShow();
         }
 
         /// <summary>
-        /// Stops following the items.
+        /// The text and unit items are no longer registered.
         /// </summary>
-        void IItemBound.Unbind()
+        private protected override void ReleaseItems()
         {
-            foreach (ItemWatch objWatch in lstWatches)
-                objWatch.Release();
-            lstWatches.Clear();
-            objContext = null;
+            base.ReleaseItems();
             RegisterStatusText = false;
-            RegisterStatusUnit = false;
         }
 
         /// <summary>
         /// Shows the value (of the display item when there is one) and a unit item's text; a
         /// rejected text stays until it is corrected, committed or discarded.
         /// </summary>
-        void IItemBound.ShowValues()
+        private protected override void ShowItems()
         {
-            if (objContext == null)
-                return;
             string strName = string.IsNullOrEmpty(ObjectNameDispVal) ? ObjectNameText : ObjectNameDispVal;
             if (!string.IsNullOrEmpty(strName) && (objContext.Edits == null || !objContext.Edits.IsInvalid(this)))
             {
                 strShown = objContext.Format(strName, SetPrecision);
                 objText.Text = strShown;
             }
-            if (RegisterStatusUnit && objContext.IsText(ObjectNameUnit))
-                CaptionUnit = objContext.Format(ObjectNameUnit, -1);
+            ShowUnit();
         }
 
         /// <summary>
@@ -514,33 +589,11 @@ namespace DRAVEVIO.DTM500.Library
         #endregion
 
         /// <summary>
-        /// Releases the items with the control.
+        /// Places the text box by LeftText/TextWidth.
         /// </summary>
-        protected override void Dispose(bool disposing)
+        protected override void PlaceMiddle(int height)
         {
-            if (disposing)
-                ((IItemBound)this).Unbind();
-            base.Dispose(disposing);
-        }
-
-        /// <summary>
-        /// Places the parts after a size change.
-        /// </summary>
-        protected override void OnResize(EventArgs e)
-        {
-            base.OnResize(e);
-            PlaceParts();
-        }
-
-        /// <summary>
-        /// Places caption, text box and unit by their Left/Width values.
-        /// </summary>
-        private void PlaceParts()
-        {
-            int intHeight = Math.Max(ClientSize.Height, 1);
-            objLabel.SetBounds(intLeftLabel, 0, intWidthLabel, intHeight);
-            objText.SetBounds(intLeftText, 0, intTextWidth, intHeight);
-            objUnit.SetBounds(intLeftUnit, 0, intWidthUnit, intHeight);
+            objText.SetBounds(intLeftText, 0, intTextWidth, height);
         }
     }
 
@@ -551,26 +604,14 @@ namespace DRAVEVIO.DTM500.Library
     /// <summary>
     /// Caption label, combo box and unit label in one row, placed by the Left*/Width* properties.
     /// </summary>
-    public class DTGLblCmbUnit : UserControl, IItemBound
+    public class DTGLblCmbUnit : LabelUnitControl
     {
-        private readonly Label objLabel = new Label();
         private readonly ComboBox objCombo = new ComboBox();
-        private readonly Label objUnit = new Label();
-        private readonly ToolTip objToolTip = new ToolTip();
-        private int intLeftLabel;
-        private int intWidthLabel = 100;
         private int intLeftCombo = 100;
         private int intComboWidth = 120;
-        private int intLeftUnit = 220;
-        private int intWidthUnit = 40;
-        private bool blnVisibleLabel = true;
-        private bool blnVisibleUnit = true;
         private bool blnEditable = true;
-        private ItemContext objContext;
-        private readonly List<ItemWatch> lstWatches = new List<ItemWatch>();
         private int[] arrValues = new int[0];
         private bool blnShowing;
-        private string strToolTipId;
 
         /// <summary>Raised when the selected entry changes.</summary>
         public event EventHandler SelectedIndexChanged;
@@ -579,11 +620,8 @@ namespace DRAVEVIO.DTM500.Library
         /// Creates the three parts; a chosen entry is taken as an edit before the event is raised.
         /// </summary>
         public DTGLblCmbUnit()
+            : base(220)
         {
-            objLabel.AutoSize = false;
-            objLabel.TextAlign = ContentAlignment.MiddleLeft;
-            objUnit.AutoSize = false;
-            objUnit.TextAlign = ContentAlignment.MiddleLeft;
             objCombo.SelectedIndexChanged += delegate(object sender, EventArgs e)
             {
                 TakeChoice();
@@ -592,60 +630,19 @@ namespace DRAVEVIO.DTM500.Library
                     SelectedIndexChanged(this, e);
                 }
             };
-            Controls.Add(objLabel);
-            Controls.Add(objCombo);
-            Controls.Add(objUnit);
-            PlaceParts();
         }
 
-        #region Layout properties
+        /// <summary>The combo box.</summary>
+        protected override Control Middle { get { return objCombo; } }
 
-        /// <summary>Left of the caption.</summary>
-        public int LeftLabel { get { return intLeftLabel; } set { intLeftLabel = value; PlaceParts(); } }
-        /// <summary>Width of the caption.</summary>
-        public int WidthLabel { get { return intWidthLabel; } set { intWidthLabel = value; PlaceParts(); } }
+        #region Combo box properties
+
         /// <summary>Left of the combo box.</summary>
         public int LeftCombo { get { return intLeftCombo; } set { intLeftCombo = value; PlaceParts(); } }
         /// <summary>Width of the combo box.</summary>
         public int ComboWidth { get { return intComboWidth; } set { intComboWidth = value; PlaceParts(); } }
-        /// <summary>Left of the unit.</summary>
-        public int LeftUnit { get { return intLeftUnit; } set { intLeftUnit = value; PlaceParts(); } }
-        /// <summary>Width of the unit.</summary>
-        public int WidthUnit { get { return intWidthUnit; } set { intWidthUnit = value; PlaceParts(); } }
-        /// <summary>Whether the caption is shown.</summary>
-        public bool VisibleLabel { get { return blnVisibleLabel; } set { blnVisibleLabel = value; objLabel.Visible = value; } }
-        /// <summary>Whether the unit is shown.</summary>
-        public bool VisibleUnit { get { return blnVisibleUnit; } set { blnVisibleUnit = value; objUnit.Visible = value; } }
-        /// <summary>Alignment of the caption.</summary>
-        public ContentAlignment AlignmentLabel { get { return objLabel.TextAlign; } set { objLabel.TextAlign = value; } }
-        /// <summary>Alignment of the unit.</summary>
-        public ContentAlignment AlignmentUnit { get { return objUnit.TextAlign; } set { objUnit.TextAlign = value; } }
-        /// <summary>Whether the control keeps its size (kept only).</summary>
-        public bool SuppressResize { get; set; }
-
-        #endregion
-
-        #region Text properties
-
-        /// <summary>Caption text.</summary>
-        public string CaptionLabel { get { return objLabel.Text; } set { objLabel.Text = value; } }
-        /// <summary>Unit text.</summary>
-        public string CaptionUnit { get { return objUnit.Text; } set { objUnit.Text = value; } }
-        /// <summary>Tool tip of the combo box.</summary>
-        public string ToolTipText { get { return objToolTip.GetToolTip(objCombo); } set { objToolTip.SetToolTip(objCombo, value); } }
-        /// <summary>Resource id of the caption.</summary>
-        public string LabelTextId { get; set; }
-        /// <summary>Resource id of the unit.</summary>
-        public string UnitTextId { get; set; }
-
-        #endregion
-
-        #region Combo box properties
-
         /// <summary>Whether the user may change the selection.</summary>
         public bool Editable { get { return blnEditable; } set { blnEditable = value; objCombo.Enabled = value; } }
-        /// <summary>Back colour of the combo box.</summary>
-        public Color BackColorControl { get { return objCombo.BackColor; } set { objCombo.BackColor = value; } }
         /// <summary>Combo box AutoCompleteMode.</summary>
         public AutoCompleteMode AutoCompleteMode { get { return objCombo.AutoCompleteMode; } set { objCombo.AutoCompleteMode = value; } }
         /// <summary>Combo box AutoCompleteSource.</summary>
@@ -715,73 +712,48 @@ namespace DRAVEVIO.DTM500.Library
 
         /// <summary>Item shown in the combo box.</summary>
         public string ObjectNameCombo { get; set; }
-        /// <summary>Item giving the unit.</summary>
-        public string ObjectNameUnit { get; set; }
         /// <summary>Whether the combo item is registered.</summary>
         public bool RegisterStatusCombo { get; set; }
-        /// <summary>Whether the unit item is registered.</summary>
-        public bool RegisterStatusUnit { get; set; }
         /// <summary>Refresh cycle of the combo item.</summary>
         public int CycleTimeCombo { get; set; }
         /// <summary>State icon shown beside the value.</summary>
         public ComboParameterIcon SetIcon { get; set; }
-        /// <summary>Whether the state icon is shown.</summary>
-        public bool ShowIcon { get; set; }
-        /// <summary>Icon of the tool tip.</summary>
-        public Image ToolTipIcon { get; set; }
 
         #endregion
 
         #region IItemBound
 
         /// <summary>
-        /// Translates caption, unit and tool tip and follows the combo item, its
-        /// &amp;&amp;ObjectLimit&amp;&amp; item and the unit item.
+        /// Follows the combo item, its &amp;&amp;ObjectLimit&amp;&amp; item and the unit item.
         /// </summary>
-        void IItemBound.Bind(ItemContext context)
+        private protected override void WatchItems(ItemContext context)
         {
-            ((IItemBound)this).Unbind();
-            objContext = context;
-            if (strToolTipId == null)
-                strToolTipId = ToolTipText;
-            if (!string.IsNullOrEmpty(LabelTextId))
-                CaptionLabel = context.Text(LabelTextId);
-            if (!string.IsNullOrEmpty(UnitTextId))
-                CaptionUnit = context.Text(UnitTextId);
-            if (!string.IsNullOrEmpty(strToolTipId))
-                ToolTipText = context.Text(strToolTipId);
+            base.WatchItems(context);
             if (!string.IsNullOrEmpty(ObjectNameCombo))
             {
                 Action objShow = ((IItemBound)this).ShowValues;
                 lstWatches.Add(context.Watch(ObjectNameCombo, this, false, objShow));
                 lstWatches.Add(context.Watch("&&ObjectLimit&&" + ObjectNameCombo, this, false, objShow));
                 lstWatches.Add(context.Watch(ObjectNameUnit, this, true, objShow));
-                lstWatches.RemoveAll(w => w == null);
             }
             RegisterStatusCombo = !string.IsNullOrEmpty(ObjectNameCombo);
-            RegisterStatusUnit = context.Exists(ObjectNameUnit);
-            ((IItemBound)this).ShowValues();
         }
 
         /// <summary>
-        /// Stops following the items.
+        /// The combo and unit items are no longer registered.
         /// </summary>
-        void IItemBound.Unbind()
+        private protected override void ReleaseItems()
         {
-            foreach (ItemWatch objWatch in lstWatches)
-                objWatch.Release();
-            lstWatches.Clear();
-            objContext = null;
+            base.ReleaseItems();
             RegisterStatusCombo = false;
-            RegisterStatusUnit = false;
         }
 
         /// <summary>
         /// Fills the entries offered (refilled only when they change) and selects the item value.
         /// </summary>
-        void IItemBound.ShowValues()
+        private protected override void ShowItems()
         {
-            if (objContext == null || string.IsNullOrEmpty(ObjectNameCombo))
+            if (string.IsNullOrEmpty(ObjectNameCombo))
                 return;
             blnShowing = true;
             try
@@ -806,8 +778,7 @@ namespace DRAVEVIO.DTM500.Library
             {
                 blnShowing = false;
             }
-            if (RegisterStatusUnit && objContext.IsText(ObjectNameUnit))
-                CaptionUnit = objContext.Format(ObjectNameUnit, -1);
+            ShowUnit();
         }
 
         /// <summary>
@@ -824,33 +795,11 @@ namespace DRAVEVIO.DTM500.Library
         #endregion
 
         /// <summary>
-        /// Releases the items with the control.
+        /// Places the combo box by LeftCombo/ComboWidth (at its own height).
         /// </summary>
-        protected override void Dispose(bool disposing)
+        protected override void PlaceMiddle(int height)
         {
-            if (disposing)
-                ((IItemBound)this).Unbind();
-            base.Dispose(disposing);
-        }
-
-        /// <summary>
-        /// Places the parts after a size change.
-        /// </summary>
-        protected override void OnResize(EventArgs e)
-        {
-            base.OnResize(e);
-            PlaceParts();
-        }
-
-        /// <summary>
-        /// Places caption, combo box and unit by their Left/Width values.
-        /// </summary>
-        private void PlaceParts()
-        {
-            int intHeight = Math.Max(ClientSize.Height, 1);
-            objLabel.SetBounds(intLeftLabel, 0, intWidthLabel, intHeight);
             objCombo.SetBounds(intLeftCombo, 0, intComboWidth, objCombo.Height);
-            objUnit.SetBounds(intLeftUnit, 0, intWidthUnit, intHeight);
         }
     }
 
@@ -863,7 +812,7 @@ namespace DRAVEVIO.DTM500.Library
     /// user role and a progress bar. Bound by DTGCtrlItemHandler, it follows the DTM's items
     /// &amp;&amp;private&amp;&amp;Connect, CurrentSource, DiagnosisStatus and UserLevel.
     /// </summary>
-    public class DTGStatusBar : UserControl, IItemBound
+    public class DTGStatusBar : ItemBoundControl
     {
         private const string ITEM_CONNECT = "&&private&&Connect";
         private const string ITEM_SOURCE = "&&private&&CurrentSource";
@@ -871,8 +820,6 @@ namespace DRAVEVIO.DTM500.Library
         private const string ITEM_USERLEVEL = "&&private&&UserLevel";
         private static readonly string[] arrUserRoles = { string.Empty, "Observer", "Operator", "Maintenance", "Specialist" };
         private static readonly string[] arrDiagnosis = { string.Empty, "OK", "Maintenance required", "Out of specification", "Function check", "Failure" };
-        private ItemContext objContext;
-        private readonly List<ItemWatch> lstWatches = new List<ItemWatch>();
         private readonly StatusStrip objStrip = new StatusStrip();
         private readonly ToolStripStatusLabel lblConnection = new ToolStripStatusLabel();
         private readonly ToolStripStatusLabel lblDataSource = new ToolStripStatusLabel();
@@ -947,33 +894,17 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>
         /// Follows the DTM's connection, source, diagnosis and user level items.
         /// </summary>
-        void IItemBound.Bind(ItemContext context)
+        private protected override void WatchItems(ItemContext context)
         {
-            ((IItemBound)this).Unbind();
-            objContext = context;
             foreach (string strName in new string[] { ITEM_CONNECT, ITEM_SOURCE, ITEM_DIAGNOSIS, ITEM_USERLEVEL })
                 lstWatches.Add(context.Watch(strName, this, false, ((IItemBound)this).ShowValues));
-            ((IItemBound)this).ShowValues();
-        }
-
-        /// <summary>
-        /// Stops following the items.
-        /// </summary>
-        void IItemBound.Unbind()
-        {
-            foreach (ItemWatch objWatch in lstWatches)
-                objWatch.Release();
-            lstWatches.Clear();
-            objContext = null;
         }
 
         /// <summary>
         /// Takes the item values into the properties.
         /// </summary>
-        void IItemBound.ShowValues()
+        private protected override void ShowItems()
         {
-            if (objContext == null)
-                return;
             enmConnectionState = Number(ITEM_CONNECT) == (int)ConnectState.Connected ? ConnectionState.Connected : ConnectionState.Disconnected;
             enmDataSource = (DataSource)Number(ITEM_SOURCE);
             enmDiagnosis = (DeviceDiagnosisStatus)Number(ITEM_DIAGNOSIS);
