@@ -71,7 +71,7 @@ namespace RENSATO.Tests
         [InlineData("Calibration")]
         [InlineData("Parameterize")]
         [InlineData("Extras")]
-        public void AboutCloseAndReleaseRequestsReachTheFrame(string strView)
+        public void AboutHelpCloseAndReleaseRequestsReachTheFrame(string strView)
         {
             Dtm objDtm = Connected();
             List<string> lstClosed = new List<string>();
@@ -82,6 +82,11 @@ namespace RENSATO.Tests
             DTGHeaderBar objHeader = Field<DTGHeaderBar>(objView, "dtgHeaderBar1");
             objHeader.AboutToolStripMenuItem.PerformClick();
             Assert.IsType<DTGAbout>(Assert.Single(lstOpened));
+            List<string> lstHelp = new List<string>();
+            DlgHelp.Open = lstHelp.Add;
+            objHeader.HelpDTMToolStripMenuItem.PerformClick();
+            DlgHelp.Open = null;
+            Assert.EndsWith("Help.htm", Assert.Single(lstHelp));
             objHeader.CloseToolStripMenuItem.PerformClick();
             Assert.Equal(new[] { "first" }, lstClosed);
             ((IDtmActiveXControl)objView).PrepareToRelease();
