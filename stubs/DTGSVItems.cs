@@ -87,6 +87,12 @@ namespace DRAVEVIO.DTM500.Library
             get { return intViewHandle; }
         }
 
+        /// <summary>The DTM owning the item manager, or null.</summary>
+        internal IDtmHost Host
+        {
+            get { return objManager == null ? null : objManager.Host; }
+        }
+
         #region Registration
 
         public DTGSVItem Register(DataTypeId type, string name, bool shadow)

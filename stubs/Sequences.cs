@@ -72,7 +72,7 @@ namespace DRAVEVIO.DTM500.Library
         /// </summary>
         public void DOAction(Sequence action)
         {
-            IDtmHost objHost = objItems.Manager == null ? null : objItems.Manager.Host;
+            IDtmHost objHost = objItems.Host;
             if (objHost != null)
                 objHost.SequenceAction(Identifier, action);
         }
@@ -83,7 +83,7 @@ namespace DRAVEVIO.DTM500.Library
         /// </summary>
         public GeneralCodes Force()
         {
-            IDtmHost objHost = objItems.Manager == null ? null : objItems.Manager.Host;
+            IDtmHost objHost = objItems.Host;
             return objHost == null ? GeneralCodes.FAIL : objHost.ForceSequence(Identifier, objItems.ViewHandle);
         }
     }
@@ -173,7 +173,7 @@ namespace DRAVEVIO.DTM500.Library
         /// </summary>
         public void DoAction(RecordState action)
         {
-            IDtmHost objHost = objItems.Manager == null ? null : objItems.Manager.Host;
+            IDtmHost objHost = objItems.Host;
             if (objHost != null)
                 objHost.RecordAction(Identifier, action);
         }
