@@ -54,11 +54,12 @@ namespace Example
             Dtm objDtm = new Dtm(objAlwaysView, new Device(strDevice));
             objDtm.SetFrameSettings(intUserLevel, intCountry, blnLocked);
             objDtm.Connect();
+            Pump(objDtm, () => false);
             Console.WriteLine("connected: " + objAlwaysView.IsConnected + ", HART revision " + objAlwaysView.HARTRevision);
 
-            foreach (string strRequest in lstRequests)
+            for (int i = 0; i < lstRequests.Count; i++)
             {
-                if (!RunRequest(objDtm, objAlwaysView, strRequest, arrShow))
+                if (!RunRequest(objDtm, objAlwaysView, lstRequests[i], arrShow, i + 1 < lstRequests.Count && lstRequests[i + 1] == "cancel"))
                     return 2;
             }
             if (strView != null)
@@ -67,9 +68,21 @@ namespace Example
         }
 
         /// <summary>
-        /// Runs one of the frame's requests and prints what it brought.
+        /// Pumps the frame's messages, on which the DTM runs its sequences, until the condition
+        /// holds or the DTM has nothing left to run.
         /// </summary>
-        private static bool RunRequest(Dtm objDtm, AlwaysView objAlwaysView, string strRequest, string[] arrShow)
+        private static void Pump(Dtm objDtm, Func<bool> fncDone)
+        {
+            while (!fncDone() && objDtm.Busy)
+                Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Runs one of the frame's requests and prints what it brought. A load or save waits for
+        /// its completion callback; one that a cancel follows only for its start, so that the
+        /// cancel goes out while it runs.
+        /// </summary>
+        private static bool RunRequest(Dtm objDtm, AlwaysView objAlwaysView, string strRequest, string[] arrShow, bool blnCancelNext = false)
         {
             Console.WriteLine("request: " + strRequest);
             if (strRequest.StartsWith("set:", StringComparison.Ordinal) || strRequest.StartsWith("dataset:", StringComparison.Ordinal))
@@ -88,9 +101,11 @@ namespace Example
                 OnlineParameterizeRequest enmRequest = strRequest == "upload" ? OnlineParameterizeRequest.DeviceToDtm
                     : strRequest == "download" ? OnlineParameterizeRequest.DtmToDevice
                     : OnlineParameterizeRequest.DeviceToDtm | OnlineParameterizeRequest.Cancel;
-                GeneralCodes enmResult = objAlwaysView.Do(enmRequest, blnDone => Console.WriteLine("  completion: " + blnDone), null);
-                Console.WriteLine("  result: " + enmResult + ", sequences: " + string.Join(" ", objDtm.SequencesRun));
+                bool blnCalledBack = false;
                 objDtm.SequencesRun.Clear();
+                GeneralCodes enmResult = objAlwaysView.Do(enmRequest, blnDone => { blnCalledBack = true; Console.WriteLine("  completion: " + blnDone); }, null);
+                Pump(objDtm, () => strRequest != "cancel" && (blnCalledBack || (blnCancelNext && objDtm.SequencesRun.Count > 0)));
+                Console.WriteLine("  result: " + enmResult + ", sequences: " + string.Join(" ", objDtm.SequencesRun));
                 foreach (string strItem in arrShow)
                     Console.WriteLine("  " + strItem + " = " + Convert.ToString(objDtm.ItemManager.GetValue(strItem, false), CultureInfo.InvariantCulture));
             }
@@ -193,6 +208,8 @@ namespace Example
                 objFrame.DropDownItems.Add(strRequest, null, (s, e) => RunRequest(objDtm, objAlwaysView, strThis, arrShow));
             }
             objFrame.DropDownItems.Add("release", null, (s, e) => objDtm.RequestRelease());
+            objFrame.DropDownItems.Add("disconnect", null, (s, e) => objDtm.Disconnect());
+            objFrame.DropDownItems.Add("connect", null, (s, e) => objDtm.Connect());
             objFrame.DropDownItems.Add("device values", null, (s, e) => PrintDevice(objDtm, arrShow));
             objFrame.DropDownItems.Add("lock/unlock", null, (s, e) => objDtm.ItemManager.SetValue("&&private_Fdt&&Locked", !Convert.ToBoolean(objDtm.ItemManager.GetValue("&&private_Fdt&&Locked", false), CultureInfo.InvariantCulture), 1, true));
             objMenu.Items.Add(objFrame);

@@ -62,7 +62,7 @@ namespace DRAVEVIO.DTM500.Library
         private readonly IAppletItemManager objAppletItemManager;
         private readonly AppletItemManager objManager;
         private readonly int intViewHandle;
-        private readonly Dictionary<string, DTGSVItem> objRegistered = new Dictionary<string, DTGSVItem>();
+        private readonly List<DTGSVItem> objRegistered = new List<DTGSVItem>();
         #endregion
 
         public DTGSVItems(IAppletItemManager appletItemManager, int viewHandle)
@@ -110,24 +110,23 @@ namespace DRAVEVIO.DTM500.Library
             return Register(type, name, shadow, groupHandle, 0, itemType);
         }
 
+        /// <summary>
+        /// Each call makes a registration of its own, owned by the DTGSVItem it returns.
+        /// </summary>
         public DTGSVItem Register(DataTypeId type, string name, bool shadow, int groupHandle, short updateInterval, DTGSVItemType itemType)
         {
             if (objManager == null || string.IsNullOrEmpty(name))
                 return null;
-            DTGSVItem objItem;
-            if (objRegistered.TryGetValue(name, out objItem))
-                return objItem;
             AppletItem objAppletItem = objManager.EnsureItem(name, type, itemType, groupHandle);
-            objItem = new DTGSVItem(name, type, objAppletItem.GroupHandle, shadow);
-            objItem.ItemHandle = objAppletItem.Handle;
+            DTGSVItem objItem = new DTGSVItem(name, type, objAppletItem.GroupHandle, shadow);
             objItem.ItemType = objAppletItem.ItemType;
-            objManager.Register(objAppletItem, intViewHandle, shadow, null);
-            objRegistered[name] = objItem;
+            Register(objItem);
             return objItem;
         }
 
         /// <summary>
-        /// Registers an item made by the caller; its ValueChanged event follows the item.
+        /// Registers an item made by the caller; its ValueChanged event follows the item and
+        /// tells its current value at once.
         /// </summary>
         public bool Register(DTGSVItem item)
         {
@@ -136,6 +135,8 @@ namespace DRAVEVIO.DTM500.Library
             AppletItem objAppletItem = objManager.EnsureItem(item.ItemName, item.DataType, item.ItemType, item.GroupHandle);
             item.ItemHandle = objAppletItem.Handle;
             objManager.Register(objAppletItem, intViewHandle, item.Shadow, item);
+            objRegistered.Add(item);
+            item.RaiseValueChanged(item.Shadow ? objAppletItem.Shadow : objAppletItem.Value);
             return true;
         }
 
@@ -144,20 +145,11 @@ namespace DRAVEVIO.DTM500.Library
         /// </summary>
         public void UnRegister(DTGSVItem item)
         {
-            if (objManager == null || item == null)
+            AppletItem objAppletItem = objManager == null || item == null ? null : objManager.FindItem(item.ItemName);
+            if (objAppletItem == null)
                 return;
-            AppletItem objAppletItem = objManager.FindItem(item.ItemName);
-            DTGSVItem objOwn;
-            if (objRegistered.TryGetValue(item.ItemName, out objOwn) && objOwn == item)
-            {
-                objRegistered.Remove(item.ItemName);
-                if (objAppletItem != null)
-                    objAppletItem.Registrations.RemoveAll(r => r.ViewHandle == intViewHandle && r.Owner == null && r.Shadow == item.Shadow);
-            }
-            else if (objAppletItem != null)
-            {
-                objManager.UnRegister(objAppletItem, intViewHandle, item);
-            }
+            objRegistered.Remove(item);
+            objManager.UnRegister(objAppletItem, intViewHandle, item);
         }
 
         /// <summary>
@@ -168,23 +160,25 @@ namespace DRAVEVIO.DTM500.Library
             return objManager != null;
         }
 
+        /// <summary>
+        /// The view's latest registration of the name (so a registration made for a moment is
+        /// the one dropped after it), else the item itself.
+        /// </summary>
         public DTGSVItem GetItemByName(string name)
         {
-            DTGSVItem objItem;
-            if (name != null && objRegistered.TryGetValue(name, out objItem))
-                return objItem;
-            return Wrap(objManager == null || name == null ? null : objManager.FindItem(name));
+            DTGSVItem objItem = objRegistered.FindLast(i => i.ItemName == name);
+            return objItem ?? Wrap(objManager == null || name == null ? null : objManager.FindItem(name));
         }
 
+        /// <summary>
+        /// The view's first registration of the item, else the item itself.
+        /// </summary>
         public DTGSVItem GetItemByHandle(int handle)
         {
             AppletItem objAppletItem = objManager == null ? null : objManager.FindItem(handle);
             if (objAppletItem == null)
                 return null;
-            DTGSVItem objItem;
-            if (objRegistered.TryGetValue(objAppletItem.Name, out objItem))
-                return objItem;
-            return Wrap(objAppletItem);
+            return objRegistered.Find(i => i.ItemName == objAppletItem.Name) ?? Wrap(objAppletItem);
         }
 
         private static DTGSVItem Wrap(AppletItem objAppletItem)
@@ -222,10 +216,16 @@ namespace DRAVEVIO.DTM500.Library
             return objItem == null ? null : objItem.OldValue ?? objItem.Value;
         }
 
+        /// <summary>
+        /// Puts the value; one the description does not allow is refused.
+        /// </summary>
         public GeneralCodes PutItemValue(string name, object value)
         {
             if (objManager == null)
                 return GeneralCodes.ItemNotFound;
+            AppletItem objItem = objManager.EnsureItem(name, DataTypeId.Float, DTGSVItemType.SVD_APPLET_ITEM, 0);
+            if (!objManager.Allows(objItem, DTGSVItemManager.AppletItemManager.Convert(objItem, value)))
+                return GeneralCodes.DTG_SDO_ERROR;
             return objManager.SetValue(name, value, 1, false);
         }
 
@@ -326,36 +326,12 @@ namespace DRAVEVIO.DTM500.Library
         }
 
         /// <summary>
-        /// The parameters an instance dataset holds: the existing items that the description's
-        /// write records write.
-        /// </summary>
-        private List<string> DatasetItems()
-        {
-            List<string> lstItems = new List<string>();
-            foreach (RecordDefinition objRecord in objManager.Description.Records.Values)
-            {
-                foreach (string strItem in objRecord.Items)
-                {
-                    if (objRecord.Write && !lstItems.Contains(strItem) && objManager.FindItem(strItem) != null)
-                        lstItems.Add(strItem);
-                }
-            }
-            return lstItems;
-        }
-
-        /// <summary>
-        /// Compares the device values of the dataset's parameters with the instance dataset:
-        /// &amp;&amp;private&amp;&amp;DatasetEqualsDevice tells whether all are equal, and a
-        /// difference is marked in &amp;&amp;private_FDT&amp;&amp;modifiedInDevice.
+        /// Compares the device values of the dataset's parameters with the instance dataset.
         /// </summary>
         public void CompareDeviceAndInstanceDataset()
         {
-            if (objManager == null)
-                return;
-            bool blnEqual = DatasetItems().TrueForAll(s => Equals(objManager.GetValue(s, false), objManager.GetValue(s, true)));
-            objManager.SetValue("&&private&&DatasetEqualsDevice", blnEqual, 8, true);
-            if (!blnEqual)
-                objManager.SetValue("&&private_FDT&&modifiedInDevice", true, 8, true);
+            if (objManager != null)
+                objManager.CompareDataset();
         }
 
         /// <summary>
@@ -365,23 +341,19 @@ namespace DRAVEVIO.DTM500.Library
         {
             if (objManager == null)
                 return GeneralCodes.FAIL;
-            foreach (string strName in DatasetItems())
+            foreach (string strName in objManager.DatasetItems())
                 objManager.SetValue(strName, objManager.GetValue(strName, true), 8, false);
+            objManager.CompareDataset();
             return GeneralCodes.OK;
         }
 
         /// <summary>
         /// The DTM's upload from the device (its adjust step makes the values read the instance
-        /// dataset's), then the comparison.
+        /// dataset's and compares them).
         /// </summary>
         public GeneralCodes LoadFromDevice(string p)
         {
-            if (objManager == null || objManager.Host == null)
-                return GeneralCodes.FAIL;
-            GeneralCodes enmResult = objManager.Host.LoadFromDevice();
-            if (enmResult == GeneralCodes.OK)
-                CompareDeviceAndInstanceDataset();
-            return enmResult;
+            return objManager != null && objManager.Host != null ? objManager.Host.LoadFromDevice() : GeneralCodes.FAIL;
         }
 
         /// <summary>
@@ -391,8 +363,9 @@ namespace DRAVEVIO.DTM500.Library
         {
             if (objManager == null)
                 return GeneralCodes.FAIL;
-            foreach (string strName in DatasetItems())
+            foreach (string strName in objManager.DatasetItems())
                 objManager.SetShadow(strName, objManager.GetValue(strName, false));
+            objManager.CompareDataset();
             return GeneralCodes.OK;
         }
 
@@ -400,7 +373,7 @@ namespace DRAVEVIO.DTM500.Library
         {
             if (objManager == null)
                 return;
-            foreach (DTGSVItem objItem in new List<DTGSVItem>(objRegistered.Values))
+            foreach (DTGSVItem objItem in objRegistered.ToArray())
                 UnRegister(objItem);
         }
 

@@ -92,27 +92,28 @@ namespace DTGInterfaces
 
         /// <summary>
         /// Answers one record: reads put the device values into the items (state 8), writes take
-        /// the current item values.
+        /// the values the sequence was started with (else the current item values).
         /// </summary>
-        public int[] Execute(RecordDefinition objRecord, AppletItemManager objItems)
+        public int[] Execute(RecordDefinition objRecord, AppletItemManager objItems, Dictionary<string, object> objWrite = null)
         {
+            Func<string, object> fncWritten = s => objWrite != null && objWrite.ContainsKey(s) ? objWrite[s] : objItems.GetValue(s, false);
             Commands.Add(objRecord.Command);
             int intStatus = STATUS_ANSWERED | FieldStatus;
             if (ForcedResponseCode != 0)
                 return new int[] { objRecord.Command, ForcedResponseCode, intStatus };
-            int[] arrExtras = ExecuteExtras(objRecord, objItems);
+            int[] arrExtras = ExecuteExtras(objRecord, fncWritten);
             if (arrExtras != null)
                 return arrExtras;
             if (objRecord.Write)
             {
                 if (WriteProtected)
                     return new int[] { objRecord.Command, 7, intStatus };
-                int[] arrCalibration = ExecuteCalibration(objRecord, objItems);
+                int[] arrCalibration = ExecuteCalibration(objRecord, fncWritten);
                 if (arrCalibration != null)
                     return arrCalibration;
                 foreach (string strItem in objRecord.Items)
                 {
-                    object objValue = objItems.GetValue(strItem, false);
+                    object objValue = fncWritten(strItem);
                     if (objValue != null && !(objValue is Array))
                         objValues[strItem] = Convert.ToString(objValue, CultureInfo.InvariantCulture);
                 }
@@ -146,7 +147,7 @@ namespace DTGInterfaces
         /// when the current is not fixed, 3/4 when the measured value is more than 1 mA off; the
         /// correction is kept in DAC_ZERO_TRIM/DAC_GAIN_TRIM.
         /// </summary>
-        private int[] ExecuteCalibration(RecordDefinition objRecord, AppletItemManager objItems)
+        private int[] ExecuteCalibration(RecordDefinition objRecord, Func<string, object> fncWritten)
         {
             int intCode = 0;
             double dblValue;
@@ -159,7 +160,7 @@ namespace DTGInterfaces
                     FieldStatus |= STATUS_CONFIG_CHANGED;
                     break;
                 case 40:
-                    dblValue = Convert.ToDouble(objItems.GetValue("PRIMARY_FIXED_CURRENT", false), CultureInfo.InvariantCulture);
+                    dblValue = Convert.ToDouble(fncWritten("PRIMARY_FIXED_CURRENT"), CultureInfo.InvariantCulture);
                     if (dblValue > 23)
                         intCode = 3;
                     else if (dblValue != 0 && dblValue < 3.5)
@@ -182,7 +183,7 @@ namespace DTGInterfaces
                 case 45:
                 case 46:
                     double dblFixed = GetNumber("PRIMARY_FIXED_CURRENT");
-                    dblValue = Convert.ToDouble(objItems.GetValue("PRIMARY_CURR_TRIMDAC", false), CultureInfo.InvariantCulture);
+                    dblValue = Convert.ToDouble(fncWritten("PRIMARY_CURR_TRIMDAC"), CultureInfo.InvariantCulture);
                     if (dblFixed == 0)
                         intCode = 9;
                     else if (dblValue - dblFixed > 1)
@@ -221,7 +222,7 @@ namespace DTGInterfaces
         /// master, 3 configuration locked for all. 72 squawks when the device can: its squawk
         /// value, read back, is 0 then, and 9 when it cannot.
         /// </summary>
-        private int[] ExecuteExtras(RecordDefinition objRecord, AppletItemManager objItems)
+        private int[] ExecuteExtras(RecordDefinition objRecord, Func<string, object> fncWritten)
         {
             if (objRecord.Write && WriteProtected)
                 return null;
@@ -240,7 +241,7 @@ namespace DTGInterfaces
                     FieldStatus |= STATUS_CONFIG_CHANGED;
                     break;
                 case 71:
-                    int intLock = Convert.ToInt32(objItems.GetValue("deviceLock", false), CultureInfo.InvariantCulture);
+                    int intLock = Convert.ToInt32(fncWritten("deviceLock"), CultureInfo.InvariantCulture);
                     if (intLock < 0 || intLock > 3)
                         return new int[] { objRecord.Command, 2, STATUS_ANSWERED | FieldStatus };
                     objValues["deviceLock"] = intLock.ToString(CultureInfo.InvariantCulture);

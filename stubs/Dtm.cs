@@ -1,8 +1,10 @@
 // Stand-in for the DTM object of the framework (DRAVEVIO.DTM500.Library) as the FDT frame holds
 // it: implements IDtm and IFDTManagerCallback, owns one item manager, creates the plug-in's start
 // always view and sets it going, takes the frame's settings (user level, country code, FDT lock),
-// connects to the device stand-in and runs sequences of records against it, one after another;
-// a sequence a view forces (a cyclic read) runs again every second while the view is registered.
+// connects to the device stand-in and runs sequences of records against it, one after another and
+// one record at a time on the frame's thread (a WinForms timer), after the call that started them
+// has returned; a sequence a view forces (a cyclic read) runs again every second while the view is
+// registered.
 using System;
 using System.Collections.Generic;
 using DRAVEVIO.DTM500.Library;
@@ -18,8 +20,9 @@ namespace DTGInterfaces
     {
         #region Fields
         private readonly IDTMStartAlwaysCallback objAlwaysView;
-        private readonly Queue<Action> objQueue = new Queue<Action>();
-        private readonly Dictionary<string, IView> objViews = new Dictionary<string, IView>();
+        private readonly Queue<IEnumerator<bool>> objQueue = new Queue<IEnumerator<bool>>();
+        private IEnumerator<bool> objCurrentJob;
+        private System.Windows.Forms.Timer objStepTimer;
         private readonly HashSet<string> objAbortRequests = new HashSet<string>();
         private bool blnRunning;
         private RecordState? enmRecordAction;
@@ -36,6 +39,11 @@ namespace DTGInterfaces
             ItemManager = new AppletItemManager();
             ItemManager.Host = this;
             objAlwaysView = alwaysView;
+            // The DTM's own items: the connection state is a number (ConnectState), the dataset
+            // flags are flags.
+            ItemManager.EnsureItem("&&private&&Connect", DataTypeId.UnsignedInt, DTGSVItemType.SVD_APPLET_ITEM, 0);
+            ItemManager.EnsureItem("&&private&&DatasetEqualsDevice", DataTypeId.Boolean, DTGSVItemType.SVD_APPLET_ITEM, 0);
+            ItemManager.EnsureItem("&&private_FDT&&modifiedInDevice", DataTypeId.Boolean, DTGSVItemType.SVD_APPLET_ITEM, 0);
             objAlwaysView.Initialize(this);
             IView objView = (IView)objAlwaysView;
             objView.SetAppletItemManagRef(ItemManager.RegisterView(objView), ItemManager);
@@ -101,12 +109,6 @@ namespace DTGInterfaces
             ItemManager.SetValue("&&private&&PreparetoReleaseComm", true, 1, true, true);
         }
 
-        /// <summary>Item list changes reported by the plug-in.</summary>
-        public int ItemListChanges { get; private set; }
-
-        /// <summary>Audit trail entries reported by the views.</summary>
-        public readonly List<string> AuditTrail = new List<string>();
-
         /// <summary>Sequences run so far, in order.</summary>
         public readonly List<string> SequencesRun = new List<string>();
 
@@ -122,10 +124,13 @@ namespace DTGInterfaces
 
         /// <summary>
         /// Connects: the menus go active (bit value 2 registers the sequences and records), the
-        /// connection state goes connected, then the identification is read.
+        /// connection state goes connected, then the identification is read. A connected DTM
+        /// stays as it is.
         /// </summary>
         public GeneralCodes Connect()
         {
+            if (Equals(ItemManager.GetValue("&&private&&Connect", false), (double)ConnectState.Connected))
+                return GeneralCodes.OK;
             ItemManager.SetValue("&&Menu_State&&Connect", 3, 8, true);
             ItemManager.SetValue("&&private&&Connect", (int)ConnectState.Connected, 8, true);
             if (ItemManager.Description.Sequences.ContainsKey("IDENTIFY_UPLOAD"))
@@ -137,15 +142,6 @@ namespace DTGInterfaces
         {
             ItemManager.SetValue("&&private&&Connect", (int)ConnectState.Disconnected, 8, true);
             ItemManager.SetValue("&&Menu_State&&Connect", 0, 8, true);
-        }
-
-        /// <summary>
-        /// The view registered under the invoke id, if still open.
-        /// </summary>
-        public IView GetView(string invokeId)
-        {
-            IView objView;
-            return objViews.TryGetValue(invokeId, out objView) ? objView : null;
         }
 
         #endregion
@@ -165,7 +161,6 @@ namespace DTGInterfaces
         bool IFDTManagerCallback.InvokeSVAppletRegisterView(ref IView view, string p2, string p3)
         {
             ItemManager.RegisterView(view);
-            objViews[p2 ?? string.Empty] = view;
             return true;
         }
 
@@ -176,12 +171,10 @@ namespace DTGInterfaces
 
         void IFDTManagerCallback.OnItemListChanged(ItemListtype type)
         {
-            ItemListChanges++;
         }
 
         void IFDTManagerCallback.ProcessAuditTrailVariableEvent(string parameterName, string changedFrom, string changedTo)
         {
-            AuditTrail.Add(parameterName + ": " + changedFrom + " -> " + changedTo);
         }
 
         void IFDTManagerCallback.ReleaseStartAlwaysViewRef()
@@ -199,19 +192,27 @@ namespace DTGInterfaces
 
         void IDtmHost.CloseActivex(string invokeId)
         {
-            objViews.Remove(invokeId ?? string.Empty);
             if (CloseRequested != null)
                 CloseRequested(invokeId);
         }
 
         /// <summary>
-        /// Queues the sequence; it runs once the one running now has ended.
+        /// Queues the sequence with the values its write records write, as they are now; it runs
+        /// once the one running now has ended.
         /// </summary>
         public GeneralCodes StartSequence(string sequenceName)
         {
-            if (!ItemManager.Description.Sequences.ContainsKey(sequenceName))
+            List<string> lstRecords;
+            if (!ItemManager.Description.Sequences.TryGetValue(sequenceName, out lstRecords))
                 return GeneralCodes.ItemNotFound;
-            Run(() => RunSequence(sequenceName));
+            Dictionary<string, object> objWrite = new Dictionary<string, object>();
+            foreach (string strRecord in lstRecords)
+            {
+                RecordDefinition objRecord;
+                if (ItemManager.Description.Records.TryGetValue(strRecord, out objRecord) && objRecord.Write)
+                    objRecord.Items.ForEach(s => objWrite[s] = ItemManager.GetValue(s, false));
+            }
+            Run(RunSequence(sequenceName, objWrite));
             return GeneralCodes.OK;
         }
 
@@ -220,7 +221,7 @@ namespace DTGInterfaces
         /// </summary>
         public void StartAdjust(string sequenceName)
         {
-            Run(() =>
+            Run(Once(() =>
             {
                 SetState(sequenceName, Sequence.AdjustActive);
                 foreach (string strRecord in ItemManager.Description.Sequences[sequenceName].ToArray())
@@ -231,13 +232,17 @@ namespace DTGInterfaces
                     foreach (string strItem in objRecord.Items)
                         ItemManager.SetShadow(strItem, ItemManager.GetValue(strItem, false));
                 }
+                ItemManager.CompareDataset();
                 SetState(sequenceName, Sequence.Aborted);
-            });
+            }));
         }
 
+        /// <summary>
+        /// The upload the start always view chains from MAIN_UPLOAD.
+        /// </summary>
         GeneralCodes IDtmHost.LoadFromDevice()
         {
-            return StartSequence(Convert.ToInt32(ItemManager.GetValue("CMD_REV", false)) == 7 ? "UPLOAD_HART7" : "UPLOAD");
+            return StartSequence("MAIN_UPLOAD");
         }
 
         void IDtmHost.SequenceAction(string sequenceName, Sequence action)
@@ -259,7 +264,7 @@ namespace DTGInterfaces
         {
             List<string> lstRecords;
             if (viewHandle != ItemManager.GetViewHandle((IView)objAlwaysView) && ItemManager.Description.Sequences.TryGetValue(sequenceName, out lstRecords)
-                && !lstRecords.Exists(r => ItemManager.Description.Records.ContainsKey(r) && ItemManager.Description.Records[r].Write))
+                && !Writes(lstRecords))
             {
                 objCyclic[sequenceName] = viewHandle;
                 if (objCycleTimer == null)
@@ -297,9 +302,9 @@ namespace DTGInterfaces
         }
 
         /// <summary>
-        /// The first read of an item registered for cyclic update (such as squawk): the
-        /// description's sequence of the one record reading it runs, and the value read becomes
-        /// the instance dataset's too.
+        /// The first read of an item registered for cyclic update (such as squawk), during the
+        /// registration: the description's sequence of the one record reading it runs, and the
+        /// value read becomes the instance dataset's too.
         /// </summary>
         void IDtmHost.ReadCyclic(string itemName)
         {
@@ -308,8 +313,8 @@ namespace DTGInterfaces
                 RecordDefinition objRecord;
                 if (objSequence.Value.Count != 1 || !ItemManager.Description.Records.TryGetValue(objSequence.Value[0], out objRecord) || objRecord.Write || !objRecord.Items.Contains(itemName))
                     continue;
-                StartSequence(objSequence.Key);
-                Run(() => ItemManager.SetShadow(itemName, ItemManager.GetValue(itemName, false)));
+                foreach (bool blnStep in RunSequence(objSequence.Key, null)) { }
+                ItemManager.SetShadow(itemName, ItemManager.GetValue(itemName, false));
                 return;
             }
         }
@@ -318,22 +323,78 @@ namespace DTGInterfaces
 
         #region Sequence runner
 
-        private void Run(Action objAction)
+        /// <summary>
+        /// Queues a job; the timer runs it step by step on the frame's thread once the queue
+        /// reaches it (only where a message loop runs: tests call RunPending).
+        /// </summary>
+        private void Run(IEnumerable<bool> objJob)
         {
-            objQueue.Enqueue(objAction);
+            objQueue.Enqueue(objJob.GetEnumerator());
+            if (objStepTimer == null)
+            {
+                objStepTimer = new System.Windows.Forms.Timer();
+                objStepTimer.Interval = 1;
+                objStepTimer.Tick += delegate { Step(); };
+            }
+            objStepTimer.Start();
+        }
+
+        private static IEnumerable<bool> Once(Action objAction)
+        {
+            objAction();
+            yield break;
+        }
+
+        /// <summary>Whether a sequence runs or waits to run.</summary>
+        public bool Busy
+        {
+            get { return objCurrentJob != null || objQueue.Count > 0; }
+        }
+
+        /// <summary>
+        /// Runs the next step: the start or one record of the running sequence, or the next job.
+        /// A step that a view's handler reaches again (through a dialog's message loop) waits.
+        /// </summary>
+        public void Step()
+        {
             if (blnRunning)
                 return;
+            if (objCurrentJob == null && objQueue.Count > 0)
+                objCurrentJob = objQueue.Dequeue();
+            if (objCurrentJob == null)
+            {
+                objStepTimer.Stop();
+                return;
+            }
             blnRunning = true;
             try
             {
-                while (objQueue.Count > 0)
-                    objQueue.Dequeue()();
+                if (!objCurrentJob.MoveNext())
+                    objCurrentJob = null;
+            }
+            catch
+            {
+                objCurrentJob = null;
+                throw;
             }
             finally
             {
                 blnRunning = false;
-                objQueue.Clear();
             }
+        }
+
+        /// <summary>
+        /// Runs every step queued now and those they queue, as the message loop would.
+        /// </summary>
+        public void RunPending()
+        {
+            while (Busy)
+                Step();
+        }
+
+        private bool Writes(List<string> lstRecords)
+        {
+            return lstRecords.Exists(r => ItemManager.Description.Records.ContainsKey(r) && ItemManager.Description.Records[r].Write);
         }
 
         private void SetState(string strSequence, Sequence enmState)
@@ -359,28 +420,32 @@ namespace DTGInterfaces
         }
 
         /// <summary>
-        /// Runs the records of the sequence against the device. The sequence item goes
+        /// Runs the records of the sequence against the device, one a step. The sequence item goes
         /// SQ_STARTED, then WriteActive or ReadActive as the kind of record changes, then Aborted.
         /// A record the views abort with a communication error is tried again (at most 12
-        /// times); any other aborted record is skipped; an abort of the sequence ends it.
+        /// times); any other aborted record is skipped; an abort or stop of the sequence ends it
+        /// before its next record. A sequence that wrote compares the dataset at its end.
         /// </summary>
-        private void RunSequence(string strSequence)
+        private IEnumerable<bool> RunSequence(string strSequence, Dictionary<string, object> objWrite)
         {
             SequencesRun.Add(strSequence);
             objAbortRequests.Remove(strSequence);
             List<string> lstRecords = new List<string>(ItemManager.Description.Sequences[strSequence]);
             Sequence enmActive = Sequence.SQ_STARTED;
             SetState(strSequence, enmActive);
+            yield return true;
             foreach (string strRecord in lstRecords)
             {
                 RecordDefinition objRecord;
+                if (objAbortRequests.Contains(strSequence))
+                    break;
                 if (!ItemManager.Description.Records.TryGetValue(strRecord, out objRecord))
                     continue;
                 if (enmActive != (objRecord.Write ? Sequence.WriteActive : Sequence.ReadActive))
                     SetState(strSequence, enmActive = objRecord.Write ? Sequence.WriteActive : Sequence.ReadActive);
                 for (int intTry = 0; intTry < 12 && !objAbortRequests.Contains(strSequence); intTry++)
                 {
-                    int[] arrResponse = objCyclic.ContainsKey(strSequence) && !objRecord.Write ? ExecuteCyclicRead(objRecord) : Device.Execute(objRecord, ItemManager);
+                    int[] arrResponse = objCyclic.ContainsKey(strSequence) && !objRecord.Write ? ExecuteCyclicRead(objRecord) : Device.Execute(objRecord, ItemManager, objWrite);
                     AppletItem objItem = ItemManager.EnsureItem(strRecord, DataTypeId.UnsignedInt, DTGSVItemType.Record, 0);
                     objItem.Response = arrResponse;
                     enmRecordAction = null;
@@ -389,10 +454,11 @@ namespace DTGInterfaces
                     if (enmRecordAction != RecordState.Abort || !blnCommError)
                         break;
                 }
-                if (objAbortRequests.Contains(strSequence))
-                    break;
+                yield return true;
             }
             objAbortRequests.Remove(strSequence);
+            if (Writes(lstRecords))
+                ItemManager.CompareDataset();
             SetState(strSequence, Sequence.Aborted);
         }
 

@@ -57,6 +57,8 @@ namespace DTGSVItemManager
         public string Enumeration;
         public string Default;
         public int Group;
+        public double Min = double.MinValue;
+        public double Max = double.MaxValue;
     }
 
     /// <summary>
@@ -111,6 +113,8 @@ namespace DTGSVItemManager
                 if (e.HasAttribute("enum")) objItem.Enumeration = e.GetAttribute("enum");
                 if (e.HasAttribute("default")) objItem.Default = e.GetAttribute("default");
                 if (e.HasAttribute("group")) objItem.Group = int.Parse(e.GetAttribute("group"), CultureInfo.InvariantCulture);
+                if (e.HasAttribute("min")) objItem.Min = double.Parse(e.GetAttribute("min"), CultureInfo.InvariantCulture);
+                if (e.HasAttribute("max")) objItem.Max = double.Parse(e.GetAttribute("max"), CultureInfo.InvariantCulture);
                 objDescription.Items[objItem.Name] = objItem;
             }
             foreach (XmlElement e in objDoc.SelectNodes("/Description/Records/Record"))
@@ -145,7 +149,8 @@ namespace DTGSVItemManager
     #region Items
 
     /// <summary>
-    /// One registration of a view (and of the DTGSVItem that asked for it) on an item.
+    /// One registration of a view on an item, made by the DTGSVItem that asked for it (none for
+    /// a registration through IAppletItemManager).
     /// </summary>
     internal sealed class Registration
     {
@@ -312,10 +317,12 @@ namespace DTGSVItemManager
         }
 
         /// <summary>
-        /// Tells every registration of the item about its value.
+        /// Tells every registration of the item about its value; a view registered more than
+        /// once on the same side of the item hears of it once.
         /// </summary>
         public void Notify(AppletItem objItem, int intState, bool blnShadowOnly = false)
         {
+            List<Registration> lstTold = new List<Registration>();
             foreach (Registration objReg in objItem.Registrations.ToArray())
             {
                 if (blnShadowOnly && !objReg.Shadow)
@@ -323,9 +330,27 @@ namespace DTGSVItemManager
                 if (objReg.Owner != null)
                     objReg.Owner.RaiseValueChanged(objReg.Shadow ? objItem.Shadow : objItem.Value);
                 IView objView;
-                if (objViews.TryGetValue(objReg.ViewHandle, out objView) && objView != null)
-                    objView.NotifyChanged(objItem.Handle, objReg.Shadow, intState, 0);
+                if (lstTold.Exists(r => r.ViewHandle == objReg.ViewHandle && r.Shadow == objReg.Shadow) || !objViews.TryGetValue(objReg.ViewHandle, out objView) || objView == null)
+                    continue;
+                lstTold.Add(objReg);
+                objView.NotifyChanged(objItem.Handle, objReg.Shadow, intState, 0);
             }
+        }
+
+        /// <summary>
+        /// Whether the description allows the value: one of the item's enumeration, within its
+        /// range.
+        /// </summary>
+        public bool Allows(AppletItem objItem, object objValue)
+        {
+            ItemDefinition objDef;
+            if (!(objValue is double) || !Description.Items.TryGetValue(objItem.Name, out objDef))
+                return true;
+            double dblValue = (double)objValue;
+            List<KeyValuePair<int, string>> lstEnum;
+            if (objDef.Enumeration != null && Description.Enumerations.TryGetValue(objDef.Enumeration, out lstEnum) && !lstEnum.Exists(p => p.Key == dblValue))
+                return false;
+            return dblValue >= objDef.Min && dblValue <= objDef.Max;
         }
 
         /// <summary>
@@ -376,11 +401,34 @@ namespace DTGSVItemManager
         }
 
         /// <summary>
-        /// Names of all items.
+        /// The parameters an instance dataset holds: the existing items that the description's
+        /// write records write.
         /// </summary>
-        public IEnumerable<string> ItemNames
+        public List<string> DatasetItems()
         {
-            get { return new List<string>(objItems.Keys); }
+            List<string> lstItems = new List<string>();
+            foreach (RecordDefinition objRecord in Description.Records.Values)
+            {
+                foreach (string strItem in objRecord.Items)
+                {
+                    if (objRecord.Write && !lstItems.Contains(strItem) && FindItem(strItem) != null)
+                        lstItems.Add(strItem);
+                }
+            }
+            return lstItems;
+        }
+
+        /// <summary>
+        /// Compares the device values of the dataset's parameters with the instance dataset:
+        /// &amp;&amp;private&amp;&amp;DatasetEqualsDevice tells whether all are equal, and a
+        /// difference is marked in &amp;&amp;private_FDT&amp;&amp;modifiedInDevice.
+        /// </summary>
+        public void CompareDataset()
+        {
+            bool blnEqual = DatasetItems().TrueForAll(s => Equal(GetValue(s, false), GetValue(s, true)));
+            SetValue("&&private&&DatasetEqualsDevice", blnEqual, 8, true);
+            if (!blnEqual)
+                SetValue("&&private_FDT&&modifiedInDevice", true, 8, true);
         }
 
         #endregion
@@ -571,10 +619,10 @@ namespace DTGSVItemManager
             {
                 if (objItem == null || objItem.ItemType == DTGSVItemType.Record || objItem.ItemType == DTGSVItemType.Sequence)
                     continue;
-                foreach (Registration objReg in objItem.Registrations.ToArray())
+                foreach (bool blnShadow in new bool[] { false, true })
                 {
-                    if (objReg.ViewHandle == intViewHandle && objReg.Owner == null)
-                        view.NotifyChanged(objItem.Handle, objReg.Shadow, 8, 0);
+                    if (objItem.Registrations.Exists(r => r.ViewHandle == intViewHandle && r.Shadow == blnShadow))
+                        view.NotifyChanged(objItem.Handle, blnShadow, 8, 0);
                 }
             }
         }

@@ -34,6 +34,7 @@ namespace RENSATO.Tests
         {
             Dtm objDtm = Harness.Create();
             objDtm.Connect();
+            objDtm.RunPending();
             objDtm.Put("CFG_PV_SELECT", 0);
             objDtm.Put("PRIMARY_UNITS", 32);
             objDtm.Put("SENSORTYPE1", 11);

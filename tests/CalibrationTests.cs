@@ -26,9 +26,11 @@ namespace RENSATO.Tests
         {
             objDtm.SetFrameSettings(intUserLevel, 1033, false);
             objDtm.Connect();
+            objDtm.RunPending();
             objView = new Calibration();
             IntPtr hdlCreated = objView.Handle;
             Assert.True(((IDtmActiveXControl)objView).Init("calibration", "Calibration", objDtm));
+            objDtm.RunPending();
         }
 
         /// <summary>
@@ -38,6 +40,7 @@ namespace RENSATO.Tests
         {
             if (objView != null)
                 Assert.True(((IDtmActiveXControl)objView).PrepareToRelease());
+            objDtm.RunPending();
             objView = null;
         }
 
@@ -49,6 +52,7 @@ namespace RENSATO.Tests
         private void Click(string strHandler)
         {
             typeof(Calibration).GetMethod(strHandler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(objView, new object[] { objView, EventArgs.Empty });
+            objDtm.RunPending();
         }
 
         [Fact]
@@ -77,9 +81,11 @@ namespace RENSATO.Tests
         {
             Open();
             Get<RadioButton>("rdoFixedZero").Checked = true;
+            objDtm.RunPending();
             Assert.Equal("4", objDtm.Device["PRIMARY_CURR"]);
             Assert.True(Get<RadioButton>("rdoFixedZero").Checked);
             Get<RadioButton>("rdoFixedGain").Checked = true;
+            objDtm.RunPending();
             Assert.Equal("20", objDtm.Device["PRIMARY_FIXED_CURRENT"]);
             Assert.Equal("20", Get<TextBox>("txtDeviceValue").Text);
         }
@@ -92,6 +98,7 @@ namespace RENSATO.Tests
             Open();
             Assert.False(Get<RadioButton>("rdoCurrentOutput").Checked);
             Get<RadioButton>("rdoFixedZero").Checked = true;
+            objDtm.RunPending();
             Assert.False(Get<RadioButton>("rdoFixedZero").Checked);
             Assert.Equal("0", objDtm.Device["PRIMARY_FIXED_CURRENT"]);
             Assert.Contains("The device is write-protected. The values were not written.", Dlg.Shown);
@@ -102,7 +109,9 @@ namespace RENSATO.Tests
         {
             Open();
             Get<RadioButton>("rdoFixedGain").Checked = true;
+            objDtm.RunPending();
             Get<RadioButton>("rdoCurrentOutput").Checked = true;
+            objDtm.RunPending();
             Assert.Equal("0", objDtm.Device["PRIMARY_FIXED_CURRENT"]);
             Assert.Equal("7.76", objDtm.Device["PRIMARY_CURR"]);
             Assert.False(Get<RadioButton>("rdoFixedGain").Checked);
@@ -148,6 +157,7 @@ namespace RENSATO.Tests
         {
             Open();
             Get<RadioButton>("rdoFixedGain").Checked = true;
+            objDtm.RunPending();
             Dispose();
             Assert.Equal("0", objDtm.Device["PRIMARY_FIXED_CURRENT"]);
             Assert.Equal("7.76", objDtm.Device["PRIMARY_CURR"]);

@@ -17,6 +17,7 @@ namespace RENSATO.Tests
         {
             Diagnosis objView = new Diagnosis();
             Assert.True(((IDtmActiveXControl)objView).Init("diagnosis", "Diagnosis", objDtm));
+            Harness.RunPending();
             return objView;
         }
 
@@ -34,6 +35,7 @@ namespace RENSATO.Tests
         {
             objDtm.Device[strItem] = strValue;
             objDtm.StartSequence("READ_DIAG_INFO");
+            objDtm.RunPending();
         }
 
         [Fact]
@@ -41,6 +43,7 @@ namespace RENSATO.Tests
         {
             Dtm objDtm = Harness.Create();
             objDtm.Connect();
+            objDtm.RunPending();
             Diagnosis objView = Open(objDtm);
             Assert.Equal("Device health : OK", Health(objView).Text);
             Assert.Equal(10, Health(objView).Nodes.Sum(c => c.Nodes.Count(n => !n.Visible)));
@@ -67,6 +70,7 @@ namespace RENSATO.Tests
         {
             Dtm objDtm = Harness.Create();
             objDtm.Connect();
+            objDtm.RunPending();
             ReadDiagnosis(objDtm, "ELEC_DIAGNOSIS_B", "32");
             Diagnosis objView = Open(objDtm);
             Assert.True(Entry(objView, "ELEC_DIAGNOSIS_B").Visible);
@@ -79,6 +83,7 @@ namespace RENSATO.Tests
         {
             Dtm objDtm = Harness.Create();
             objDtm.Connect();
+            objDtm.RunPending();
             Diagnosis objView = Open(objDtm);
             ((IDtmActiveXControl)objView).PrepareToRelease();
             ReadDiagnosis(objDtm, "SENSOR1_DIAGNOSIS_B", "1");

@@ -20,9 +20,11 @@ namespace RENSATO.Tests
         private static Extras Open(Dtm objDtm)
         {
             objDtm.Connect();
+            objDtm.RunPending();
             Extras objView = new Extras();
             IntPtr hdl = objView.Handle;
             Assert.True(((IDtmActiveXControl)objView).Init("extras", "Extras", objDtm));
+            objDtm.RunPending();
             return objView;
         }
 
@@ -32,6 +34,7 @@ namespace RENSATO.Tests
         private static void Load(Dtm objDtm)
         {
             Always(objDtm).Do(OnlineParameterizeRequest.DeviceToDtm, blnDone => { }, null);
+            objDtm.RunPending();
         }
 
         private static T Field<T>(Extras objView, string strName)
@@ -42,6 +45,7 @@ namespace RENSATO.Tests
         private static void Click(Extras objView, string strButton)
         {
             Field<Button>(objView, strButton).PerformClick();
+            Harness.RunPending();
         }
 
         private static AlwaysView Always(Dtm objDtm)
@@ -172,6 +176,7 @@ namespace RENSATO.Tests
             objDtm.Device[strWord] = strValue;
             Extras objView = Open(objDtm);
             ((IFDTManagerCallback)objDtm).NormalSequenceRequest("", "READ_DIAG_INFO");
+            objDtm.RunPending();
             Field<DTGLblCmbUnit>(objView, "dtgLCUDevLocking").SelectedIndex = 2;
             Dlg.Answer = (text, caption) => DialogResult.No;
             Click(objView, "btnSetLock");
@@ -280,6 +285,7 @@ namespace RENSATO.Tests
 
             Dlg.Shown.Clear();
             Always(objDtm).StartSequence("ACKNOLEDGE_CFG_CHANGED", true);
+            objDtm.RunPending();
             Assert.Contains(Text(objDtm, "30007"), Assert.Single(Dlg.Shown));
         }
 

@@ -15,8 +15,10 @@ namespace RENSATO.Tests
         private static IDTMStartAlwaysCallback Upload(Dtm objDtm)
         {
             objDtm.Connect();
+            objDtm.RunPending();
             IDTMStartAlwaysCallback objCallback = ((IFDTManagerCallback)objDtm).FetchStartAlwaysView();
             ((AlwaysView)objCallback).Do(OnlineParameterizeRequest.DeviceToDtm, blnDone => { }, null);
+            objDtm.RunPending();
             return objCallback;
         }
 

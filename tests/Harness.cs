@@ -14,6 +14,8 @@ namespace RENSATO.Tests
     /// </summary>
     internal static class Harness
     {
+        private static Dtm objLast;
+
         public static Dtm Create(string strDeviceFile = "Device.xml", int intUserLevel = 4)
         {
             Dlg.Answer = (text, caption) => DialogResult.OK;
@@ -21,7 +23,15 @@ namespace RENSATO.Tests
             Device objDevice = new Device(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, strDeviceFile));
             Dtm objDtm = new Dtm(new AlwaysView(), objDevice);
             objDtm.SetFrameSettings(intUserLevel, 1033, false);
-            return objDtm;
+            return objLast = objDtm;
+        }
+
+        /// <summary>
+        /// Runs what the last DTM made has queued, as the frame's message loop would.
+        /// </summary>
+        public static void RunPending()
+        {
+            objLast.RunPending();
         }
 
         public static object Value(this Dtm objDtm, string strItem)

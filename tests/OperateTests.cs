@@ -19,6 +19,7 @@ namespace RENSATO.Tests
         {
             Dtm objDtm = Harness.Create(strFile);
             objDtm.Connect();
+            objDtm.RunPending();
             objDtm.SequencesRun.Clear();
             return objDtm;
         }
@@ -36,6 +37,7 @@ namespace RENSATO.Tests
         private static void Download(Dtm objDtm)
         {
             ((AlwaysView)((IFDTManagerCallback)objDtm).FetchStartAlwaysView()).Do(OnlineParameterizeRequest.DtmToDevice, blnDone => { }, null);
+            objDtm.RunPending();
         }
 
         [Theory]
@@ -53,11 +55,13 @@ namespace RENSATO.Tests
 
             objDtm.Device["PRIMARY_VARIABLE"] = "41.25";
             objDtm.RunCyclicReads();
+            objDtm.RunPending();
             Assert.StartsWith("Primary variable (PV)|" + F2(41.25) + "|", ViewsTests.Field<Observe>(objView, "observe1").RowTexts[0]);
 
             ((IDtmActiveXControl)objView).PrepareToRelease();
             objDtm.SequencesRun.Clear();
             objDtm.RunCyclicReads();
+            objDtm.RunPending();
             Assert.Empty(objDtm.SequencesRun);
         }
 
@@ -73,6 +77,7 @@ namespace RENSATO.Tests
             int intSamples = objTrend.SampleCounts[0];
             objDtm.Device["PRIMARY_VARIABLE"] = "24.5";
             objDtm.RunCyclicReads();
+            objDtm.RunPending();
             Assert.Equal(intSamples + 1, objTrend.SampleCounts[0]);
             ((IDtmActiveXControl)objView).PrepareToRelease();
         }
@@ -96,6 +101,7 @@ namespace RENSATO.Tests
 
             objDtm.Device["PrimaryValueStatus_Read"] = "64";
             objDtm.RunCyclicReads();
+            objDtm.RunPending();
             Assert.Equal("Bad or uncertain", fncPrimaryShown());
             ((IDtmActiveXControl)objView).PrepareToRelease();
         }
@@ -139,6 +145,7 @@ namespace RENSATO.Tests
             objDtm.ItemManager.SetValue("HART_READ_ONLY_MODE", 1, 8, true);
             UserControl objView = ViewsTests.Open(objDtm, "Operate");
             objDtm.RunCyclicReads();
+            objDtm.RunPending();
             Assert.DoesNotContain(objDtm.SequencesRun, s => s.StartsWith("OPERATE_READ"));
             Assert.Null(ViewsTests.Field<DTGSequence>(objView, "objSeqOperate"));
             Assert.Equal(new[] { "DTM_PRIVARIABLE", "DTM_SECVARIABLE", "DTM_TERVARIABLE", "DTM_QUARVARIABLE", "DTM_LOOP_CURRENT" }, ViewsTests.Field<ObserveObject_struct[]>(objView, "objObserveObjects").Select(o => o.CaptionId));

@@ -28,9 +28,11 @@ namespace RENSATO.Tests
         private static Parameterize Open(Dtm objDtm, string strSource = null)
         {
             objDtm.Connect();
+            objDtm.RunPending();
             Parameterize objView = new Parameterize();
             IntPtr objHandle = objView.Handle;
             Assert.True(((IDtmActiveXControl)objView).Init("P", "Parameterize", objDtm));
+            objDtm.RunPending();
             if (strSource != null)
                 Click(objView, strSource);
             objDtm.SequencesRun.Clear();
@@ -49,6 +51,7 @@ namespace RENSATO.Tests
         private static void Click(object objView, string strHandler, EventArgs objArgs = null)
         {
             objView.GetType().GetMethod(strHandler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(objView, new object[] { objView, objArgs ?? EventArgs.Empty });
+            Harness.RunPending();
         }
 
         private static Control Page(Parameterize objView, string strControl)
@@ -226,7 +229,7 @@ namespace RENSATO.Tests
             Parameterize objView = Open(objDtm);
 
             Click(objView, "OnDVCClicked");
-            Assert.Equal(new[] { "UPLOAD_HART7" }, objDtm.SequencesRun);
+            Assert.Equal(new[] { "MAIN_UPLOAD", "UPLOAD_HART7" }, objDtm.SequencesRun);
             Assert.Equal(2.0, objDtm.Value("&&private&&CurrentSource"));
             Assert.True(Header(objView).CheckDevice);
             Assert.EndsWith("- Online", Caption(objView));
@@ -246,6 +249,7 @@ namespace RENSATO.Tests
 
             Click(objView, "OnDVCClicked");
             objDtm.Disconnect();
+            objDtm.RunPending();
             Assert.Equal(1.0, objDtm.Value("&&private&&CurrentSource"));
             Assert.False(Header(objView).EnableToDeviceButton);
             Assert.False(Header(objView).EnableButtonDevice);
@@ -266,6 +270,7 @@ namespace RENSATO.Tests
 
             Type(objView, "dtgLTUprimaryDamp", "2.5");
             Assert.True(((IDtmActiveXControl)objView).PrepareToRelease());
+            objDtm.RunPending();
 
             Assert.Equal(intPrompts, Dlg.Shown.Count);
             Assert.Equal(blnDownload ? "2.5" : "0.4", objDtm.Device["PRIMARY_DAMP"]);
@@ -287,6 +292,7 @@ namespace RENSATO.Tests
             Assert.Equal(true, objDtm.Value("&&private_FDT&&modifiedInDevice"));
 
             ((IDtmActiveXControl)objView).PrepareToRelease();
+            objDtm.RunPending();
             Assert.Single(Dlg.Shown);
             Assert.Equal(new[] { DOWNLOAD }, objDtm.SequencesRun);
             Assert.Equal("2.5", objDtm.Device["PRIMARY_DAMP"]);

@@ -17,6 +17,7 @@ namespace RENSATO.Tests
             List<bool> lstCalls = new List<bool>();
             AlwaysView objAlwaysView = (AlwaysView)((IFDTManagerCallback)objDtm).FetchStartAlwaysView();
             objAlwaysView.Do(enmRequest, blnDone => lstCalls.Add(blnDone), null);
+            objDtm.RunPending();
             return lstCalls;
         }
 
@@ -27,6 +28,7 @@ namespace RENSATO.Tests
         {
             Dtm objDtm = Harness.Create(strFile);
             objDtm.Connect();
+            objDtm.RunPending();
             AlwaysView objAlwaysView = (AlwaysView)((IFDTManagerCallback)objDtm).FetchStartAlwaysView();
             Assert.True(objAlwaysView.IsConnected);
             Assert.Equal(intRevision, objAlwaysView.HARTRevision);
@@ -50,6 +52,7 @@ namespace RENSATO.Tests
         {
             Dtm objDtm = Harness.Create();
             objDtm.Connect();
+            objDtm.RunPending();
             objDtm.Put("PRIMARY_DAMP", 2.5);
             List<bool> lstCalls = Do(objDtm, OnlineParameterizeRequest.DtmToDevice);
             Assert.Equal(new[] { true }, lstCalls);
@@ -64,6 +67,7 @@ namespace RENSATO.Tests
             Dtm objDtm = Harness.Create();
             objDtm.Device["HART_READ_ONLY_MODE"] = "1";
             objDtm.Connect();
+            objDtm.RunPending();
             List<bool> lstUpload = Do(objDtm, OnlineParameterizeRequest.DeviceToDtm);
             Assert.Equal(new[] { true }, lstUpload);
             Assert.Contains("UPLOAD_RO_HART7", objDtm.SequencesRun);
@@ -82,6 +86,7 @@ namespace RENSATO.Tests
         {
             Dtm objDtm = Harness.Create();
             objDtm.Connect();
+            objDtm.RunPending();
             AlwaysView objAlwaysView = (AlwaysView)((IFDTManagerCallback)objDtm).FetchStartAlwaysView();
             int intProtectedEvents = 0;
             objAlwaysView.OnWriteOrAccessProtected += (s, e) => intProtectedEvents++;
@@ -99,12 +104,14 @@ namespace RENSATO.Tests
         {
             Dtm objDtm = Harness.Create();
             objDtm.Connect();
+            objDtm.RunPending();
             Assert.Equal(3.0, objDtm.Value("&&Menu_State&&calibration"));
             objDtm.Device["HART_READ_ONLY_MODE"] = "1";
             Do(objDtm, OnlineParameterizeRequest.DeviceToDtm);
             Assert.Equal(7.0, objDtm.Value("&&Menu_State&&calibration"));
             Assert.Equal(3.0, objDtm.Value("&&Menu_State&&Operate"));
             objDtm.Disconnect();
+            objDtm.RunPending();
             Assert.Equal(1.0, objDtm.Value("&&Menu_State&&Operate"));
         }
     
@@ -113,6 +120,7 @@ namespace RENSATO.Tests
         {
             Dtm objDtm = Harness.Create();
             objDtm.Connect();
+            objDtm.RunPending();
             objDtm.Device.ForcedResponseCode = 0x84;
             objDtm.Device.Commands.Clear();
             List<bool> lstCalls = Do(objDtm, OnlineParameterizeRequest.DeviceToDtm);

@@ -25,6 +25,7 @@ namespace RENSATO.Tests
             UserControl objView = (UserControl)Activator.CreateInstance(typeof(AlwaysView).Assembly.GetType("RENSATO." + strView));
             IntPtr hdlCreated = objView.Handle;
             Assert.True(((IDtmActiveXControl)objView).Init(strInvokeId, strView, objDtm));
+            objDtm.RunPending();
             return objView;
         }
 
@@ -32,6 +33,7 @@ namespace RENSATO.Tests
         {
             Dtm objDtm = Harness.Create();
             objDtm.Connect();
+            objDtm.RunPending();
             return objDtm;
         }
 

@@ -746,12 +746,11 @@ namespace RENSATO
         /// <param name="e">EventArgs</param>
         private void btnTrimLow1_Click(object sender, EventArgs e)
         {            
-            // Starts the low trim of sensor 1. The displayed value is refreshed in
-            // UpdateTrimvValue when the trim-done event arrives. The sequence name is stored first,
-            // so that event finds it even when it comes before StartSequence returns, and it is
-            // stored even when the start fails.
-            strSeqenceName = "WRITE_S1_TRIM_LOW";
+            // Starts the low trim of sensor 1. The displayed value is refreshed later, in
+            // UpdateTrimvValue, when the trim-done event arrives. The sequence name is stored even
+            // when the start fails.
             rc = objAlwaysView.StartSequence("WRITE_S1_TRIM_LOW", true);
+            strSeqenceName = "WRITE_S1_TRIM_LOW";
             if (rc != GeneralCodes.OK)
             {
                 objDTGDebuggerHelper.DTGDebugMessage(strComponentName, GlobalConstants.DEBUG_WARN, "WRITE_S1_TRIM_LOWstart failed");

@@ -650,12 +650,10 @@ namespace RENSATO
                 {
                     // When both items exist, the returned result is the one from the enable item.
                     result = objSvItems.Register(objSvItemValue);
-                    // The current value read here marks the entry, so the rebuild below shows it.
+                    // Reading the current value here does not set blnValueChanged, so the rebuild
+                    // below runs only if a change event has already set the flag.
                     if (result)
-                    {
                         objDiagValue = objSvItems.GetItemCurrentValue(objSvItemValue);
-                        blnValueChanged = true;
-                    }
                 }
 
                 if (objSvItemEnable != null)
