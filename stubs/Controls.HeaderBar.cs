@@ -1,6 +1,7 @@
 // Stands in for the DTM framework library's header bar of the views: a menu strip, a tool
 // strip and an identification strip, as plain WinForms controls.
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -33,6 +34,7 @@ namespace DRAVEVIO.DTM500.Library
         private readonly ToolStrip objToolStrip = new ToolStrip();
         private readonly TableLayoutPanel objIdentPanel = new TableLayoutPanel();
         private readonly ToolTip objToolTip = new ToolTip();
+        private readonly Dictionary<object, string> objToolTipIds = new Dictionary<object, string>();
 
         private readonly ToolStripMenuItem objNewItem = new ToolStripMenuItem("New");
         private readonly ToolStripMenuItem objImpFileItem = new ToolStripMenuItem("Import from file...");
@@ -391,7 +393,8 @@ namespace DRAVEVIO.DTM500.Library
         #region Methods
 
         /// <summary>
-        /// Sets a display mode on, or back to all parts when the mode in force is set off.
+        /// Sets a display mode on, or back to all parts when one is set off (the views set
+        /// ShowMenuAndIdent off to show tool bar and identification again).
         /// </summary>
         private void SetMode(HeaderMode mode, bool on)
         {
@@ -399,7 +402,7 @@ namespace DRAVEVIO.DTM500.Library
             {
                 enmMode = mode;
             }
-            else if (enmMode == mode)
+            else
             {
                 enmMode = HeaderMode.All;
             }
@@ -448,10 +451,25 @@ namespace DRAVEVIO.DTM500.Library
         #region IItemBound
 
         /// <summary>
-        /// The identification strip follows the tag, descriptor and device id of the DTM.
+        /// Translates the tool tips (resource ids, kept from the first binding); the
+        /// identification strip follows the tag, descriptor and device id of the DTM.
         /// </summary>
         private protected override void WatchItems(ItemContext context)
         {
+            if (objToolTipIds.Count == 0)
+            {
+                foreach (ToolStripItem objItem in objToolStrip.Items)
+                    objToolTipIds[objItem] = objItem.ToolTipText;
+                foreach (Control objLabel in objIdentPanel.Controls)
+                    objToolTipIds[objLabel] = objToolTip.GetToolTip(objLabel);
+            }
+            foreach (KeyValuePair<object, string> objPair in objToolTipIds)
+            {
+                if (objPair.Key is ToolStripItem)
+                    ((ToolStripItem)objPair.Key).ToolTipText = context.Text(objPair.Value);
+                else
+                    objToolTip.SetToolTip((Control)objPair.Key, context.Text(objPair.Value));
+            }
             foreach (string strItem in new string[] { "TAG", "DESCRIPTOR", "DEVICE_ID_DISPLAY" })
                 lstWatches.Add(context.Watch(strItem, this, true, ((IItemBound)this).ShowValues));
         }
