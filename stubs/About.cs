@@ -1,6 +1,6 @@
 // Stand-in for the DTM framework library (DRAVEVIO.DTM500.Library): DTGAbout, the About view the
 // frame opens when a view asks for it through the &&private_FDT&& items. It shows the DTM version
-// from the description's general section and the device identification.
+// (the Version item, which the DTM fills when it is written) and the device identification.
 using System.Drawing;
 using System.Windows.Forms;
 using DTGSVItemManager;
@@ -22,12 +22,12 @@ namespace DRAVEVIO.DTM500.Library
         /// </summary>
         public void Init(AppletItemManager items)
         {
-            string strVersion;
-            items.Description.General.TryGetValue("DTMVersion", out strVersion);
+            // Writing the Version item (told even when unchanged) asks the DTM to fill it.
+            items.SetValue("Version", string.Empty, 1, false, true);
             Label objText = new Label();
             objText.Dock = DockStyle.Fill;
             objText.Padding = new Padding(12);
-            objText.Text = "DTM version " + strVersion + "\r\n\r\nDevice: " + items.GetValue("DEVICE_ID_DISPLAY", false)
+            objText.Text = "DTM version " + items.GetValue("Version", false) + "\r\n\r\nDevice: " + items.GetValue("DEVICE_ID_DISPLAY", false)
                 + "\r\nTag: " + items.GetValue("TAG", false) + "\r\nSoftware revision: " + items.GetValue("SOFTWARE_REVISION", false);
             Controls.Add(objText);
         }
