@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.IO;
 using System.Reflection;
 using System.Runtime.InteropServices;
@@ -19,7 +18,7 @@ namespace RENSATO
     /// </summary>
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces(typeof(IDtmActiveXControlEvents))]
-    public sealed class Diagnosis : UserControl, IDtmActiveXControl, IView, DRAVEVIO.DTM500.Library.IResource
+    public sealed class Diagnosis : UserControl, IDtmActiveXControl, IView
     {
         #region"--- Declarations ---"
 
@@ -172,46 +171,6 @@ namespace RENSATO
                 DebugTrace.LogError(COMPONENT_NAME, "The diagnosis tree was not built: " + ex.Message);
                 return ViewResult.S_FALSE;
             }
-        }
-
-        #endregion
-
-        #region ### Implementation of Resource class - DRAVEVIO.DTM500.Library.IResource ###
-
-        string DRAVEVIO.DTM500.Library.IResource.GetTextFromResource(string ResourceId)
-        {
-            return objAlwaysView == null ? ResourceId : objAlwaysView.GetTextFromResource(ResourceId);
-        }
-
-        bool DRAVEVIO.DTM500.Library.IResource.IsLaunchedfromMDI
-        {
-            set { }
-        }
-
-        void DRAVEVIO.DTM500.Library.IResource.PerformAuditTrailVariableEvent(string ParameterName, string ChangedFrom, string ChangedTo)
-        {
-        }
-
-        void DRAVEVIO.DTM500.Library.IResource.UpdateParameterDataState(string ObjectName, DataState ParameterState)
-        {
-        }
-
-        Icon DRAVEVIO.DTM500.Library.IResource.GetIconFromResource(string ResourceId)
-        {
-            return objAlwaysView == null ? null : objAlwaysView.GetIconFromResource(ResourceId);
-        }
-
-        Image DRAVEVIO.DTM500.Library.IResource.GetImageFromResource(string ResourceId)
-        {
-            return objAlwaysView == null ? null : objAlwaysView.GetImageFromResource(ResourceId);
-        }
-
-        void DRAVEVIO.DTM500.Library.IResource.IsLaunchedFromEasySetUp()
-        {
-        }
-
-        void DRAVEVIO.DTM500.Library.IResource.NextClickedinEasySetup(ref int NextControlIndex, ref bool IsLastControl, ref bool IsError)
-        {
         }
 
         #endregion
