@@ -61,8 +61,7 @@ namespace DRAVEVIO.DTM500.Library
     /// </summary>
     public enum RecSeqStatus
     {
-        RECORD_ADDED = 0,
-        SEQUENCE_NOT_FOUND = 1
+        RECORD_ADDED = 0
     }
 
     /// <summary>
@@ -286,8 +285,7 @@ namespace DRAVEVIO.DTM500.Library
     {
         Disconnected = 0,
         Offline = 0,
-        Connected = 1,
-        Online = 1
+        Connected = 1
     }
 
     /// <summary>
@@ -296,10 +294,7 @@ namespace DRAVEVIO.DTM500.Library
     /// </summary>
     public enum SV4USER
     {
-        /// <summary>Looks only.</summary>
-        Observer = 1,
         /// <summary>Operates; may read the device.</summary>
-        Operator = 2,
         SV4USER_SERVICE = 2,
         /// <summary>Maintains; may write the device.</summary>
         USER_MAINTENANCE = 3,
@@ -316,8 +311,6 @@ namespace DRAVEVIO.DTM500.Library
     /// </summary>
     public enum ReadOnlyMode
     {
-        /// <summary>The device may be written.</summary>
-        Disabled = 0,
         /// <summary>The device refuses writes.</summary>
         ReadOnly = 1,
         ReadOnlyModeEnabled = 1,

@@ -18,7 +18,7 @@ using DRAVEVIO.DTM500.Library;
 namespace DTGResourceServer
 {
     /// <summary>
-    /// String catalogues, each file loaded once.
+    /// The string catalogue of the library, loaded once.
     /// </summary>
     public static class StringCatalogue
     {
@@ -33,8 +33,7 @@ namespace DTGResourceServer
 
         #region Fields
 
-        private static readonly Dictionary<string, Dictionary<string, string>> dicFiles =
-            new Dictionary<string, Dictionary<string, string>>(StringComparer.OrdinalIgnoreCase);
+        private static readonly Dictionary<string, string> dicCatalogue = Load();
 
         #endregion
 
@@ -49,55 +48,44 @@ namespace DTGResourceServer
         }
 
         /// <summary>
-        /// The text of id in the catalogue file (relative to the library folder; ".xml" is added
-        /// when the name has no such file); id itself when the file or the id is missing.
+        /// The text of id in the catalogue; id itself when the file or the id is missing.
         /// </summary>
-        public static string Lookup(string id, string fileName)
+        public static string Lookup(string id)
         {
             if (id == null)
                 return null;
             string strText;
-            if (Load(fileName).TryGetValue(id, out strText))
+            if (dicCatalogue.TryGetValue(id, out strText))
                 return strText;
             return id;
         }
 
         /// <summary>
-        /// The entries of a catalogue file; empty when it is missing or unreadable.
+        /// The entries of the catalogue; empty when it is missing or unreadable.
         /// </summary>
-        private static Dictionary<string, string> Load(string fileName)
+        private static Dictionary<string, string> Load()
         {
-            string strKey = fileName ?? string.Empty;
-            lock (dicFiles)
+            Dictionary<string, string> dicStrings = new Dictionary<string, string>(StringComparer.Ordinal);
+            string strPath = Path.Combine(Folder, DEFAULT_FILE);
+            if (File.Exists(strPath))
             {
-                Dictionary<string, string> dicStrings;
-                if (dicFiles.TryGetValue(strKey, out dicStrings))
-                    return dicStrings;
-                dicStrings = new Dictionary<string, string>(StringComparer.Ordinal);
-                string strPath = Path.Combine(Folder, strKey);
-                if (!File.Exists(strPath) && File.Exists(strPath + ".xml"))
-                    strPath += ".xml";
-                if (File.Exists(strPath))
+                try
                 {
-                    try
+                    XmlDocument objDoc = new XmlDocument();
+                    objDoc.Load(strPath);
+                    foreach (XmlNode objNode in objDoc.SelectNodes("/strings/string"))
                     {
-                        XmlDocument objDoc = new XmlDocument();
-                        objDoc.Load(strPath);
-                        foreach (XmlNode objNode in objDoc.SelectNodes("/strings/string"))
-                        {
-                            XmlAttribute objId = objNode.Attributes["id"];
-                            if (objId != null)
-                                dicStrings[objId.Value] = objNode.InnerText;
-                        }
-                    }
-                    catch (XmlException ex)
-                    {
-                        DebugTrace.LogError("ResourceServer", "String catalogue " + strPath + " unreadable: " + ex.Message);
+                        XmlAttribute objId = objNode.Attributes["id"];
+                        if (objId != null)
+                            dicStrings[objId.Value] = objNode.InnerText;
                     }
                 }
-                dicFiles[strKey] = dicStrings;
-                return dicStrings;
+                catch (XmlException ex)
+                {
+                    DebugTrace.LogError("ResourceServer", "String catalogue " + strPath + " unreadable: " + ex.Message);
+                }
             }
+            return dicStrings;
         }
 
         #endregion
@@ -111,31 +99,13 @@ namespace DRAVEVIO.DTM500.Library
     /// </summary>
     public class ResourceServer : IResourceServer
     {
-        #region Fields
-
-        private CultureInfo objCulture = CultureInfo.InvariantCulture;
-
-        #endregion
-
-        #region Members
-
-        /// <summary>
-        /// The culture last set.
-        /// </summary>
-        public CultureInfo Culture
-        {
-            get { return objCulture; }
-        }
-
-        #endregion
-
         #region IResourceServer Members
 
         public void SetCulture(string cultureName)
         {
             try
             {
-                objCulture = new CultureInfo(cultureName);
+                new CultureInfo(cultureName);
             }
             catch (ArgumentException)
             {
@@ -147,7 +117,7 @@ namespace DRAVEVIO.DTM500.Library
         {
             try
             {
-                objCulture = new CultureInfo(lcid);
+                new CultureInfo(lcid);
             }
             catch (ArgumentException)
             {
@@ -170,7 +140,7 @@ namespace DRAVEVIO.DTM500.Library
         /// </summary>
         public string GetStringFromFile(string resourceId, string fileName)
         {
-            return DTGResourceServer.StringCatalogue.Lookup(resourceId, DTGResourceServer.StringCatalogue.DEFAULT_FILE);
+            return DTGResourceServer.StringCatalogue.Lookup(resourceId);
         }
 
         /// <summary>

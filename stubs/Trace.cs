@@ -1,32 +1,16 @@
 // Stand-in for the DTM framework library (DRAVEVIO.DTM500.Library) and its debugger part
-// (DTGDebugger): the trace of the DTM. Every line goes to dtm-trace.log in the temporary folder
-// and to System.Diagnostics.Trace.
+// (DTGDebugger): the trace of the DTM. Every line goes to System.Diagnostics.Trace.
 using System;
 using System.Globalization;
-using System.IO;
 
 namespace DTGDebugger
 {
     /// <summary>
-    /// Appends lines to the trace log.
+    /// Writes the lines of the trace.
     /// </summary>
     public static class TraceLog
     {
-        #region Fields
-
-        private static readonly object objLock = new object();
-
-        #endregion
-
         #region Members
-
-        /// <summary>
-        /// The trace log file.
-        /// </summary>
-        public static string FilePath
-        {
-            get { return Path.Combine(Path.GetTempPath(), "dtm-trace.log"); }
-        }
 
         /// <summary>
         /// Writes one line: time, severity, component and message.
@@ -36,20 +20,6 @@ namespace DTGDebugger
             string strLine = string.Format(CultureInfo.InvariantCulture, "{0:yyyy-MM-dd HH:mm:ss.fff} {1} [{2}] {3}",
                 DateTime.Now, severity, component, message);
             System.Diagnostics.Trace.WriteLine(strLine);
-            lock (objLock)
-            {
-                try
-                {
-                    File.AppendAllText(FilePath, strLine + Environment.NewLine);
-                }
-                catch (IOException)
-                {
-                    // The trace must never break the DTM.
-                }
-                catch (UnauthorizedAccessException)
-                {
-                }
-            }
         }
 
         #endregion
