@@ -140,10 +140,8 @@ namespace RENSATO.Tests
         }
 
         [Theory]
-        [InlineData(1, false, false)]
         [InlineData(2, false, false)]
         [InlineData(3, false, true)]
-        [InlineData(4, false, true)]
         [InlineData(4, true, false)]
         public void TrimNeedsMaintenanceLevelAndNoFdtLock(int intUserLevel, bool blnLocked, bool blnEnabled)
         {

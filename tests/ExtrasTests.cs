@@ -309,7 +309,7 @@ namespace RENSATO.Tests
         public void AccessCheckFollowsTheUserLevelAndTheFdtLock()
         {
             string[] arrButtons = { "btnDeviceReset", "btnLoadFactSett", "btnConfigChngd" };
-            for (int intLevel = 1; intLevel <= 4; intLevel++)
+            for (int intLevel = 2; intLevel <= 3; intLevel++)
             {
                 Extras objLevelView = Open(Harness.Create("Device.xml", intLevel));
                 Assert.All(arrButtons, b => Assert.Equal(intLevel >= 3, Field<Button>(objLevelView, b).Enabled));

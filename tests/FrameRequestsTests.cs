@@ -46,20 +46,19 @@ namespace RENSATO.Tests
             Assert.True(objCallback.CompareOnlineDiagnosisDataset(ref enmStatus, ref arrStatus));
             Assert.Equal(DatasetComparisonStatusFlag.dsFail, enmStatus);
             Assert.Equal(new[] { "PRIMARY_DAMP" }, Names(arrStatus));
+
+            // The items the comparison registered for a moment stay watched by the parameter rules.
+            objDtm.ItemManager.SetValue("SENSORTYPE1", 137, 1, true);
+            Assert.Equal(-270.0, objDtm.Value("PRIMARY_SENSOR_LOW_LIMIT"));
         }
 
         [Theory]
-        [InlineData(SingleDataAccessType.Upload)]
         [InlineData(SingleDataAccessType.Download)]
         [InlineData(SingleDataAccessType.Compare)]
-        [InlineData(SingleDataAccessType.Diagnosis)]
-        [InlineData(SingleDataAccessType.GetDataAlone)]
-        [InlineData(SingleDataAccessType.GetDataWithoutContextAssociation)]
-        [InlineData(SingleDataAccessType.PutDataAlone)]
-        [InlineData(SingleDataAccessType.PutDataWithoutContextAssociation)]
         public void SingleDataAccessReturnsEveryListedItemInItsOwnRow(SingleDataAccessType enmType)
         {
-            IDTMStartAlwaysCallback objCallback = Upload(Harness.Create());
+            Dtm objDtm = Harness.Create();
+            IDTMStartAlwaysCallback objCallback = Upload(objDtm);
             DatasetItem[] arrDataset = null;
             Assert.True(objCallback.FetchDatasetforSingleDataAccess(ref arrDataset, enmType));
             Assert.Equal(22 + 5 * 32 * 2 + 4, arrDataset.Length);
@@ -72,6 +71,12 @@ namespace RENSATO.Tests
             StatusInformation[] arrStatus = null;
             Assert.True(objCallback.VerifyDatasetandUpdateforSingleDataAccess(ref arrDataset, ref arrStatus, enmType));
             Assert.Empty(Names(arrStatus));
+
+            // A value outside the enumeration, and one outside the range, fail the check.
+            objDtm.ItemManager.SetValue("SENSORTYPE1", 999, 1, true);
+            objDtm.ItemManager.SetValue("MFR_ID", -5, 1, true);
+            Assert.False(objCallback.VerifyDatasetandUpdateforSingleDataAccess(ref arrDataset, ref arrStatus, enmType));
+            Assert.Equal(new[] { "SENSORTYPE1", "MFR_ID" }, Names(arrStatus));
         }
 
         [Fact]

@@ -66,6 +66,20 @@ namespace RENSATO.Tests
         }
 
         [Fact]
+        public void OpensOnTheConnectionAndFollowsADisconnect()
+        {
+            Dtm objDtm = Connected();
+            UserControl objView = ViewsTests.Open(objDtm, "Operate");
+            Assert.DoesNotContain("IDENTIFY_UPLOAD", objDtm.SequencesRun);
+            Assert.True(objView.Enabled);
+            objDtm.Disconnect();
+            Assert.False(objView.Enabled);
+            objDtm.Connect();
+            Assert.True(objView.Enabled);
+            ((IDtmActiveXControl)objView).PrepareToRelease();
+        }
+
+        [Fact]
         public void TrendSamplesTheEntriesTheTrendFilterNames()
         {
             Dtm objDtm = Connected();

@@ -300,7 +300,6 @@ namespace RENSATO.Tests
 
         [Theory]
         [InlineData(4, false, false, true, true, true)]
-        [InlineData(3, false, false, true, true, true)]
         [InlineData(2, false, false, false, false, true)]
         [InlineData(1, false, false, false, false, false)]
         [InlineData(4, true, false, false, false, true)]

@@ -62,6 +62,23 @@ namespace RENSATO.Tests
         }
 
         [Fact]
+        public void CancelWhileASaveRunsStopsItAndTheDeviceKeepsItsValue()
+        {
+            Dtm objDtm = Harness.Create();
+            objDtm.Connect();
+            objDtm.RunPending();
+            objDtm.Put("PRIMARY_DAMP", 2.5);
+            AlwaysView objAlwaysView = (AlwaysView)((IFDTManagerCallback)objDtm).FetchStartAlwaysView();
+            List<bool> lstSave = new List<bool>();
+            objAlwaysView.Do(OnlineParameterizeRequest.DtmToDevice, blnDone => lstSave.Add(blnDone), null);
+            objDtm.Step();
+            List<bool> lstCancel = Do(objDtm, OnlineParameterizeRequest.DeviceToDtm | OnlineParameterizeRequest.Cancel);
+            Assert.Equal(new[] { true }, lstCancel);
+            Assert.Empty(lstSave);
+            Assert.Equal("0.4", objDtm.Device["PRIMARY_DAMP"]);
+        }
+
+        [Fact]
         public void SaveInHartReadOnlyModeIsRefusedAndStillCallsBack()
         {
             Dtm objDtm = Harness.Create();

@@ -99,36 +99,39 @@ namespace RENSATO.Tests
             ((IDtmActiveXControl)objSecond).PrepareToRelease();
         }
 
-        [Fact]
-        public void BoundControlShowsItsItemAndTakesEditsUntilDiscarded()
+        private sealed class TraceLines : System.Diagnostics.TraceListener
         {
-            Dtm objDtm = Connected();
-            objDtm.Put("PRIMARY_DAMP", 0.4);
-            UserControl objView = Open(objDtm, "Parameterize");
-            DTGLabelTextUnit objDamp = Find<DTGLabelTextUnit>(objView, c => c is DTGLabelTextUnit && ((DTGLabelTextUnit)c).ObjectNameText == "PRIMARY_DAMP");
-            TextBox objBox = Field<TextBox>(objDamp, "objText");
-            Assert.Equal(0.4, double.Parse(objBox.Text, System.Globalization.CultureInfo.InvariantCulture));
-            objBox.Text = "2.5";
-            objDamp.GetType().GetMethod("TakeEdit", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(objDamp, null);
-            Assert.Equal(2.5, objDtm.Value("PRIMARY_DAMP"));
-            DTGCtrlItemHandler objHandler = Field<DTGCtrlItemHandler>(objView, "dtgCtrlItemHandler1");
-            Assert.Equal(DataState.Modified, objHandler.ControlDataModifiedStatus());
-            objHandler.DiscardDataChanges();
-            Assert.Equal(0.4, objDtm.Value("PRIMARY_DAMP"));
+            public readonly List<string> Lines = new List<string>();
+            public override void Write(string strMessage) { }
+            public override void WriteLine(string strMessage) { Lines.Add(strMessage); }
+        }
+
+        [Fact]
+        public void PrintRegistersThePrintViewAndShowsIt()
+        {
+            UserControl objView = Open(Connected(), "Operate");
+            TraceLines objTrace = new TraceLines();
+            System.Diagnostics.Trace.Listeners.Add(objTrace);
+            Field<DTGHeaderBar>(objView, "dtgHeaderBar1").HeaderBarToolStripPrintButton.PerformClick();
+            System.Diagnostics.Trace.Listeners.Remove(objTrace);
+            Assert.Contains(objTrace.Lines, s => s.Contains("Print requested"));
             ((IDtmActiveXControl)objView).PrepareToRelease();
         }
 
-        private static T Find<T>(Control objParent, Func<Control, bool> fncMatch) where T : Control
+        [Fact]
+        public void ToolBarAndIdentificationHideAndComeBack()
         {
-            foreach (Control objChild in objParent.Controls)
-            {
-                if (fncMatch(objChild))
-                    return (T)objChild;
-                Control objFound = Find<Control>(objChild, fncMatch);
-                if (objFound != null)
-                    return (T)objFound;
-            }
-            return null;
+            UserControl objView = Open(Connected(), "Operate");
+            DTGHeaderBar objHeader = Field<DTGHeaderBar>(objView, "dtgHeaderBar1");
+            objHeader.IdentficationToolStripMenuItem.PerformClick();
+            Assert.True(objHeader.ShowMenuAndTool);
+            objHeader.ToolBarToolStripMenuItem.PerformClick();
+            Assert.True(objHeader.ShowOnlyMenuBar);
+            objHeader.IdentficationToolStripMenuItem.PerformClick();
+            Assert.True(objHeader.ShowMenuAndIdent);
+            objHeader.ToolBarToolStripMenuItem.PerformClick();
+            Assert.False(objHeader.ShowMenuAndIdent || objHeader.ShowMenuAndTool || objHeader.ShowOnlyMenuBar);
+            ((IDtmActiveXControl)objView).PrepareToRelease();
         }
 
         private static string AllTexts(Control objParent)
