@@ -238,6 +238,8 @@ namespace Example
             foreach (string strRequest in lstThen)
                 RunRequest(objDtm, objAlwaysView, strRequest, arrShow);
             Application.Run(objForm);
+            // What the view started on its release still runs.
+            Pump(objDtm, () => false);
             PrintDevice(objDtm, arrShow);
             return 0;
         }
