@@ -392,6 +392,9 @@ namespace DTGInterfaces
                 Step();
         }
 
+        /// <summary>
+        /// Whether one of the records is a write record of the description.
+        /// </summary>
         private bool Writes(List<string> lstRecords)
         {
             return lstRecords.Exists(r => ItemManager.Description.Records.ContainsKey(r) && ItemManager.Description.Records[r].Write);
