@@ -20,7 +20,7 @@ namespace DTGInterfaces
     {
         #region Fields
         private readonly IDTMStartAlwaysCallback objAlwaysView;
-        private readonly Queue<IEnumerator<bool>> objQueue = new Queue<IEnumerator<bool>>();
+        private readonly LinkedList<IEnumerator<bool>> objQueue = new LinkedList<IEnumerator<bool>>();
         private IEnumerator<bool> objCurrentJob;
         private System.Windows.Forms.Timer objStepTimer;
         private readonly HashSet<string> objAbortRequests = new HashSet<string>();
@@ -212,12 +212,13 @@ namespace DTGInterfaces
                 if (ItemManager.Description.Records.TryGetValue(strRecord, out objRecord) && objRecord.Write)
                     objRecord.Items.ForEach(s => objWrite[s] = ItemManager.GetValue(s, false));
             }
-            Run(RunSequence(sequenceName, objWrite));
+            Run(RunSequence(sequenceName, objWrite), false);
             return GeneralCodes.OK;
         }
 
         /// <summary>
-        /// Queues the adjust step: the values the sequence read become the instance dataset's.
+        /// Queues the adjust step: the values the sequence read become the instance dataset's. It
+        /// needs no device traffic and runs next, before the sequences that wait.
         /// </summary>
         public void StartAdjust(string sequenceName)
         {
@@ -234,7 +235,7 @@ namespace DTGInterfaces
                 }
                 ItemManager.CompareDataset();
                 SetState(sequenceName, Sequence.Aborted);
-            }));
+            }), true);
         }
 
         /// <summary>
@@ -324,12 +325,16 @@ namespace DTGInterfaces
         #region Sequence runner
 
         /// <summary>
-        /// Queues a job; the timer runs it step by step on the frame's thread once the queue
-        /// reaches it (only where a message loop runs: tests call RunPending).
+        /// Queues a job, at the front when it runs next; the timer runs it step by step on the
+        /// frame's thread once the queue reaches it (only where a message loop runs: tests call
+        /// RunPending).
         /// </summary>
-        private void Run(IEnumerable<bool> objJob)
+        private void Run(IEnumerable<bool> objJob, bool blnNext)
         {
-            objQueue.Enqueue(objJob.GetEnumerator());
+            if (blnNext)
+                objQueue.AddFirst(objJob.GetEnumerator());
+            else
+                objQueue.AddLast(objJob.GetEnumerator());
             if (objStepTimer == null)
             {
                 objStepTimer = new System.Windows.Forms.Timer();
@@ -360,7 +365,10 @@ namespace DTGInterfaces
             if (blnRunning)
                 return;
             if (objCurrentJob == null && objQueue.Count > 0)
-                objCurrentJob = objQueue.Dequeue();
+            {
+                objCurrentJob = objQueue.First.Value;
+                objQueue.RemoveFirst();
+            }
             if (objCurrentJob == null)
             {
                 objStepTimer.Stop();

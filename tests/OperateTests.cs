@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
@@ -76,6 +77,20 @@ namespace RENSATO.Tests
             Assert.False(objView.Enabled);
             objDtm.Connect();
             Assert.True(objView.Enabled);
+            ((IDtmActiveXControl)objView).PrepareToRelease();
+        }
+
+        [Fact]
+        public void LoadCallsBackWhileTheCyclicReadWaits()
+        {
+            Dtm objDtm = Connected();
+            UserControl objView = ViewsTests.Open(objDtm, "Operate");
+            List<bool> lstCalls = new List<bool>();
+            ((AlwaysView)((IFDTManagerCallback)objDtm).FetchStartAlwaysView()).Do(OnlineParameterizeRequest.DeviceToDtm, blnDone => lstCalls.Add(blnDone), null);
+            objDtm.RunCyclicReads();
+            objDtm.RunPending();
+            Assert.Equal(new[] { true }, lstCalls);
+            Assert.Contains("UPLOAD_HART7", objDtm.SequencesRun);
             ((IDtmActiveXControl)objView).PrepareToRelease();
         }
 
