@@ -142,6 +142,7 @@ namespace RENSATO.Tests
         [InlineData("OnDBClicked", DialogResult.Cancel, false, false, 0.0)]
         [InlineData("OnDVCClicked", DialogResult.No, true, true, 0.4)]
         [InlineData("OnDVCClicked", DialogResult.Yes, true, true, 2.5)]
+        [InlineData("OnDVCClicked", DialogResult.Cancel, false, false, 0.4)]
         public void OkCommitsAndSynchronisesDatasetAndDeviceAsAnswered(string strSource, DialogResult enmAnswer, bool blnDownload, bool blnClose, double dblDataset)
         {
             Dtm objDtm = Harness.Create();
@@ -159,6 +160,24 @@ namespace RENSATO.Tests
             Assert.Equal(dblDataset, objDtm.ItemManager.GetValue("PRIMARY_DAMP", true));
             Assert.Equal(blnClose ? "P" : null, strClosed);
             Assert.Equal(DataState.NotModified, Edits(objView));
+        }
+
+        [Fact]
+        public void OkOnUnsynchronisedDataWritesNothingAndStaysOpenWhenCancelled()
+        {
+            Dtm objDtm = Harness.Create();
+            Parameterize objView = Open(objDtm, "OnDVCClicked");
+            string strClosed = null;
+            objDtm.CloseRequested += id => strClosed = id;
+            Dlg.Answer = (text, caption) => DialogResult.Cancel;
+            objDtm.Put("&&private&&DatasetEqualsDevice", false);
+
+            Click(objView, "dtgButtonControl1_OkButtonClick");
+
+            Assert.Equal(new[] { Text(objDtm, "DTM_SYNC_DATASET_DEVICE") }, Dlg.Shown);
+            Assert.Empty(objDtm.SequencesRun);
+            Assert.Null(strClosed);
+            Assert.NotEqual(true, objDtm.Value("&&private_FDT&&modifiedInDevice"));
         }
 
         [Theory]

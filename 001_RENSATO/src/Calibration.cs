@@ -235,7 +235,7 @@ namespace RENSATO
             // matters.
             radTreeView1.Nodes[0].Text = objAlwaysView.LoadResString("DTM_CALIBRATION");
             RefreshStrings(); 
-            SelectNode(objAlwaysView.LoadResString("DTM_SENSOR1"));
+            SelectNode("DTM_SENSOR1");
 
             ShowSensor1();
         }
@@ -533,7 +533,7 @@ namespace RENSATO
         private void CloseOnError(NullReferenceException ex, string messageID)
         {
             // Reports a critical error, closes the control the same way the Close button does, and
-            // then traces the exception. Both overloads need objDlg and objAlwaysView to be set.
+            // then traces the exception. This overload needs objDlg and objAlwaysView to be set.
             objDlg.DTGErrorMsg(objAlwaysView.LoadResString("DTM_CALIBRATION"), SeverityLevel.DTG_CRITICAL, objAlwaysView.LoadResString(messageID));
                     dtgButtonControl1_CancelButtonClick(new object(), new EventArgs());
                     objDTGDebuggerHelper.DTGTraceMessage(strComponentName, GlobalConstants.DEBUG_ERROR, ex.Message + ex.StackTrace);   
@@ -544,8 +544,11 @@ namespace RENSATO
         /// <param name="ex">Exception</param>
         private void CloseOnError(NullReferenceException ex)
         {
-            objDlg.DTGErrorMsg(objAlwaysView.LoadResString("DTM_CALIBRATION"), SeverityLevel.DTG_CRITICAL, objAlwaysView.LoadResString("DTM_FATAL_ERROR"));
-            dtgButtonControl1_CancelButtonClick(new object(), new EventArgs());
+            // Before SetAppletItemManagRef there is no dialog to show and nothing to close.
+            if (objDlg != null)
+                objDlg.DTGErrorMsg(objAlwaysView.LoadResString("DTM_CALIBRATION"), SeverityLevel.DTG_CRITICAL, objAlwaysView.LoadResString("DTM_FATAL_ERROR"));
+            if (objSvItems != null)
+                dtgButtonControl1_CancelButtonClick(new object(), new EventArgs());
             objDTGDebuggerHelper.DTGTraceMessage(strComponentName, GlobalConstants.DEBUG_ERROR, ex.Message + ex.StackTrace);
         }
 
@@ -930,16 +933,16 @@ namespace RENSATO
                 // A non-zero fixed current means the device is still forced. Writing 0 and queuing
                 // SIMULATE returns the output to normal operation.
                 double dblTmp = Convert.ToDouble(objSvItems.GetItemCurrentValue("PRIMARY_FIXED_CURRENT", false), objCurrentCulture);
+                bool blnQueued = true;
                 if (dblTmp != 0)
                 {
                     objSvItems.PutItemValue("PRIMARY_FIXED_CURRENT", 0);                    
-                    objAlwaysView.StartSequenceInQueue("SIMULATE");
+                    blnQueued = objAlwaysView.StartSequenceInQueue("SIMULATE");
                 }
 
-                // This tests the shared rc left by an earlier sequence start, not the queued
-                // SIMULATE. A failed earlier start, or write protection, unchecks this option
+                // A SIMULATE that could not be queued, or write protection, unchecks this option
                 // again.
-                if (rc != GeneralCodes.OK || objAlwaysView.IsWriteProtcted)
+                if (!blnQueued || objAlwaysView.IsWriteProtcted)
                 {
                     rdoCurrentOutput.Checked = false;
                 }

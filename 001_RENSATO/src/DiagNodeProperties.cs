@@ -552,7 +552,7 @@ namespace RENSATO
             // Any value that differs from the stored one marks the entry dirty; the next
             // SetMessageNodesForOverview or SetMessageNodesForOverviewSimulation call consumes the
             // flag and rebuilds the entry only once per change.
-            if (e.Value != objDiagValue)
+            if (!Equals(e.Value, objDiagValue))
             {
                 objDiagValue = e.Value;
                 blnValueChanged = true;

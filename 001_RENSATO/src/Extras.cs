@@ -303,25 +303,25 @@ namespace RENSATO
         {
             string Resetstr = objAlwaysView.LoadResString("DTM_RESET");
             dtglblWindowName.Text = Resetstr;
-            // The current control text is used as the resource key, so the designer texts double
-            // as resource ids.
-            grpReset.Text = objAlwaysView.LoadResString(grpReset.Text);
-            grpBxDevLockStatus.Text = objAlwaysView.LoadResString(grpBxDevLockStatus.Text);
-            chkBxDevLkd.Text = objAlwaysView.LoadResString(chkBxDevLkd.Text);
-            chkBxLkPmnt.Text = objAlwaysView.LoadResString(chkBxLkPmnt.Text);
-            chkBxLkByPM.Text = objAlwaysView.LoadResString(chkBxLkByPM.Text);
-            chkBxCfnLkd.Text = objAlwaysView.LoadResString(chkBxCfnLkd.Text);
-            chkBxLkdGateway.Text = objAlwaysView.LoadResString(chkBxLkdGateway.Text);
-            gpBxDevLocking.Text = objAlwaysView.LoadResString(gpBxDevLocking.Text);
-            btnConfigChngd.Text = objAlwaysView.LoadResString(btnConfigChngd.Text);
-            btnDeviceReset.Text = objAlwaysView.LoadResString(btnDeviceReset.Text);
-            btnLoadFactSett.Text = objAlwaysView.LoadResString(btnLoadFactSett.Text);
-            lblConfigChngd.Text = objAlwaysView.LoadResString(lblConfigChngd.Text);
-            lblDeviceReset.Text = objAlwaysView.LoadResString(lblDeviceReset.Text);
-            lblLoadFactSett.Text = objAlwaysView.LoadResString(lblLoadFactSett.Text);            
-            grpBxSquawk.Text = objAlwaysView.LoadResString(grpBxSquawk.Text);
-            btnStartSquawk.Text = objAlwaysView.LoadResString(btnStartSquawk.Text);
-            btnSetLock.Text = objAlwaysView.LoadResString(btnSetLock.Text);
+            // Each control takes the text of its designer resource id, so a second call, after a
+            // language change, translates again.
+            grpReset.Text = objAlwaysView.LoadResString("DTM_RESETS");
+            grpBxDevLockStatus.Text = objAlwaysView.LoadResString("DTM_EXTRAS_DEVLOCKSTATUS");
+            chkBxDevLkd.Text = objAlwaysView.LoadResString("DTM_EXTRAS_DEVICE_LOCKED");
+            chkBxLkPmnt.Text = objAlwaysView.LoadResString("DTM_EXTRAS_DEVICE_LOCK_PERMANENT");
+            chkBxLkByPM.Text = objAlwaysView.LoadResString("DTM_EXTRAS_DEVICE_LOCKED_PRIMARYMASTER");
+            chkBxCfnLkd.Text = objAlwaysView.LoadResString("DTM_EXTRAS_DEVICE_CONFIG_LOCKED");
+            chkBxLkdGateway.Text = objAlwaysView.LoadResString("DTM_EXTRAS_DEVICE_LOCKED_GATEWAY");
+            gpBxDevLocking.Text = objAlwaysView.LoadResString("DTM_DEVICELOCKING");
+            btnConfigChngd.Text = objAlwaysView.LoadResString("BTN_RESET");
+            btnDeviceReset.Text = objAlwaysView.LoadResString("BTN_RESET");
+            btnLoadFactSett.Text = objAlwaysView.LoadResString("BTN_RESET");
+            lblConfigChngd.Text = objAlwaysView.LoadResString("DTM_EXTRS_CONFIG_CHNGED");
+            lblDeviceReset.Text = objAlwaysView.LoadResString("DTM_EXTRS_DEV_RST");
+            lblLoadFactSett.Text = objAlwaysView.LoadResString("DTM_EXTRS_LOAD_FACT_SETT");            
+            grpBxSquawk.Text = objAlwaysView.LoadResString("DTM_PHYSICALDEVICEIDENTIFICATION");
+            btnStartSquawk.Text = objAlwaysView.LoadResString(_blnSquawkStarted ? "DTM_STOP" : "DTM_START");
+            btnSetLock.Text = objAlwaysView.LoadResString("DTM_EXTRAS_BTN_LOCK");
             dtgLCUDevLocking.ComboWidth = 160;
             // The squawk group is shown only when the HART revision is 7.
             if (objAlwaysView.HARTRevision == 7)
@@ -462,6 +462,9 @@ namespace RENSATO
                 // separately.
                 objSeqReset.SequenceStateChanged -= objSeqReset_SequenceStateChanged;
                 objSeqLoadFactSettings.SequenceStateChanged -= objSeqReset_SequenceStateChanged;
+                // A squawk still running stops with the view.
+                if (_blnSquawkStarted) UnRegisterCyclicObjects();
+                EnableTimer(false);
 
                 //release the references
                 objFDTManagerRef = null;
@@ -517,8 +520,11 @@ namespace RENSATO
 
         private void CloseOnError(NullReferenceException ex)
         {
-            objDlg.DTGErrorMsg(objAlwaysView.LoadResString("DTM_SIMULATION"), SeverityLevel.vrERROR, objAlwaysView.LoadResString("DTM_FATAL_ERROR"));
-            dtgButtonControl1_CancelButtonClick(new object(), new EventArgs());
+            // Before SetAppletItemManagRef there is no dialog to show and nothing to close.
+            if (objDlg != null)
+                objDlg.DTGErrorMsg(objAlwaysView.LoadResString("DTM_SIMULATION"), SeverityLevel.vrERROR, objAlwaysView.LoadResString("DTM_FATAL_ERROR"));
+            if (objSvItems != null)
+                dtgButtonControl1_CancelButtonClick(new object(), new EventArgs());
             objDTGDebuggerHelper.DTGTraceMessage(strComponentName, Severity.DebugSeverity3, ex.Message + ex.StackTrace);
         }
         /// <summary>
@@ -1541,11 +1547,16 @@ namespace RENSATO
         /// </summary>
         protected override void Dispose(bool disposing)
         {
-            // Only designer components are disposed here. Timers, the progress form and the
-            // registrations are released elsewhere.
+            // The designer components, the progress form and its timer are disposed here. The
+            // registrations and the squawk timers are released in Cleanup.
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                tmrTimer.Dispose();
+                frmShowProgress.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -501,11 +501,11 @@ namespace RENSATO
                 this.groupBox1.Visible = true;
             else
                 this.groupBox1.Visible = false;
-            // strWindow keeps the localised caption of the page shown, so RefreshStrings can tell
-            // which heading to rebuild.
+            // strWindow keeps the localised caption of the page shown.
             this.strWindow = objAlwaysView.LoadResString("DTM_OBSERVE");
            dtglblWindowName.Text = objAlwaysView.LoadResString("DTM_OPERATE") + objAlwaysView.LoadResString("DTM_SEPERATOR") + objAlwaysView.LoadResString("DTM_OBSERVE");
-           // blnObserve chooses between the Observe and Trend help topics in ContextHelpID.
+           // blnObserve chooses between the Observe and Trend help topics in ContextHelpID and
+           // the heading that RefreshStrings rebuilds.
            blnObserve = true;
            observe1.Focus();
             }
@@ -541,8 +541,11 @@ namespace RENSATO
         /// <param name="ex">It denotes the object</param>
         void CloseOnError(NullReferenceException ex)
             {
-            objDlg.DTGErrorMsg(this.objAlwaysView.LoadResString("DTM_OBSERVE"), SeverityLevel.dtgRejectCancel, this.objAlwaysView.LoadResString("DTM_FATAL_ERROR"));
-            dtgButtonControl1_CancelButtonClick(new object(), new EventArgs());
+            // Before SetAppletItemManagRef there is no dialog to show and nothing to close.
+            if(objDlg != null)
+                objDlg.DTGErrorMsg(this.objAlwaysView.LoadResString("DTM_OBSERVE"), SeverityLevel.dtgRejectCancel, this.objAlwaysView.LoadResString("DTM_FATAL_ERROR"));
+            if(objSvItems != null)
+                dtgButtonControl1_CancelButtonClick(new object(), new EventArgs());
             objDTGDebuggerHelper.DTGTraceMessage(strComponentName, Severity.Error, ex.Message + ex.StackTrace);
             }
 
@@ -578,14 +581,13 @@ namespace RENSATO
         private void RefreshStrings()
             {
             string strHeading;
-            // strWindow holds text in the old language, so after a language change it matches
-            // Trend only if that caption is unchanged. Otherwise the Observe heading is shown.
-            if (strWindow == objAlwaysView.LoadResString("DTM_TREND"))
+            // blnObserve tells the page shown, whatever the language was when it opened.
+            if (!blnObserve)
                 strHeading = objAlwaysView.LoadResString("DTM_OPERATE") + objAlwaysView.LoadResString("DTM_SEPERATOR") + objAlwaysView.LoadResString("DTM_TREND");
             else
                 strHeading = objAlwaysView.LoadResString("DTM_OPERATE") + objAlwaysView.LoadResString("DTM_SEPERATOR") + objAlwaysView.LoadResString("DTM_OBSERVE");
             dtglblWindowName.Text = strHeading;
-            if (objAlwaysView.HARTRevision == 7)
+            if (objAlwaysView.HARTRevision == 7 && blnObserve)
                 this.groupBox1.Visible = true;
             else
                 this.groupBox1.Visible = false;

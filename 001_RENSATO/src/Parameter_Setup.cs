@@ -399,8 +399,8 @@ namespace RENSATO.Src
         }
 
         /// <summary>
-        /// This re-translates captions after a language switch. Group box texts are passed in as
-        /// resource ids and replaced by the loaded text.
+        /// This re-translates captions after a language switch. Group boxes take the texts of their
+        /// designer resource ids.
         /// </summary>
         internal void RefreshStrings(IAlwaysView objAlwaysView)
         {
@@ -412,12 +412,12 @@ namespace RENSATO.Src
             if (null == objAlwaysView)
                 return;
             dtgLblLoopCurrent.Caption = objAlwaysView.LoadResString(dtgLblLoopCurrent.LabelTextID);
-            gbMeasurementType.Text = objAlwaysView.LoadResString(gbMeasurementType.Text);
-            gbVariableSelection.Text = objAlwaysView.LoadResString(gbVariableSelection.Text);
-            gbLimits.Text = objAlwaysView.LoadResString(gbLimits.Text);
-            grpBxPipe.Text = objAlwaysView.LoadResString(grpBxPipe.Text);
-            gbCurrentOutput.Text = objAlwaysView.LoadResString(gbCurrentOutput.Text);
-            gbMeasurementType.Text = objAlwaysView.LoadResString(gbMeasurementType.Text);
+            gbMeasurementType.Text = objAlwaysView.LoadResString("DTM_MEASURMENT_TYPE");
+            gbVariableSelection.Text = objAlwaysView.LoadResString("DTM_DEV_VAR_SEL");
+            gbLimits.Text = objAlwaysView.LoadResString("DTM_LIMITS");
+            grpBxPipe.Text = objAlwaysView.LoadResString("DTM_PIPE");
+            gbCurrentOutput.Text = objAlwaysView.LoadResString("DTM_CURRENT_OUTPUT");
+            gbMeasurementType.Text = objAlwaysView.LoadResString("DTM_MEASURMENT_TYPE");
             dtgLTUprimaryDamp.CaptionUnit = objAlwaysView.LoadResString("DTM_UNIT_S");
 dtgLTUAO_OverRangeValue.CaptionUnit = objAlwaysView.LoadResString("DTM_UNIT_MA");
             dtgLTUAO_UnderRangeValue.CaptionUnit = objAlwaysView.LoadResString("DTM_UNIT_MA");

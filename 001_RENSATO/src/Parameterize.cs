@@ -413,7 +413,9 @@ namespace RENSATO
                         SynchroniseDataSetAndDevice(caller, sequanceName);
                     }
 
-                    if (caller != Constants.Enum_Caller.ApplyButton)
+                    // For OK, the sync above has already closed the view, or kept it open on
+                    // Cancel.
+                    if (caller != Constants.Enum_Caller.ApplyButton && (deviceToDataset || caller != Constants.Enum_Caller.OkButton))
                     {
                         if (this.objSvItems != null) 
                             this.objSvItems.CloseActivex(this.strInvokeID);
@@ -434,9 +436,9 @@ namespace RENSATO
 
 
         /// <summary>
-        /// In device mode (2), answering No still downloads the dataset. In database mode (1),
-        /// answering Yes downloads, while in device mode Yes saves to the database. The
-        /// modifiedInDevice flag is set whenever a write is queued.
+        /// In device mode (2), answering No still downloads the dataset; Cancel writes nothing. In
+        /// database mode (1), answering Yes downloads, while in device mode Yes saves to the
+        /// database. The modifiedInDevice flag is set whenever a write is queued.
         /// </summary>
         private void SynchroniseDataSetAndDevice(Constants.Enum_Caller caller, string sequanceName)
         {
@@ -466,7 +468,7 @@ namespace RENSATO
                         System.Threading.Thread.Sleep(1000);
                     }
                 }
-                else
+                else if (messageBoxResult != DialogResult.Cancel)
                 {
                     if (this.dblDataSet == 2)
                     {
@@ -543,7 +545,7 @@ namespace RENSATO
                         this.objAlwaysView.StartSequenceInQueue(sequanceName);
                     }
                 }
-                else
+                else if (messageBoxResult != DialogResult.Cancel)
                 {
                     if (this.dblDataSet == 2)
                     {
@@ -1123,7 +1125,9 @@ namespace RENSATO
         {
             if (this.objDlg != null)
                 this.objDlg.DTGErrorMsg(this.objAlwaysView.LoadResString("DTM_PARAMETERIZE"), SeverityLevel.DTGALARM, this.objAlwaysView.LoadResString("DTM_FATAL_ERROR"));
-            this.dtgButtonControl1_CancelButtonClick(new object(), new EventArgs());
+            // Before SetAppletItemManagRef there is nothing to discard or close.
+            if (this.objSvItems != null)
+                this.dtgButtonControl1_CancelButtonClick(new object(), new EventArgs());
             this.objDTGDebuggerHelper.DTGTraceMessage(this.strComponentName, Severity.Error, ex.Message + ex.StackTrace);
         }
         #endregion
@@ -1135,21 +1139,20 @@ namespace RENSATO
         /// </summary>
         private void RefreshStrings()
         {
-            // Each label's current text is used as its resource key. Called again after
-            // translation, the translated text is looked up as a key, so the result depends on how
-            // LoadResString treats unknown keys.
-            this.btnCurrentOutput.Text = this.objAlwaysView.LoadResString(this.btnCurrentOutput.Text);
-            this.btnLimits.Text = this.objAlwaysView.LoadResString(this.btnLimits.Text);
-            this.btnMapping.Text = this.objAlwaysView.LoadResString(this.btnMapping.Text);
-            this.lblElecTemp.Text = this.objAlwaysView.LoadResString(this.lblElecTemp.Text);
-            this.lblHart.Text = this.objAlwaysView.LoadResString(this.lblHart.Text);
-            this.lblIout.Text = this.objAlwaysView.LoadResString(this.lblIout.Text);
-            this.lblMeanValue.Text = this.objAlwaysView.LoadResString(this.lblMeanValue.Text);
-            this.lblS1Elec.Text = this.objAlwaysView.LoadResString(this.lblS1Elec.Text);
-            this.lblS1S2.Text = this.objAlwaysView.LoadResString(this.lblS1S2.Text);
-            this.lblS2Elec.Text = this.objAlwaysView.LoadResString(this.lblS2Elec.Text);
-            this.lblSensor1.Text = this.objAlwaysView.LoadResString(this.lblSensor1.Text);
-            this.lblSensor2.Text = this.objAlwaysView.LoadResString(this.lblSensor2.Text);
+            // Each label takes the text of its designer resource key, so a second call, after a
+            // language change, translates again.
+            this.btnCurrentOutput.Text = this.objAlwaysView.LoadResString("DTM_CURRENT_OUTPUT");
+            this.btnLimits.Text = this.objAlwaysView.LoadResString("DTM_LIMIT");
+            this.btnMapping.Text = this.objAlwaysView.LoadResString("DTM_MAPPING");
+            this.lblElecTemp.Text = this.objAlwaysView.LoadResString("DTM_ELECTEMP");
+            this.lblHart.Text = this.objAlwaysView.LoadResString("DTM_HART");
+            this.lblIout.Text = this.objAlwaysView.LoadResString("DTM_IOUT");
+            this.lblMeanValue.Text = this.objAlwaysView.LoadResString("DTM_BEREICH");
+            this.lblS1Elec.Text = this.objAlwaysView.LoadResString("DTM_S1_ELEC");
+            this.lblS1S2.Text = this.objAlwaysView.LoadResString("DTM_VC_CALCULATED");
+            this.lblS2Elec.Text = this.objAlwaysView.LoadResString("DTM_S2_ELEC");
+            this.lblSensor1.Text = this.objAlwaysView.LoadResString("DTM_SENSOR1");
+            this.lblSensor2.Text = this.objAlwaysView.LoadResString("DTM_SENSOR2");
             // lblMeanValue is shown only for LCID 1031, the same check that ContextHelpID uses to
             // pick HelpDefines_German.
             this.lblMeanValue.Visible = false;
@@ -1212,7 +1215,7 @@ namespace RENSATO
             }
 
             //This has to be done as it sets the default Control.
-            this.SelectNode(this.objAlwaysView.LoadResString("DTM_OVERVIEW"));
+            this.SelectNode("DTM_OVERVIEW");
             this.radTreeView1.Nodes[0].Text = this.objAlwaysView.LoadResString("DTM_PARAMETERIZE");
             
             this.RefreshStrings();
@@ -1313,9 +1316,11 @@ namespace RENSATO
                         this.strConnectState = " - " + this.objAlwaysView.LoadResString("DTM_OFFLINE");
                         this.objSvItems.PutItemValue("&&private&&CurrentSource", DataSource.DB);
                     }
-                    // This call runs on the notifying thread even when the BeginInvoke above was
-                    // used.
-                    this.SetWindowLabel();
+                    // Like the update above, this one is marshalled to the UI thread.
+                    if (this.InvokeRequired)
+                        this.BeginInvoke(new MethodInvoker(this.SetWindowLabel));
+                    else
+                        this.SetWindowLabel();
                     return ViewResult.NoError;
                 }
 
@@ -1553,11 +1558,10 @@ namespace RENSATO
         /// </summary>
         void objAlwaysView_OnCultureChanged(object sender, CultureArgs e)
         {
+            // The culture is replaced first, so the refresh shows the labels of the new one.
+            this.objCurrentCulture = new CultureInfo(e.CountryCode());
             this.RefreshStrings();
             this.SetWindowLabel();
-            // The culture is replaced after the strings are refreshed, so values parsed during the
-            // refresh still use the previous culture.
-            this.objCurrentCulture = new CultureInfo(e.CountryCode());
         }
 
         /// <summary>
@@ -1668,7 +1672,7 @@ namespace RENSATO
                     return false;
                 }
                 // If dtm does not implement IFDTManagerCallback, the cast yields null and the next
-                // line throws. The NullReferenceException handler then closes the view and returns
+                // line throws. The NullReferenceException handler then traces it and returns
                 // false.
                 this.objFDTManagerRef = dtm as IFDTManagerCallback;
                 bool blnRegistered = false;
