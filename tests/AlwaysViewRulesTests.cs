@@ -55,5 +55,17 @@ namespace RENSATO.Tests
             Assert.Equal(32.0, objDtm.Value("PRIMARY_SENSOR_UNITS"));
             Assert.Equal(new[] { 255, 255, 255, 255, 0, 0, 0, 0, 0, 0, 0 }, (int[])objDtm.Value("&&ObjectLimit&&PRIMARY_UNITS"));
         }
+
+        [Fact]
+        public void UnitChangeConvertsTheRangeBelowZeroToo()
+        {
+            Dtm objDtm = Harness.Create();
+            objDtm.Put("PRIMARY_UNITS", 32);
+            objDtm.Put("PRIMARY_RANGE_LOW", -200.0);
+            objDtm.Put("PRIMARY_RANGE_HIGH", 100.0);
+            objDtm.Put("PRIMARY_UNITS", 33);
+            Assert.Equal(-328.0, Convert.ToDouble(objDtm.Value("PRIMARY_RANGE_LOW")), 3);
+            Assert.Equal(212.0, Convert.ToDouble(objDtm.Value("PRIMARY_RANGE_HIGH")), 3);
+        }
     }
 }

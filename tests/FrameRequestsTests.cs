@@ -47,6 +47,16 @@ namespace RENSATO.Tests
             Assert.Equal(DatasetComparisonStatusFlag.dsFail, enmStatus);
             Assert.Equal(new[] { "PRIMARY_DAMP" }, Names(arrStatus));
 
+            // Every fixpoint coordinate that differs has its own entry.
+            for (int i = 0; i < 20; i++)
+            {
+                objDtm.Put("FIXPOINT_TABLE2_VALUE" + i + "_x", 5000.0 + i);
+                objDtm.Put("FIXPOINT_TABLE2_VALUE" + i + "_y", 6000.0 + i);
+            }
+            Assert.True(objCallback.CompareOnlineDiagnosisDataset(ref enmStatus, ref arrStatus));
+            Assert.Equal(41, Names(arrStatus).Length);
+            Assert.Equal("FIXPOINT_TABLE2_VALUE19_y", arrStatus[40].name);
+
             // The items the comparison registered for a moment stay watched by the parameter rules.
             objDtm.ItemManager.SetValue("SENSORTYPE1", 137, 1, true);
             Assert.Equal(-270.0, objDtm.Value("PRIMARY_SENSOR_LOW_LIMIT"));

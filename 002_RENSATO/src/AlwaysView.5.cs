@@ -376,7 +376,8 @@ namespace RENSATO
 
             // recalculate according to new unit
             objRangeLow = (float)fncRecalculateValue((double)objRangeLow, intOldUnit, intNewUnit, false);
-            if (objRangeLow < 0)
+            // Only the absolute scales have no value below 0; -200 °C becomes -328 °F.
+            if (objRangeLow < 0 && (intNewUnit == (int)DTM_Units.Kel || intNewUnit == (int)DTM_Units.Rank))
                 objRangeLow = 0;
             objRangeHigh = (float)fncRecalculateValue((double)objRangeHigh, intOldUnit, intNewUnit, false);
             objWarningLow = (float)fncRecalculateValue((double)objWarningLow, intOldUnit, intNewUnit, false);
@@ -414,11 +415,11 @@ namespace RENSATO
                 switch (intOldUnit)
                 {
                     case (int)DTM_Units.Fahr:
-                        dblValue *= (double) (9.0 / 5.0);
+                        dblValue *= (double) (5.0 / 9.0);
                         break;
 
                     case (int)DTM_Units.Rank:
-                        dblValue *= (double) (9.0 / 5.0);
+                        dblValue *= (double) (5.0 / 9.0);
                         break;
 
                     case (int)DTM_Units.Kel:
@@ -429,11 +430,11 @@ namespace RENSATO
                 switch (intNewUnit)
                 {
                     case (int)DTM_Units.Fahr:
-                        dblValue = (5.0 / 9.0) * dblValue;
+                        dblValue = (9.0 / 5.0) * dblValue;
                         break;
 
                     case (int)DTM_Units.Rank:
-                        dblValue = (5.0 / 9.0) * dblValue;
+                        dblValue = (9.0 / 5.0) * dblValue;
                         break;
 
                     case (int)DTM_Units.Kel:

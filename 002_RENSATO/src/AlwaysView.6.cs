@@ -34,9 +34,10 @@ namespace RENSATO
             DebugTrace.LogError(COMPONENT_NAME, "Inside CompareOnlineDiagnosisDataset");
             try
             {
-                // The array always has 36 slots; only the first count entries are filled, and
-                // every filled entry's index equals its own position.
-                StatusInfo = new StatusInformation[36];
+                // The array has a slot for every check below (34 named, 5 * 32 * 2 fixpoint
+                // coordinates); only the first count entries are filled, and every filled entry's
+                // index equals its own position.
+                StatusInfo = new StatusInformation[354];
                 double dOnlineDiagValue,dInstanceDiagValue;
                 string tempname1, tempname2;
                 // Next free slot in StatusInfo. It grows by one for each mismatch, across all
@@ -677,6 +678,7 @@ namespace RENSATO
                                 StatusInfo[count].index = count;
                                 count++;
                             }
+                            objDtgItems.UnRegister(objDtgItems.GetItemByName(tempname1));
                         }    
                         if (null != objDtgItems.Register(DataTypeId.dtDouble, tempname2, false, DTGSVItemType.dtgsItemTypeValue))
                         {
@@ -691,6 +693,7 @@ namespace RENSATO
                                 StatusInfo[count].index = count;
                                 count++;
                             }
+                            objDtgItems.UnRegister(objDtgItems.GetItemByName(tempname2));
                         }
                     }
                 }

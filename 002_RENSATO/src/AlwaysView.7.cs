@@ -502,12 +502,12 @@ namespace RENSATO
                 // caller with Dataset partly filled.
                 DebugTrace.LogError(COMPONENT_NAME, "Exception in FetchDataSetForDiagnosisComparision" + e.Message + e.StackTrace);
                 // Rows already written stay in Dataset whichever way this returns. When
-                // objDtgItems is still set, the method reports true even though reading stopped
+                // objDtgItems is still set, the method reports false, since reading stopped
                 // partway.
                 if(null == objDtgItems)
                     return bRetVal;
                 else
-                    return true;
+                    return false;
             }
         }
 
