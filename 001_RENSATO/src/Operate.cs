@@ -45,7 +45,6 @@ namespace RENSATO
         private Telerik.WinControls.UI.RadTreeNode radLastSelectedNode = new RadTreeNode();
         private bool blnDisposed = false;
         private bool blnConnected;
-        string strWindow;
         private bool blnReloadNeeded = true;
         //To create object for the classDTGDebuggerHelper
         Library.DTGDebuggerHelper objDTGDebuggerHelper = Library.DTGDebuggerHelper.GetInstance;
@@ -501,8 +500,6 @@ namespace RENSATO
                 this.groupBox1.Visible = true;
             else
                 this.groupBox1.Visible = false;
-            // strWindow keeps the localised caption of the page shown.
-            this.strWindow = objAlwaysView.LoadResString("DTM_OBSERVE");
            dtglblWindowName.Text = objAlwaysView.LoadResString("DTM_OPERATE") + objAlwaysView.LoadResString("DTM_SEPERATOR") + objAlwaysView.LoadResString("DTM_OBSERVE");
            // blnObserve chooses between the Observe and Trend help topics in ContextHelpID and
            // the heading that RefreshStrings rebuilds.
@@ -517,7 +514,6 @@ namespace RENSATO
             dtgTrend1.Visible = true;
             observe1.Visible = false;
             this.groupBox1.Visible = false;
-            this.strWindow = objAlwaysView.LoadResString("DTM_TREND");
             dtglblWindowName.Text = objAlwaysView.LoadResString("DTM_OPERATE") + objAlwaysView.LoadResString("DTM_SEPERATOR") + objAlwaysView.LoadResString("DTM_TREND");
             blnObserve = false;          
             dtgTrend1.Focus();
