@@ -428,7 +428,7 @@ namespace DRAVEVIO.DTM500.Library
 
         /// <summary>
         /// The entries offered for the item. Its &amp;&amp;ObjectLimit&amp;&amp; item, when it
-        /// holds an int[] (AlwaysView.4.cs fncAllowPrimaryUnits and the Allow*/Forbid*
+        /// holds an int[] (AlwaysView's fncAllowPrimaryUnits and the Allow*/Forbid*
         /// functions), is indexed by the enumeration position: an entry holding 255 offers that
         /// position, any other value hides it, and positions past the end of the array are not
         /// offered. No array, or an empty one, offers every entry.
