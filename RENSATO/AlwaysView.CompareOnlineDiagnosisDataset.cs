@@ -39,7 +39,7 @@ namespace RENSATO
                 // index equals its own position.
                 StatusInfo = new StatusInformation[354];
                 double dOnlineDiagValue,dInstanceDiagValue;
-                string tempname1, tempname2;
+                string strNameX, strNameY;
                 // Next free slot in StatusInfo. It grows by one for each mismatch, across all
                 // sections.
                 int count = 0;
@@ -660,40 +660,40 @@ namespace RENSATO
                         // The names are built from the loop counters, so table and point numbers
                         // must match the device item names exactly, with no zero padding. Point 7
                         // is "VALUE7", not "VALUE07".
-                        tempname1 = "FIXPOINT_TABLE" + table + "_VALUE" + value + "_x";
-                        tempname2 = "FIXPOINT_TABLE" + table + "_VALUE" + value + "_y";
+                        strNameX = "FIXPOINT_TABLE" + table + "_VALUE" + value + "_x";
+                        strNameY = "FIXPOINT_TABLE" + table + "_VALUE" + value + "_y";
                         // The x and y coordinates are registered and checked independently, so a
                         // point can report a mismatch on one coordinate only.
-                        if (null != objDtgItems.Register(DataTypeId.dtDouble, tempname1, false, DTGSVItemType.dtgsItemTypeValue))
+                        if (null != objDtgItems.Register(DataTypeId.dtDouble, strNameX, false, DTGSVItemType.dtgsItemTypeValue))
                         {
-                            dOnlineDiagValue = Convert.ToDouble(objDtgItems.GetItemCurrentValue(tempname1), objCurrentCulture.NumberFormat);
-                            dInstanceDiagValue = Convert.ToDouble(objDtgItems.GetItemCurrentValue(tempname1, true), objCurrentCulture.NumberFormat);
+                            dOnlineDiagValue = Convert.ToDouble(objDtgItems.GetItemCurrentValue(strNameX), objCurrentCulture.NumberFormat);
+                            dInstanceDiagValue = Convert.ToDouble(objDtgItems.GetItemCurrentValue(strNameX, true), objCurrentCulture.NumberFormat);
                             if (dInstanceDiagValue != dOnlineDiagValue && !(Double.IsNaN(dInstanceDiagValue) || Double.IsNaN(dOnlineDiagValue)))
                             {
                                 retval = false;
                                 // The mismatch text and name use the generated item name, so each
                                 // entry identifies its table, point and coordinate.
-                                StatusInfo[count].description = "values mismatch for "+tempname1+" in 'Parameterize '";
-                                StatusInfo[count].name = tempname1;
+                                StatusInfo[count].description = "values mismatch for "+strNameX+" in 'Parameterize '";
+                                StatusInfo[count].name = strNameX;
                                 StatusInfo[count].index = count;
                                 count++;
                             }
-                            objDtgItems.UnRegister(objDtgItems.GetItemByName(tempname1));
+                            objDtgItems.UnRegister(objDtgItems.GetItemByName(strNameX));
                         }    
-                        if (null != objDtgItems.Register(DataTypeId.dtDouble, tempname2, false, DTGSVItemType.dtgsItemTypeValue))
+                        if (null != objDtgItems.Register(DataTypeId.dtDouble, strNameY, false, DTGSVItemType.dtgsItemTypeValue))
                         {
 
-                            dOnlineDiagValue = Convert.ToDouble(objDtgItems.GetItemCurrentValue(tempname2), objCurrentCulture.NumberFormat);
-                            dInstanceDiagValue = Convert.ToDouble(objDtgItems.GetItemCurrentValue(tempname2, true), objCurrentCulture.NumberFormat);
+                            dOnlineDiagValue = Convert.ToDouble(objDtgItems.GetItemCurrentValue(strNameY), objCurrentCulture.NumberFormat);
+                            dInstanceDiagValue = Convert.ToDouble(objDtgItems.GetItemCurrentValue(strNameY, true), objCurrentCulture.NumberFormat);
                             if (dInstanceDiagValue != dOnlineDiagValue && !(Double.IsNaN(dInstanceDiagValue) || Double.IsNaN(dOnlineDiagValue)))
                             {
                                 retval = false;
-                                StatusInfo[count].description = "values mismatch for "+tempname2+" in 'Parameterize '";
-                                StatusInfo[count].name = tempname2;
+                                StatusInfo[count].description = "values mismatch for "+strNameY+" in 'Parameterize '";
+                                StatusInfo[count].name = strNameY;
                                 StatusInfo[count].index = count;
                                 count++;
                             }
-                            objDtgItems.UnRegister(objDtgItems.GetItemByName(tempname2));
+                            objDtgItems.UnRegister(objDtgItems.GetItemByName(strNameY));
                         }
                     }
                 }

@@ -17,8 +17,8 @@ namespace RENSATO
             Double dPreviousUnit = Math.Round(Convert.ToDouble(objDtgItems.GetItemCurrentValue("SECOND_UNITS"),
                 objCurrentCulture.NumberFormat));
 
-            // Only codes 32 to 35 are replaced; any other unit the user chose is left as it is.
-            if (dPreviousUnit == 32 || dPreviousUnit == 33 || dPreviousUnit == 34 || dPreviousUnit == 35)
+            // Only the temperature units are replaced; any other unit the user chose is left as it is.
+            if (dPreviousUnit == (int)Constants.EnumMeasurementUnits.DEGC || dPreviousUnit == (int)Constants.EnumMeasurementUnits.DEGF || dPreviousUnit == (int)Constants.EnumMeasurementUnits.DEGR || dPreviousUnit == (int)Constants.EnumMeasurementUnits.KELVIN)
                 objDtgItems.PutItemValue("SECOND_UNITS", pvUnit);
         }
         #endregion
@@ -31,7 +31,7 @@ namespace RENSATO
             Double dPreviousUnit = Math.Round(Convert.ToDouble(objDtgItems.GetItemCurrentValue("THIRD_UNITS"),
                 objCurrentCulture.NumberFormat));
 
-            if (dPreviousUnit == 32 || dPreviousUnit == 33 || dPreviousUnit == 34 || dPreviousUnit == 35)
+            if (dPreviousUnit == (int)Constants.EnumMeasurementUnits.DEGC || dPreviousUnit == (int)Constants.EnumMeasurementUnits.DEGF || dPreviousUnit == (int)Constants.EnumMeasurementUnits.DEGR || dPreviousUnit == (int)Constants.EnumMeasurementUnits.KELVIN)
                 objDtgItems.PutItemValue("THIRD_UNITS", pvUnit);
         }
         #endregion
@@ -44,7 +44,7 @@ namespace RENSATO
             Double dPreviousUnit = Math.Round(Convert.ToDouble(objDtgItems.GetItemCurrentValue("FOURTH_UNITS"),
                 objCurrentCulture.NumberFormat));
 
-            if (dPreviousUnit == 32 || dPreviousUnit == 33 || dPreviousUnit == 34 || dPreviousUnit == 35)
+            if (dPreviousUnit == (int)Constants.EnumMeasurementUnits.DEGC || dPreviousUnit == (int)Constants.EnumMeasurementUnits.DEGF || dPreviousUnit == (int)Constants.EnumMeasurementUnits.DEGR || dPreviousUnit == (int)Constants.EnumMeasurementUnits.KELVIN)
                 objDtgItems.PutItemValue("FOURTH_UNITS", pvUnit);
         }
         #endregion
@@ -52,20 +52,20 @@ namespace RENSATO
         private void AddRecordstoIdentifyUploadDownoadSequence()
         {
             ISequence objISequence = this.objAppletItemManager.GetISequenceInstance;
-            List<string> lstrAllRecordsinIdentifyUpload = new List<string>();
+            List<string> lstrRecordsToAdd = new List<string>();
             List<string> lstrAllRecordsofIdentifyUpload = new List<string>();
             RecSeqStatus objStatus1 = RecSeqStatus.RECORD_ADDED;
             RecSeqStatus objStatus2 = RecSeqStatus.RECORD_ADDED;
-            lstrAllRecordsinIdentifyUpload = new List<string>();
-            lstrAllRecordsinIdentifyUpload.Add("HART_CMD_20R_22W");
+            lstrRecordsToAdd = new List<string>();
+            lstrRecordsToAdd.Add("HART_CMD_20R_22W");
             objISequence.GetAllRecordsOfSequence("IDENTIFY_UPLOAD", out lstrAllRecordsofIdentifyUpload);           
             // The record is added to both sequences only when the upload sequence lacks it, so
             // repeated calls do not add it twice; the download sequence is not checked on its own.
             if (!lstrAllRecordsofIdentifyUpload.Contains("HART_CMD_20R_22W"))
             {
                 // Both statuses start as RECORD_ADDED and are not read afterwards.
-                objStatus1 = objISequence.AddRecordsToSequence("IDENTIFY_UPLOAD", lstrAllRecordsinIdentifyUpload, DRAVEVIO.DTM500.Library.SequenceType.UPLOAD);
-                objStatus2 = objISequence.AddRecordsToSequence("IDENTIFY_DOWNLOAD", lstrAllRecordsinIdentifyUpload, DRAVEVIO.DTM500.Library.SequenceType.DOWNLOAD);
+                objStatus1 = objISequence.AddRecordsToSequence("IDENTIFY_UPLOAD", lstrRecordsToAdd, DRAVEVIO.DTM500.Library.SequenceType.UPLOAD);
+                objStatus2 = objISequence.AddRecordsToSequence("IDENTIFY_DOWNLOAD", lstrRecordsToAdd, DRAVEVIO.DTM500.Library.SequenceType.DOWNLOAD);
             }
         }
         /// <summary>

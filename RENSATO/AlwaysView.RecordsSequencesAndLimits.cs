@@ -132,7 +132,7 @@ namespace RENSATO
 			int[] iRecordResponseCode = new int[256];					// Max number of bytes of a HART record
 			try
 			{
-				int intSequenceType = 0;
+				int intCommandResourceId = 0;
 				long lStatus = 0;
 				RecordState RecordAct = DRAVEVIO.DTM500.Library.RecordState.Completed;
 				RecordState RecordState = objRecord.FetchRecordState();
@@ -278,25 +278,25 @@ namespace RENSATO
 							}
 							// This is a six-digit code of the form command*1000 + response. For
 							// example, command 35 with code 9 becomes "035009".
-							strMsg1 = string.Format(objCurrentCulture, "{0:000000}", (iRecordResponseCode[0] * 1000) + iRecordResponseCode[1]);
+							strResponseCode = string.Format(objCurrentCulture, "{0:000000}", (iRecordResponseCode[0] * 1000) + iRecordResponseCode[1]);
 
-							intSequenceType = iRecordResponseCode[0] * 100;
+							intCommandResourceId = iRecordResponseCode[0] * 100;
 
 							// LoadResString appears to return the key itself when no resource
 							// exists. In that case the record identifier is used as the message
 							// caption.
-							strMsg2 = LoadResString(intSequenceType.ToString(objCurrentCulture));
-							if (strMsg2 == intSequenceType.ToString(objCurrentCulture))
-								strMsg2 = strRecordName;
+							strCaption = LoadResString(intCommandResourceId.ToString(objCurrentCulture));
+							if (strCaption == intCommandResourceId.ToString(objCurrentCulture))
+								strCaption = strRecordName;
 							if (blnWriteProtected)
-								strMsg2 = LoadResString("DTM_AM_TTH300_TTF300_TSPXXX_TSA101");
+								strCaption = LoadResString("DTM_AM_TTH300_TTF300_TSPXXX_TSA101");
 							// Only statuses 30002, 30003, 30004, 30007 and 30016 are shown to the
 							// user. Every other non-success status is only logged.
 							if (lStatus != 0 && lStatus != 30000 && lStatus != 30016)
 							{
 								if (lStatus == 30007 || lStatus == 30003 || lStatus == 30004 || lStatus == 30002)
 								{
-									objDlg.DTGMessageBox(LoadResString(lStatus.ToString(objCurrentCulture)), MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, LoadResString(strMsg2), "", 0);
+									objDlg.DTGMessageBox(LoadResString(lStatus.ToString(objCurrentCulture)), MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, LoadResString(strCaption), "", 0);
 									// This flag stops the trim-done event for the current trim
 									// sequence. It is cleared again when the sequence ends.
 									if (lStatus == 30002) 
@@ -304,13 +304,13 @@ namespace RENSATO
 								}
 								else
 								{
-									DebugTrace.LogError(COMPONENT_NAME, strMsg1 + "_" + strMsg2 + ": " + LoadResString(lStatus.ToString(objCurrentCulture)));
+									DebugTrace.LogError(COMPONENT_NAME, strResponseCode + "_" + strCaption + ": " + LoadResString(lStatus.ToString(objCurrentCulture)));
 								}
 							}
 
 							if (lStatus == 30016)
 							{
-								objDlg.DTGMessageBox(LoadResString(lStatus.ToString(objCurrentCulture)), MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, LoadResString(strMsg2), "", 0);
+								objDlg.DTGMessageBox(LoadResString(lStatus.ToString(objCurrentCulture)), MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, LoadResString(strCaption), "", 0);
 							}
 
 
@@ -345,11 +345,9 @@ namespace RENSATO
 			List<DTGSequence> lstDtgSequence = objSequenceManager.FetchAllRegisteredSequences();
 			if (lstDtgSequence == null) { DebugTrace.LogError("SequenceManager", "No Sequence is Registered"); return; }
 
-			string strSequenceName;
 			foreach (DTGSequence seq in lstDtgSequence)
 			{
-				strSequenceName = seq.Identifier;
-				DebugTrace.LogError("SequenceName--", strSequenceName);
+				DebugTrace.LogError("SequenceName--", seq.Identifier);
 				seq.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(seq_SequenceStateChanged);
 			}
 		}
@@ -880,14 +878,14 @@ namespace RENSATO
 					// every primary unit forbidden.
 					switch (Convert.ToInt32(dblValue, objCurrentCulture.NumberFormat))
 					{
-						case 32:
+						case (int)Constants.EnumMeasurementUnits.DEGC:
 							//send fal to edd-->allow only Deg Temperature Unit
 							intValueRestriction[0] = 255;
 							intValueRestriction[1] = 255;
 							intValueRestriction[2] = 255;
 							intValueRestriction[3] = 255;
 							break;
-						case 37:
+						case (int)Constants.EnumMeasurementUnits.OHM:
 							//send fal to edd-->allow only Ohm Resistance Unit
 							intValueRestriction[5] = 255;
 							break;
@@ -911,19 +909,19 @@ namespace RENSATO
 			}
 			objDtgItems.PutItemValue("&&ObjectLimit&&PRIMARY_UNITS", intValueRestriction);
 		}
-		private static Constants.EnumMeasurementCategory fncGetMeasurmentCategoryFromSensorFromUnit(int intUnitNumber)
+		private static Constants.EnumMeasurementCategory fncGetMeasurmentCategoryFromUnit(int intUnitNumber)
 		{
 			switch (intUnitNumber)
 			{
-				case 32:
-				case 33:
-				case 34:
-				case 35:
+				case (int)Constants.EnumMeasurementUnits.DEGC:
+				case (int)Constants.EnumMeasurementUnits.DEGF:
+				case (int)Constants.EnumMeasurementUnits.DEGR:
+				case (int)Constants.EnumMeasurementUnits.KELVIN:
 					return Constants.EnumMeasurementCategory.MCtemperature;//in case of temperature units
-				case 36:
+				case (int)Constants.EnumMeasurementUnits.VOLT:
 				case 58:
 					return Constants.EnumMeasurementCategory.MCvoltage;//in case of voltage units
-				case 37:
+				case (int)Constants.EnumMeasurementUnits.OHM:
 				case 168:
 					return Constants.EnumMeasurementCategory.MCresistance;//in case of resistance units
 				case 251:

@@ -272,16 +272,16 @@ namespace RENSATO
                 }
                 else if (item.Parameter.Contains("FIXPOINT_TABLE"))
                 {
-                    string strPoints, strValues;
+                    string strNameX, strNameY;
                     for (int j = 0; j <= 4; j++)
                     {
                         for (int i = 0; i <= 31; i++)
                         {
-                            strPoints = "FIXPOINT_TABLE" + j + "_VALUE" + i + "_x";
-                            strValues = "FIXPOINT_TABLE" + j + "_VALUE" + i + "_y";
-                            if (item.Parameter == strPoints)
+                            strNameX = "FIXPOINT_TABLE" + j + "_VALUE" + i + "_x";
+                            strNameY = "FIXPOINT_TABLE" + j + "_VALUE" + i + "_y";
+                            if (item.Parameter == strNameX)
                             {
-                                blnPartialResult = SingleDataAccessCheckValidity(DataTypeId.FloatingPointNumber, strPoints, stsDataIndex, ref StatusInfo);
+                                blnPartialResult = SingleDataAccessCheckValidity(DataTypeId.FloatingPointNumber, strNameX, stsDataIndex, ref StatusInfo);
                                 if (!blnPartialResult)
                                 {
                                     blnReturn = (false == blnReturn) ? false : blnPartialResult;
@@ -291,9 +291,9 @@ namespace RENSATO
                                 // keeps running for the remaining tables.
                                 break;
                             }
-                            if (item.Parameter == strValues)
+                            if (item.Parameter == strNameY)
                             {
-                                blnPartialResult = SingleDataAccessCheckValidity(DataTypeId.FloatingPointNumber, strValues, stsDataIndex, ref StatusInfo);
+                                blnPartialResult = SingleDataAccessCheckValidity(DataTypeId.FloatingPointNumber, strNameY, stsDataIndex, ref StatusInfo);
                                 
                                 if (!blnPartialResult)
                                 {
@@ -450,8 +450,7 @@ namespace RENSATO
             // The menu state is parsed with the current culture's number format and then truncated
             // to int to test its flag bits. For example, 3 (visible and active) gives true, and 1
             // (visible only) gives false.
-            double dblTmp = Convert.ToDouble(objDtgItems.GetItemCurrentValue("&&Menu_State&&Connect"),objCurrentCulture.NumberFormat );
-            if (((int)dblTmp & (int)MenuStatusMasks.IsActive) != 0)
+            if (((int)Convert.ToDouble(objDtgItems.GetItemCurrentValue("&&Menu_State&&Connect"),objCurrentCulture.NumberFormat ) & (int)MenuStatusMasks.IsActive) != 0)
                 return true;
             else
                 return false;           
@@ -690,8 +689,8 @@ namespace RENSATO
 
         public UploadDownloadCompletionCallBack _callback
         {
-            get { return m; }
-            set { m = value; }
+            get { return objCompletionCallback; }
+            set { objCompletionCallback = value; }
         }
         public DRAVEVIO.DTM500.Library.GeneralCodes Do(DRAVEVIO.DTM500.Library.OnlineParameterizeRequest fdtRequest, UploadDownloadCompletionCallBack callBack, DRAVEVIO.DTM500.Library.IFrameProgress progress)
         {
@@ -737,9 +736,9 @@ namespace RENSATO
                         SendCallBack();
                         if (null != objSequenceManager)
                         {
-                            DTGSequence seqMainDownload = objSequenceManager.GetSequenceByIdentifier(SeqCurrentSequence.Identifier);
-                            if (null != seqMainDownload)
-                                seqMainDownload.DOAction(Sequence.Stop);
+                            DTGSequence seqCurrent = objSequenceManager.GetSequenceByIdentifier(SeqCurrentSequence.Identifier);
+                            if (null != seqCurrent)
+                                seqCurrent.DOAction(Sequence.Stop);
                         }
                         return GeneralCodes.OK;
                     }

@@ -4,7 +4,6 @@ using System.Resources;
 
 using System.Data;
 using System.Text;
-using DTM = Microsoft.Win32;
 
 using DRAVEVIO.DTM500.Library;
 
@@ -101,7 +100,7 @@ namespace RENSATO
                     return (double)DTM_Units.mV;
 
                 case Constants.EnumMeasurementCategory.MCoff:
-                    return 252.0;
+                    return (double)Constants.EnumMeasurementUnits.OFF;
 
                 case Constants.EnumMeasurementCategory.MCfree:
                     object objUnitIndex = objDtgItems.GetItemCurrentValue("OUTPUT_ENG_UNIT_SENSOR1");
@@ -282,7 +281,7 @@ namespace RENSATO
         private double fncGetSensorMinSpan(int intSensorTypeNumber)
         {
             double objFixPoint0 = 0.0;
-            double objFixPoint1 = 0.0, dblTemp;
+            double objFixPoint1 = 0.0;
             if (intSensorTypeNumber >= 11 && intSensorTypeNumber <= 15 ||
                 intSensorTypeNumber == 21 || intSensorTypeNumber == 22 ||
                 intSensorTypeNumber >= 31 && intSensorTypeNumber <= 35 ||
@@ -343,8 +342,7 @@ namespace RENSATO
                 // Fallback is 1% of the sensor's limit span. Example: code 65 has a high limit of
                 // 250 and a low limit of 0, so it gives 2.5. Codes missing from both limit tables
                 // give 0.
-                dblTemp = (fncGetSensorHighLimit(intSensorTypeNumber) - fncGetSensorLowLimit(intSensorTypeNumber)) / 100.0;
-                return dblTemp;
+                return (fncGetSensorHighLimit(intSensorTypeNumber) - fncGetSensorLowLimit(intSensorTypeNumber)) / 100.0;
             }
         }
 
@@ -415,11 +413,11 @@ namespace RENSATO
                 switch (intOldUnit)
                 {
                     case (int)DTM_Units.Fahr:
-                        dblValue *= (double) (5.0 / 9.0);
+                        dblValue *= 5.0 / 9.0;
                         break;
 
                     case (int)DTM_Units.Rank:
-                        dblValue *= (double) (5.0 / 9.0);
+                        dblValue *= 5.0 / 9.0;
                         break;
 
                     case (int)DTM_Units.Kel:
@@ -498,14 +496,14 @@ namespace RENSATO
         }
 
         /// <summary>
-        /// These three checks read the current value of the named item and compare it with fixed
-        /// codes: 0 or 2 means resistor, 1 means voltage and 3 means free style. Any non-numeric
-        /// value makes Convert throw.
+        /// These three checks read the current value of the named item and compare it with the
+        /// measurement types: MTresistor or MTlinear means resistor, MTvoltage means voltage and
+        /// MTfree means free style. Any non-numeric value makes Convert throw.
         /// </summary>
         private Boolean isResistor(String strObject)
         {
-            double objFixPoint = Convert.ToDouble(objDtgItems.GetItemCurrentValue(objDtgItems.GetItemByName(strObject)), objCurrentCulture.NumberFormat);
-            if (objFixPoint == 0 || objFixPoint == 2)
+            double dblMeasType = Convert.ToDouble(objDtgItems.GetItemCurrentValue(objDtgItems.GetItemByName(strObject)), objCurrentCulture.NumberFormat);
+            if (dblMeasType == (int)Constants.EnumMeasurementType.MTresistor || dblMeasType == (int)Constants.EnumMeasurementType.MTlinear)
                 return true;
 
             return false;
@@ -513,8 +511,8 @@ namespace RENSATO
 
         private Boolean isVoltage(String strObject)
         {
-            double objFixPoint = Convert.ToDouble(objDtgItems.GetItemCurrentValue(objDtgItems.GetItemByName(strObject)), objCurrentCulture.NumberFormat);
-            if (objFixPoint == 1)
+            double dblMeasType = Convert.ToDouble(objDtgItems.GetItemCurrentValue(objDtgItems.GetItemByName(strObject)), objCurrentCulture.NumberFormat);
+            if (dblMeasType == (int)Constants.EnumMeasurementType.MTvoltage)
                 return true;
 
             return false;
@@ -522,8 +520,8 @@ namespace RENSATO
 
         private Boolean isFreeStyle(String strObject)
         {
-            double objFixPoint = Convert.ToDouble(objDtgItems.GetItemCurrentValue(objDtgItems.GetItemByName(strObject)), objCurrentCulture.NumberFormat);
-            if (objFixPoint == 3)
+            double dblMeasType = Convert.ToDouble(objDtgItems.GetItemCurrentValue(objDtgItems.GetItemByName(strObject)), objCurrentCulture.NumberFormat);
+            if (dblMeasType == (int)Constants.EnumMeasurementType.MTfree)
                 return true;
 
             return false;
@@ -660,13 +658,10 @@ namespace RENSATO
         {
             GeneralCodes intRetval;
             bool blnRetval = true;
-            object objItemID = null;
 
             if ((objDtgItems.Register(dataTypeID, strSVDObjectName, false, DTGSVItemType.Temporary) != null))
             {
-                objItemID = objDtgItems.GetItemCurrentValue(strSVDObjectName);
-
-                intRetval = objDtgItems.PutItemValue(strSVDObjectName, objItemID);
+                intRetval = objDtgItems.PutItemValue(strSVDObjectName, objDtgItems.GetItemCurrentValue(strSVDObjectName));
                 if (intRetval != GeneralCodes.Success)
                 {
                     blnRetval = false;

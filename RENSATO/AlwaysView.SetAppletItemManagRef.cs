@@ -248,24 +248,24 @@ namespace RENSATO
                 }
 
                 //Fix_16588
-                if (objDtgItems.Register(DataTypeId.VisibleString, "MFR_ID", true, 4, DTGSVItemType.SVD_APPLET_ITEM) == null)
+                if (objDtgItems.Register(DataTypeId.VisibleString, "MFR_ID", true, intGrouphandle, DTGSVItemType.SVD_APPLET_ITEM) == null)
                 {
                     // This call passes true where most others pass false, and it also passes the
-                    // extra value 4. Keep both arguments unchanged when copying this line for
+                    // group handle. Keep both arguments unchanged when copying this line for
                     // another item.
                     DebugTrace.LogError(COMPONENT_NAME, "Failed to Register MFR_ID");
                     boolReturn = false;
                 }
 
                 //WO 48916 Starts
-                if (objDtgItems.Register(DataTypeId.VisibleString, "MFR_DEVICE_TYPE", true, 4, DTGSVItemType.SVD_APPLET_ITEM) == null)
+                if (objDtgItems.Register(DataTypeId.VisibleString, "MFR_DEVICE_TYPE", true, intGrouphandle, DTGSVItemType.SVD_APPLET_ITEM) == null)
                 {
                      DebugTrace.LogError(COMPONENT_NAME, "Failed to Register MFR_DEVICE_TYPE");
                      boolReturn = false;
                 }
-                // DEVICE_ID_DISPLAY is an ObjRef, yet it takes the same extra value 4 as the
+                // DEVICE_ID_DISPLAY is an ObjRef, yet it takes the same group handle as the
                 // string identification items.
-                if (objDtgItems.Register(DataTypeId.ObjRef, "DEVICE_ID_DISPLAY", false, 4, DTGSVItemType.SVD_APPLET_ITEM) == null)
+                if (objDtgItems.Register(DataTypeId.ObjRef, "DEVICE_ID_DISPLAY", false, intGrouphandle, DTGSVItemType.SVD_APPLET_ITEM) == null)
                 {
                     DebugTrace.LogError(COMPONENT_NAME, "Failed to Register DEVICE_ID_DISPLAY");
                     boolReturn = false;
@@ -370,8 +370,8 @@ namespace RENSATO
                     boolReturn = false;
                 }
 
-                // Only CFG_PV_SELECT among the four variable selections passes the extra value 4.
-                if (null == objDtgItems.Register(DataTypeId.VisibleString, "CFG_PV_SELECT", false, 4, DTGSVItemType.SVD_APPLET_ITEM))
+                // Only CFG_PV_SELECT among the four variable selections passes the group handle.
+                if (null == objDtgItems.Register(DataTypeId.VisibleString, "CFG_PV_SELECT", false, intGrouphandle, DTGSVItemType.SVD_APPLET_ITEM))
                 {
                     DebugTrace.LogError(COMPONENT_NAME, "Failed to Register SVD Object CFG_PV_SELECT");
                     boolReturn = false;
@@ -395,15 +395,15 @@ namespace RENSATO
                 }
 
                 //WO 48840
-                if (null == objDtgItems.Register(DataTypeId.Float, "PRIMARY_RANGE_LOW", false, 4, DTGSVItemType.SVD_APPLET_ITEM))
+                if (null == objDtgItems.Register(DataTypeId.Float, "PRIMARY_RANGE_LOW", false, intGrouphandle, DTGSVItemType.SVD_APPLET_ITEM))
                 {
-                    // The range and alarm limits are Floats registered with the extra value 4. The
+                    // The range and alarm limits are Floats registered with the group handle. The
                     // warning and temperature limits are registered without it.
                     DebugTrace.LogError(COMPONENT_NAME, "Failed to Register SVD Object PRIMARY_RANGE_LOW");
                     boolReturn = false;
                 }
                 //WO 48840
-                if (null == objDtgItems.Register(DataTypeId.Float, "PRIMARY_RANGE_HIGH", false,4, DTGSVItemType.SVD_APPLET_ITEM))
+                if (null == objDtgItems.Register(DataTypeId.Float, "PRIMARY_RANGE_HIGH", false,intGrouphandle, DTGSVItemType.SVD_APPLET_ITEM))
                 {
                     DebugTrace.LogError(COMPONENT_NAME, "Failed to Register SVD Object PRIMARY_RANGE_HIGH");
                     boolReturn = false;
@@ -412,7 +412,7 @@ namespace RENSATO
                 //WO 48838 Starts
                 if (null == objDtgItems.Register(DataTypeId.Float, "PRIMARY_WARNING_LOW_LIMIT", false, DTGSVItemType.SVD_APPLET_ITEM))
                 {
-                    // The warning limits are Float items without the extra value 4.
+                    // The warning limits are Float items without the group handle.
                     DebugTrace.LogError(COMPONENT_NAME, "Failed to Register SVD Object PRIMARY_WARNING_LOW_LIMIT");
                     boolReturn = false;
                 }
@@ -423,14 +423,14 @@ namespace RENSATO
                 }
 
                 //WO 48915
-                if (null == objDtgItems.Register(DataTypeId.Float, "PRIMARY_ALARM_HIGH_LIMIT", false,4, DTGSVItemType.SVD_APPLET_ITEM))
+                if (null == objDtgItems.Register(DataTypeId.Float, "PRIMARY_ALARM_HIGH_LIMIT", false,intGrouphandle, DTGSVItemType.SVD_APPLET_ITEM))
                 {
                     DebugTrace.LogError(COMPONENT_NAME, "Failed to Register SVD Object PRIMARY_ALARM_HIGH_LIMIT");
                     boolReturn = false;
                 }
 
                 //WO 48915
-                if (null == objDtgItems.Register(DataTypeId.Float, "PRIMARY_ALARM_LOW_LIMIT", false,4, DTGSVItemType.SVD_APPLET_ITEM))
+                if (null == objDtgItems.Register(DataTypeId.Float, "PRIMARY_ALARM_LOW_LIMIT", false,intGrouphandle, DTGSVItemType.SVD_APPLET_ITEM))
                 {
                     DebugTrace.LogError(COMPONENT_NAME, "Failed to Register SVD Object PRIMARY_ALARM_LOW_LIMIT");
                     boolReturn = false;
@@ -459,13 +459,13 @@ namespace RENSATO
                     boolReturn = false;
                 }
                 //WO 48841
-                if (null == objDtgItems.Register(DataTypeId.Float, "PRIMARY_SENSOR_LOW_LIMIT", false,4, DTGSVItemType.SVD_APPLET_ITEM))
+                if (null == objDtgItems.Register(DataTypeId.Float, "PRIMARY_SENSOR_LOW_LIMIT", false,intGrouphandle, DTGSVItemType.SVD_APPLET_ITEM))
                 {
                     DebugTrace.LogError(COMPONENT_NAME, "Failed to Register SVD Object PRIMARY_SENSOR_LOW_LIMIT");
                     boolReturn = false;
                 }
                 //WO 48841
-                if (null == objDtgItems.Register(DataTypeId.Float, "PRIMARY_SENSOR_HIGH_LIMIT", false,4, DTGSVItemType.SVD_APPLET_ITEM))
+                if (null == objDtgItems.Register(DataTypeId.Float, "PRIMARY_SENSOR_HIGH_LIMIT", false,intGrouphandle, DTGSVItemType.SVD_APPLET_ITEM))
                 {
                     DebugTrace.LogError(COMPONENT_NAME, "Failed to Register SVD Object PRIMARY_SENSOR_HIGH_LIMIT");
                     boolReturn = false;
@@ -497,24 +497,24 @@ namespace RENSATO
                     DebugTrace.LogError(COMPONENT_NAME, "Failed to Register SVD Object PRIMARY_RANGE_UNITS");
                     boolReturn = false;
                 }
-                // The four unit items PRIMARY_UNITS to FOURTH_UNITS all pass the extra value 4.
+                // The four unit items PRIMARY_UNITS to FOURTH_UNITS all pass the group handle.
                 // PRIMARY_RANGE_UNITS and the sensor unit items do not.
-                if (null == objDtgItems.Register(DataTypeId.VisibleString, "PRIMARY_UNITS", false, 4, DTGSVItemType.SVD_APPLET_ITEM))
+                if (null == objDtgItems.Register(DataTypeId.VisibleString, "PRIMARY_UNITS", false, intGrouphandle, DTGSVItemType.SVD_APPLET_ITEM))
                 {
                     DebugTrace.LogError(COMPONENT_NAME, "Failed to Register SVD Object PRIMARY_UNITS");
                     boolReturn = false;
                 }
-                if (null == objDtgItems.Register(DataTypeId.VisibleString, "SECOND_UNITS", false, 4, DTGSVItemType.SVD_APPLET_ITEM))
+                if (null == objDtgItems.Register(DataTypeId.VisibleString, "SECOND_UNITS", false, intGrouphandle, DTGSVItemType.SVD_APPLET_ITEM))
                 {
                     DebugTrace.LogError(COMPONENT_NAME, "Failed to Register SVD Object SECOND_UNITS");
                     boolReturn = false;
                 }
-                if (null == objDtgItems.Register(DataTypeId.VisibleString, "THIRD_UNITS", false, 4, DTGSVItemType.SVD_APPLET_ITEM))
+                if (null == objDtgItems.Register(DataTypeId.VisibleString, "THIRD_UNITS", false, intGrouphandle, DTGSVItemType.SVD_APPLET_ITEM))
                 {
                     DebugTrace.LogError(COMPONENT_NAME, "Failed to Register SVD Object THIRD_UNITS");
                     boolReturn = false;
                 }
-                if (null == objDtgItems.Register(DataTypeId.VisibleString, "FOURTH_UNITS", false, 4, DTGSVItemType.SVD_APPLET_ITEM))
+                if (null == objDtgItems.Register(DataTypeId.VisibleString, "FOURTH_UNITS", false, intGrouphandle, DTGSVItemType.SVD_APPLET_ITEM))
                 {
                     DebugTrace.LogError(COMPONENT_NAME, "Failed to Register SVD Object FOURTH_UNITS");
                     boolReturn = false;
@@ -532,7 +532,7 @@ namespace RENSATO
                     DebugTrace.LogError(COMPONENT_NAME, "Failed to Register SVD Object SECONDARY_SENSOR_UNITS");
                     boolReturn = false;
                 }
-                if (null == objDtgItems.Register(DataTypeId.VisibleString, "AO_REACTION", false, 4, DTGSVItemType.SVD_APPLET_ITEM))
+                if (null == objDtgItems.Register(DataTypeId.VisibleString, "AO_REACTION", false, intGrouphandle, DTGSVItemType.SVD_APPLET_ITEM))
                 {
                     DebugTrace.LogError(COMPONENT_NAME, "Failed to Register SVD Object AO_REACTION");
                     boolReturn = false;
@@ -600,19 +600,19 @@ namespace RENSATO
                     DebugTrace.LogError(COMPONENT_NAME, "Failed to Register SVD Object FIXEDPOINT_TABLE4_VALUE31_Y");
                     boolReturn = false;
                 }
-                if (null == objDtgItems.Register(DataTypeId.VisibleString, "WIRE_NUMBER1", false, 4, DTGSVItemType.SVD_APPLET_ITEM))
+                if (null == objDtgItems.Register(DataTypeId.VisibleString, "WIRE_NUMBER1", false, intGrouphandle, DTGSVItemType.SVD_APPLET_ITEM))
                 {
                     DebugTrace.LogError(COMPONENT_NAME, "Failed to Register SVD Object WIRE_NUMBER1");
                     boolReturn = false;
                 }
-                if (null == objDtgItems.Register(DataTypeId.VisibleString, "WIRE_NUMBER2", false, 4, DTGSVItemType.SVD_APPLET_ITEM))
+                if (null == objDtgItems.Register(DataTypeId.VisibleString, "WIRE_NUMBER2", false, intGrouphandle, DTGSVItemType.SVD_APPLET_ITEM))
                 {
                     DebugTrace.LogError(COMPONENT_NAME, "Failed to Register SVD Object WIRE_NUMBER2");
                     boolReturn = false;
                 }
                 // For both the input and output engineering-unit items, only sensor 1 passes the
-                // extra value 4.
-                if (null == objDtgItems.Register(DataTypeId.VisibleString, "INPUT_ENG_UNIT_SENSOR1", false, 4, DTGSVItemType.SVD_APPLET_ITEM))
+                // group handle.
+                if (null == objDtgItems.Register(DataTypeId.VisibleString, "INPUT_ENG_UNIT_SENSOR1", false, intGrouphandle, DTGSVItemType.SVD_APPLET_ITEM))
                 {
                     DebugTrace.LogError(COMPONENT_NAME, "Failed to Register SVD Object INPUT_ENG_UNIT_SENSOR1");
                     boolReturn = false;
@@ -622,7 +622,7 @@ namespace RENSATO
                     DebugTrace.LogError(COMPONENT_NAME, "Failed to Register SVD Object INPUT_ENG_UNIT_SENSOR2");
                     boolReturn = false;
                 }
-                if (null == objDtgItems.Register(DataTypeId.VisibleString, "OUTPUT_ENG_UNIT_SENSOR1", false, 4, DTGSVItemType.SVD_APPLET_ITEM))
+                if (null == objDtgItems.Register(DataTypeId.VisibleString, "OUTPUT_ENG_UNIT_SENSOR1", false, intGrouphandle, DTGSVItemType.SVD_APPLET_ITEM))
                 {
                     DebugTrace.LogError(COMPONENT_NAME, "Failed to Register SVD Object OUTPUT_ENG_UNIT_SENSOR1");
                     boolReturn = false;
@@ -639,12 +639,12 @@ namespace RENSATO
                     DebugTrace.LogError(COMPONENT_NAME, "Failed to Register SVD Object DRIFTMONITORING");
                     boolReturn = false;
                 }
-                if (null == objDtgItems.Register(DataTypeId.VisibleString, "SENSORTYPE1", false, 4, DTGSVItemType.SVD_APPLET_ITEM))
+                if (null == objDtgItems.Register(DataTypeId.VisibleString, "SENSORTYPE1", false, intGrouphandle, DTGSVItemType.SVD_APPLET_ITEM))
                 {
                     DebugTrace.LogError(COMPONENT_NAME, "Failed to Register SVD Object SENSORTYPE1");
                     boolReturn = false;
                 }
-                if (null == objDtgItems.Register(DataTypeId.VisibleString, "SENSORTYPE2", false, 4, DTGSVItemType.SVD_APPLET_ITEM))
+                if (null == objDtgItems.Register(DataTypeId.VisibleString, "SENSORTYPE2", false, intGrouphandle, DTGSVItemType.SVD_APPLET_ITEM))
                 {
                     DebugTrace.LogError(COMPONENT_NAME, "Failed to Register SVD Object SENSORTYPE2");
                     boolReturn = false;

@@ -99,7 +99,7 @@ namespace RENSATO
 
                 result = result && UpdateDataSetforSingleDataAccess("OUTPUT_ENG_UNIT_SENSOR1", (DataTypeId)(ushort)DTGSVDataType.TypeEnumString, (int)ExportType.All, iIndex++, ref Dataset, fetchDiagnosisComp);
 
-                string strP, strPoint;
+                string strNameX, strNameY;
                 // Five fixpoint tables (0 to 4) of 32 points (0 to 31), each with an x and a y
                 // item. That is 5 * 32 * 2 = 320 item names, for example
                 // "FIXPOINT_TABLE2_VALUE7_x".
@@ -107,11 +107,11 @@ namespace RENSATO
                 {
                     for (int iInner = 0; iInner <= 31; iInner++)
                     {
-                        strP = "FIXPOINT_TABLE" + iOuter + "_VALUE" + iInner + "_x";
-                        strPoint = "FIXPOINT_TABLE" + iOuter + "_VALUE" + iInner + "_y";
-                        result = result && UpdateDataSetforSingleDataAccess(strP, (DataTypeId)(ushort)DTGSVDataType.TypeReal64, (int)ExportType.All, iIndex++, ref Dataset, fetchDiagnosisComp);
+                        strNameX = "FIXPOINT_TABLE" + iOuter + "_VALUE" + iInner + "_x";
+                        strNameY = "FIXPOINT_TABLE" + iOuter + "_VALUE" + iInner + "_y";
+                        result = result && UpdateDataSetforSingleDataAccess(strNameX, (DataTypeId)(ushort)DTGSVDataType.TypeReal64, (int)ExportType.All, iIndex++, ref Dataset, fetchDiagnosisComp);
 
-                        result = result && UpdateDataSetforSingleDataAccess(strPoint, (DataTypeId)(ushort)DTGSVDataType.TypeReal64, (int)ExportType.All, iIndex++, ref Dataset, fetchDiagnosisComp);
+                        result = result && UpdateDataSetforSingleDataAccess(strNameY, (DataTypeId)(ushort)DTGSVDataType.TypeReal64, (int)ExportType.All, iIndex++, ref Dataset, fetchDiagnosisComp);
 
 
                     }
@@ -146,15 +146,15 @@ namespace RENSATO
         }
 
         //Wrapper function to Get the Temp value.
-        private long GetWord(String str1, String str2)
+        private long GetWord(String strHighItem, String strLowItem)
         {
             // The fields are cleared first so that values from an earlier call cannot remain if a
             // conversion fails partway.
-            this.lTemp1 = 0;
-            this.lTemp2 = 0;
-            this.lTemp1 = System.Convert.ToInt64(objDtgItems.GetItemCurrentValue(str1, true), objCurrentCulture.NumberFormat);
-            this.lTemp2 = System.Convert.ToInt64(objDtgItems.GetItemCurrentValue(str2, true), objCurrentCulture.NumberFormat);
-            this.lResult = (256 * this.lTemp1) + this.lTemp2;
+            this.lHighByte = 0;
+            this.lLowByte = 0;
+            this.lHighByte = System.Convert.ToInt64(objDtgItems.GetItemCurrentValue(strHighItem, true), objCurrentCulture.NumberFormat);
+            this.lLowByte = System.Convert.ToInt64(objDtgItems.GetItemCurrentValue(strLowItem, true), objCurrentCulture.NumberFormat);
+            this.lResult = (256 * this.lHighByte) + this.lLowByte;
             return (this.lResult);
         }
 
@@ -177,8 +177,8 @@ namespace RENSATO
 
             //Check for ALarm detected for each of the dignostics type
 
-            long lResult = 1;
-            long lTemp = 0;
+            long lBitMask = 1;
+            long lData = 0;
             // Entries are written by index into this fixed array, and the array is created anew on
             // each call.
             StatusInfo = new StatusInformation[74];
@@ -216,17 +216,17 @@ namespace RENSATO
 
                     // The A item is the high byte and B the low byte. For example, A = 18 and B =
                     // 52 give 256 * 18 + 52 = 4660.
-                    lTemp = GetWord("SENSOR1_DIAGNOSIS_A", "SENSOR1_DIAGNOSIS_B");
+                    lData = GetWord("SENSOR1_DIAGNOSIS_A", "SENSOR1_DIAGNOSIS_B");
                     // Each group reads its alarm names from its own enum. The bit positions
                     // therefore only mean something against that group's table.
                     strResource = objDtgItems.FncEnumFromDdm2String("SensorDiagnosis");
 
-                    // The mask lResult starts at 1 and doubles on each pass, so pass i tests bit i
+                    // lBitMask starts at 1 and doubles on each pass, so pass i tests bit i
                     // (1, 2, 4, ... 32768). Bit i is named by entry i of the group's enum string.
                     // For example, a word of 5 sets bits 0 and 2 and adds two entries.
                     for (int i = 0; i <= 15; i++)
                     {
-                        if ((lTemp & lResult) != 0)
+                        if ((lData & lBitMask) != 0)
                         {
                             strAlarm = this.LoadResString(DTGHelper.FncStringValFromEnmString(ref strResource, i));
                             // Any set bit in any group makes the overall status Diagnosis. A word
@@ -240,7 +240,7 @@ namespace RENSATO
                             // follow on from earlier ones and are never overwritten.
                             iIndex++;
                         }
-                        lResult = lResult * 2;
+                        lBitMask = lBitMask * 2;
                     }
 
                     // Each group unregisters its own two items once its bits are scanned. The next
@@ -254,14 +254,14 @@ namespace RENSATO
                 {
                     // The mask must be reset here. After the previous group's 16 doublings it
                     // would be 65536, and every bit test would fail.
-                    lResult = 1;
-                    lTemp = 0;
-                    lTemp = GetWord("SENSOR2_DIAGNOSIS_A", "SENSOR2_DIAGNOSIS_B");
+                    lBitMask = 1;
+                    lData = 0;
+                    lData = GetWord("SENSOR2_DIAGNOSIS_A", "SENSOR2_DIAGNOSIS_B");
                     strResource = objDtgItems.FncEnumFromDdm2String("SensorDiagnosis");
 
                     for (int i = 0; i <= 15; i++)
                     {
-                        if ((lTemp & lResult) != 0)
+                        if ((lData & lBitMask) != 0)
                         {
                             strAlarm = this.LoadResString(DTGHelper.FncStringValFromEnmString(ref strResource, i));
                             bResult = false;
@@ -271,7 +271,7 @@ namespace RENSATO
                             StatusInfo[iIndex].index = iIndex;
                             iIndex++;
                         }
-                        lResult = lResult * 2;
+                        lBitMask = lBitMask * 2;
                     }
 
                     objDtgItems.UnRegister(objDtgItems.GetItemByName("SENSOR2_DIAGNOSIS_A"));
@@ -282,14 +282,14 @@ namespace RENSATO
                 //for application diagnosis process
                 if ((objDtgItems.Register((DataTypeId)(ushort)DTGSVDataType.TypeEnumString, "APPLICATION_DIAGNOSIS_A", true, (DTGSVItemType)(short)Variablemode.notuse) != null) && (null != objDtgItems.Register((DataTypeId)(ushort)DTGSVDataType.TypeEnumString, "APPLICATION_DIAGNOSIS_B", true, (DTGSVItemType)(short)Variablemode.notuse)))
                 {
-                    lResult = 1;
-                    lTemp = 0;
-                    lTemp = GetWord("APPLICATION_DIAGNOSIS_A", "APPLICATION_DIAGNOSIS_B");
+                    lBitMask = 1;
+                    lData = 0;
+                    lData = GetWord("APPLICATION_DIAGNOSIS_A", "APPLICATION_DIAGNOSIS_B");
                     strResource = objDtgItems.FncEnumFromDdm2String("ApplDiagnosis");
 
                     for (int i = 0; i <= 15; i++)
                     {
-                        if ((lTemp & lResult) != 0)
+                        if ((lData & lBitMask) != 0)
                         {
                             strAlarm = this.LoadResString(DTGHelper.FncStringValFromEnmString(ref strResource, i));
                             bResult = false;
@@ -299,7 +299,7 @@ namespace RENSATO
                             StatusInfo[iIndex].index = iIndex;
                             iIndex++;
                         }
-                        lResult = lResult * 2;
+                        lBitMask = lBitMask * 2;
                     }
 
                     objDtgItems.UnRegister(objDtgItems.GetItemByName("APPLICATION_DIAGNOSIS_A"));
@@ -310,13 +310,13 @@ namespace RENSATO
                 // for the electronic diagnosis
                 if ((objDtgItems.Register((DataTypeId)(ushort)DTGSVDataType.TypeEnumString, "ELEC_DIAGNOSIS_A", true, (DTGSVItemType)(short)Variablemode.notuse) != null) && (null != objDtgItems.Register((DataTypeId)(ushort)DTGSVDataType.TypeEnumString, "ELEC_DIAGNOSIS_B", true, (DTGSVItemType)(short)Variablemode.notuse)))
                 {
-                    lResult = 1;
-                    lTemp = 0;
-                    lTemp = GetWord("ELEC_DIAGNOSIS_A", "ELEC_DIAGNOSIS_B");
+                    lBitMask = 1;
+                    lData = 0;
+                    lData = GetWord("ELEC_DIAGNOSIS_A", "ELEC_DIAGNOSIS_B");
                     strResource = objDtgItems.FncEnumFromDdm2String("ElecDiagnosis");
                     for (int i = 0; i <= 15; i++)
                     {
-                        if ((lTemp & lResult) != 0)
+                        if ((lData & lBitMask) != 0)
                         {
                             strAlarm = this.LoadResString(DTGHelper.FncStringValFromEnmString(ref strResource, i));
                             bResult = false;
@@ -326,7 +326,7 @@ namespace RENSATO
                             StatusInfo[iIndex].index = iIndex;
                             iIndex++;
                         }
-                        lResult = lResult * 2;
+                        lBitMask = lBitMask * 2;
                     }
 
                     objDtgItems.UnRegister(objDtgItems.GetItemByName("ELEC_DIAGNOSIS_A"));
@@ -337,13 +337,13 @@ namespace RENSATO
                 // for the comm diagnosis
                 if ((objDtgItems.Register((DataTypeId)(ushort)DTGSVDataType.TypeEnumString, "COMM_DIAGNOSIS_A", true, (DTGSVItemType)(short)Variablemode.notuse) != null) && (null != objDtgItems.Register((DataTypeId)(ushort)DTGSVDataType.TypeEnumString, "COMM_DIAGNOSIS_B", true, (DTGSVItemType)(short)Variablemode.notuse)))
                 {
-                    lResult = 1;
-                    lTemp = 0;
-                    lTemp = GetWord("COMM_DIAGNOSIS_A", "COMM_DIAGNOSIS_B");
+                    lBitMask = 1;
+                    lData = 0;
+                    lData = GetWord("COMM_DIAGNOSIS_A", "COMM_DIAGNOSIS_B");
                     strResource = objDtgItems.FncEnumFromDdm2String("CommDiagnosis");
                     for (int i = 0; i <= 15; i++)
                     {
-                        if ((lTemp & lResult) != 0)
+                        if ((lData & lBitMask) != 0)
                         {
                             strAlarm = this.LoadResString(DTGHelper.FncStringValFromEnmString(ref strResource, i));
                             bResult = false;
@@ -353,7 +353,7 @@ namespace RENSATO
                             StatusInfo[iIndex].index = iIndex;
                             iIndex++;
                         }
-                        lResult = lResult * 2;
+                        lBitMask = lBitMask * 2;
                     }
 
                     objDtgItems.UnRegister(objDtgItems.GetItemByName("COMM_DIAGNOSIS_A"));
@@ -525,7 +525,7 @@ namespace RENSATO
                 dbItem = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("CONSTANT_UNIT_CELSIUS"), objCurrentCulture.NumberFormat);
 
                 // This item passes only when it holds exactly 32; any other value fails.
-                if (dbItem != 32)
+                if (dbItem != (int)Constants.EnumMeasurementUnits.DEGC)
                 {
                     bResult = false;
                 }

@@ -22,10 +22,10 @@ namespace RENSATO
                 // An unknown handle gives no item, and the notification is dropped.
                 if (objCurrentItem == null)
                     return ViewResult.NoRefresh;
-                // When bit value 16 is set in the state info, every item except
+                // When the HandleProtection bit is set in the state info, every item except
                 // HART_READ_ONLY_MODE is ignored. The read-only mode must still be tracked in that
                 // state so menu permissions stay correct.
-                if (((lStateInfo & 16) > 0) && (objCurrentItem.ItemName != "HART_READ_ONLY_MODE"))
+                if (((lStateInfo & (int)StateMask.HandleProtection) > 0) && (objCurrentItem.ItemName != "HART_READ_ONLY_MODE"))
                     return ViewResult.NoRefresh;
                 // This reads the current value once for the cases that use objItemValue. Cases
                 // that need other items read them again by name.
@@ -34,15 +34,14 @@ namespace RENSATO
                 double dblTmpVar2 = 0;
                 double dblTmpVar3 = 0;
                 double dblTmpVar4 = 0;
-                double dblTmpVar5 = 0;
-                double dblTmpVar6 = 0;
-                double dblTmpVar7 = 0;
-                double dblTmpVar8 = 0;
+                double dblSensorLowLimit = 0;
+                double dblSensorHighLimit = 0;
+                double dblSensorMinSpan = 0;
+                double dblWireNumber1 = 0;
                 double dblTmpVar9 = 0;
                 double dblTmpVar10 = 0;
                 string sTmpVar = null;
                 double dblTmpVar11 = 0;
-                double dblTmpVar12 = 0;
                 string strTmpValString = string.Empty;
                 GeneralCodes objRetVal = new GeneralCodes();
                 Constants.EnumMeasurementCategory enmTmpVar, enmTmpVar2;
@@ -110,9 +109,7 @@ namespace RENSATO
                         break;
 
                     case "SECONDARY_SENSOR_LOW_LIMIT":
-                        double dblTmpValueS;
-                        dblTmpValueS = System.Convert.ToDouble(objItemValue, objCurrentCulture.NumberFormat);
-                        objRetVal = objDtgItems.PutItemValue("SECONDARY_SENSOR_LOW_LIMIT_TEMP", dblTmpValueS);
+                        objRetVal = objDtgItems.PutItemValue("SECONDARY_SENSOR_LOW_LIMIT_TEMP", System.Convert.ToDouble(objItemValue, objCurrentCulture.NumberFormat));
                         break;
 
                     case "SECONDARY_SENSOR_HIGH_LIMIT":
@@ -203,9 +200,9 @@ namespace RENSATO
 
                     case "TAG":
 
-                        // The tag is copied to the private tag only when bit value 8 is clear. The
+                        // The tag is copied to the private tag only when the Shadow bit is clear. The
                         // address is copied every time.
-                        if ((lStateInfo & 8) == 0)
+                        if ((lStateInfo & (int)StateMask.Shadow) == 0)
                             CopyStringsBetweenAppletItems(objDtgItems.GetItemByName("TAG").ItemHandle, objDtgItems.GetItemByName("&&private_PM&&TagName").ItemHandle, false, true);
                         dblTmpVar = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("&&private_PM&&Address"), objCurrentCulture.NumberFormat);
                         objRetVal = objDtgItems.PutItemValue("Address", dblTmpVar);
@@ -226,10 +223,8 @@ namespace RENSATO
                         intHARTRevision = System.Convert.ToInt32(objItemValue);
                         if (intHARTRevision == 7)
                             AddRecordstoIdentifyUploadDownoadSequence();
-                        int intTmpVar2;
-                        intTmpVar2 = System.Convert.ToInt32(objDtgItems.GetItemCurrentValue("MFR_DEVICE_TYPE"), objCurrentCulture.NumberFormat);
                         string s3;
-                        s3 = intTmpVar2.ToString("x", objCurrentCulture);
+                        s3 = System.Convert.ToInt32(objDtgItems.GetItemCurrentValue("MFR_DEVICE_TYPE"), objCurrentCulture.NumberFormat).ToString("x", objCurrentCulture);
                         if (s3.Length == 1)
                             s3 = "0" + s3;
                         if (intHARTRevision == 7)
@@ -241,9 +236,9 @@ namespace RENSATO
                         break;
                     case "&&private_PM&&TagName":
 
-                        // The copy back from the private tag also needs bit value 8 clear. The
+                        // The copy back from the private tag also needs the Shadow bit clear. The
                         // private items and TAG and DESCRIPTOR are mirrored in both directions.
-                        if ((lStateInfo & 8) == 0)
+                        if ((lStateInfo & (int)StateMask.Shadow) == 0)
                         {
                             CopyStringsBetweenAppletItems(objDtgItems.GetItemByName("&&private_PM&&TagName").ItemHandle, objDtgItems.GetItemByName("TAG").ItemHandle, true, true);
                         }
@@ -251,7 +246,7 @@ namespace RENSATO
 
                     case "&&private_PM&&Descriptor":
 
-                        if ((lStateInfo & 8) == 0)
+                        if ((lStateInfo & (int)StateMask.Shadow) == 0)
                         {
                             CopyStringsBetweenAppletItems(objDtgItems.GetItemByName("&&private_PM&&Descriptor").ItemHandle, objDtgItems.GetItemByName("DESCRIPTOR").ItemHandle, true, false);
                         }
@@ -271,12 +266,12 @@ namespace RENSATO
                     case "&&Menu_State&&Resets":
                     case "&&Menu_State&&calibration":
                     case "&&Menu_State&&Simulation":
-                        if ((lStateInfo & 8) == 0)
+                        if ((lStateInfo & (int)StateMask.Shadow) == 0)
                         {
                             bool blnActionAllowed;
-                            // Menu value 3 is disabled while read-only mode is active. Other
+                            // A visible menu is disabled while read-only mode is active. Other
                             // values, or a clear mode, leave the menu state as it is.
-                            if (System.Convert.ToInt32(objItemValue) == 3)
+                            if (System.Convert.ToInt32(objItemValue) == (int)MenuState.ITEM_VISIBLE)
                                 blnActionAllowed = enmHARTReadOnlyMode != ReadOnlyMode.ReadOnlyActive;
                             else
                                 blnActionAllowed = true;
@@ -337,7 +332,7 @@ namespace RENSATO
                                 if (fncGetMeasurementType(System.Convert.ToInt32(dblTmpVarA, objCurrentCulture.NumberFormat)) == Constants.EnumMeasurementType.MTfree)
                                 {
                                     dblTmpVar3 = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("OUTPUT_ENG_UNIT_SENSOR1"), objCurrentCulture.NumberFormat);
-                                    if (fncGetMeasurmentCategoryFromSensorFromUnit(System.Convert.ToInt32(dblTmpVar3, objCurrentCulture.NumberFormat)) == Constants.EnumMeasurementCategory.MCtemperature)
+                                    if (fncGetMeasurmentCategoryFromUnit(System.Convert.ToInt32(dblTmpVar3, objCurrentCulture.NumberFormat)) == Constants.EnumMeasurementCategory.MCtemperature)
                                         AllowSensor2ExternalCJC();
                                     else
                                         ForbidSensor2ExternalCJC();
@@ -364,19 +359,19 @@ namespace RENSATO
                         if (enmTmpVar == Constants.EnumMeasurementCategory.MCfree)
                         {
                             intTmpVar = System.Convert.ToInt32(objDtgItems.GetItemCurrentValue("OUTPUT_ENG_UNIT_SENSOR1"), objCurrentCulture.NumberFormat);
-                            enmTmpVar = fncGetMeasurmentCategoryFromSensorFromUnit(intTmpVar);
+                            enmTmpVar = fncGetMeasurmentCategoryFromUnit(intTmpVar);
                         }
                         enmTmpVar2 = fncGetMeasurmentCategoryFromSensor(System.Convert.ToInt32(dblOldSensorType, objCurrentCulture.NumberFormat));
                         if (enmTmpVar2 == Constants.EnumMeasurementCategory.MCfree)
                         {
                             intTmpVar = System.Convert.ToInt32(objDtgItems.GetItemCurrentValue("OUTPUT_ENG_UNIT_SENSOR1"), objCurrentCulture.NumberFormat);
-                            enmTmpVar2 = fncGetMeasurmentCategoryFromSensorFromUnit(intTmpVar);
+                            enmTmpVar2 = fncGetMeasurmentCategoryFromUnit(intTmpVar);
                         }
 
-                        // The unit is only reset when the category changed and bit value 8 is
+                        // The unit is only reset when the category changed and the Shadow bit is
                         // clear. Switching between two sensors of the same category keeps a unit
                         // the user chose.
-                        if (enmTmpVar != enmTmpVar2 && (lStateInfo & 8) == 0)
+                        if (enmTmpVar != enmTmpVar2 && (lStateInfo & (int)StateMask.Shadow) == 0)
                         {
                             if (objCurrentItem.ItemName == "SENSORTYPE1")
                                 objDtgItems.PutItemValue("PRIMARY_SENSOR_UNITS", dblTmpVar4);
@@ -393,15 +388,15 @@ namespace RENSATO
                             case 0:
                             case 1:
                                 if (objCurrentItem.ItemName == "SENSORTYPE1")
-                                    intIndex = 0;
+                                    intSensorIndex = 0;
                                 else
-                                    intIndex = 1;
-                                // intIndex is 0 for sensor 1 and 1 for sensor 2, so this holds
+                                    intSensorIndex = 1;
+                                // intSensorIndex is 0 for sensor 1 and 1 for sensor 2, so this holds
                                 // only when the changed sensor is the selected one.
-                                if (System.Convert.ToInt32(dblTmpVar10, objCurrentCulture.NumberFormat) == intIndex)
+                                if (System.Convert.ToInt32(dblTmpVar10, objCurrentCulture.NumberFormat) == intSensorIndex)
                                 {
                                     dblTmpVarA = Math.Round(System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("PRIMARY_UNITS"), objCurrentCulture.NumberFormat));
-                                    if (fncGetMeasurmentCategoryFromSensorFromUnit(System.Convert.ToInt32(dblTmpVarA, objCurrentCulture.NumberFormat)) != (enmTmpVar))
+                                    if (fncGetMeasurmentCategoryFromUnit(System.Convert.ToInt32(dblTmpVarA, objCurrentCulture.NumberFormat)) != (enmTmpVar))
                                     {
                                         fncAllowPrimaryUnits(enmTmpVar);
                                         objDtgItems.PutItemValue("PRIMARY_UNITS", dblTmpVar4);
@@ -465,7 +460,7 @@ namespace RENSATO
                                 // the primary unit.
                                 if (strTmpValString == "SENSORTYPE1") //DCS1 only
                                 {
-                                    if (fncGetMeasurmentCategoryFromSensorFromUnit(System.Convert.ToInt32(objDtgItems.GetItemCurrentValue("PRIMARY_UNITS"), objCurrentCulture.NumberFormat)) != enmTmpVar)
+                                    if (fncGetMeasurmentCategoryFromUnit(System.Convert.ToInt32(objDtgItems.GetItemCurrentValue("PRIMARY_UNITS"), objCurrentCulture.NumberFormat)) != enmTmpVar)
                                     {
                                         fncAllowPrimaryUnits(enmTmpVar);
                                         objDtgItems.PutItemValue("PRIMARY_UNITS", dblTmpVar4);
@@ -480,20 +475,20 @@ namespace RENSATO
                             // The limits come from the new sensor type, not the old one. The
                             // limits for sensor 1 and sensor 2 are kept apart by the item name
                             // that changed.
-                            dblTmpVar5 = fncGetSensorLowLimit(System.Convert.ToInt32(dblTmpVar, objCurrentCulture.NumberFormat));
-                            dblTmpVar6 = fncGetSensorHighLimit(System.Convert.ToInt32(dblTmpVar, objCurrentCulture.NumberFormat));
-                            dblTmpVar7 = fncGetSensorMinSpan(System.Convert.ToInt32(dblTmpVar, objCurrentCulture.NumberFormat));
+                            dblSensorLowLimit = fncGetSensorLowLimit(System.Convert.ToInt32(dblTmpVar, objCurrentCulture.NumberFormat));
+                            dblSensorHighLimit = fncGetSensorHighLimit(System.Convert.ToInt32(dblTmpVar, objCurrentCulture.NumberFormat));
+                            dblSensorMinSpan = fncGetSensorMinSpan(System.Convert.ToInt32(dblTmpVar, objCurrentCulture.NumberFormat));
                             if (strTmpValString == "SENSORTYPE1")
                             {
-                                objDtgItems.PutItemValue("PRIMARY_SENSOR_LOW_LIMIT", dblTmpVar5);
-                                objDtgItems.PutItemValue("PRIMARY_SENSOR_HIGH_LIMIT", dblTmpVar6);
-                                objDtgItems.PutItemValue("PRIMARY_SENSOR_MIN_SPAN", dblTmpVar7);
+                                objDtgItems.PutItemValue("PRIMARY_SENSOR_LOW_LIMIT", dblSensorLowLimit);
+                                objDtgItems.PutItemValue("PRIMARY_SENSOR_HIGH_LIMIT", dblSensorHighLimit);
+                                objDtgItems.PutItemValue("PRIMARY_SENSOR_MIN_SPAN", dblSensorMinSpan);
                             }
                             else   //DCS2 only
                             {
-                                objDtgItems.PutItemValue("SECONDARY_SENSOR_LOW_LIMIT", dblTmpVar5);
-                                objDtgItems.PutItemValue("SECONDARY_SENSOR_HIGH_LIMIT", dblTmpVar6);
-                                objDtgItems.PutItemValue("SECONDARY_SENSOR_MIN_SPAN", dblTmpVar7);
+                                objDtgItems.PutItemValue("SECONDARY_SENSOR_LOW_LIMIT", dblSensorLowLimit);
+                                objDtgItems.PutItemValue("SECONDARY_SENSOR_HIGH_LIMIT", dblSensorHighLimit);
+                                objDtgItems.PutItemValue("SECONDARY_SENSOR_MIN_SPAN", dblSensorMinSpan);
                             }
                         }
 
@@ -507,13 +502,13 @@ namespace RENSATO
                                 else
                                     objDtgItems.PutItemValue("MEASTYPE_RUI2", (int)Constants.EnumMeasurementType.MTresistor);
                                 AllowSensor1WireAll();
-                                dblTmpVar8 = Math.Round(System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("WIRE_NUMBER1"), objCurrentCulture.NumberFormat));
+                                dblWireNumber1 = Math.Round(System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("WIRE_NUMBER1"), objCurrentCulture.NumberFormat));
                                 if (strTmpValString == "SENSORTYPE1")
                                 {
                                     // With a 2- or 3-wire resistor on sensor 1, sensor 2 may still
                                     // be a resistor. A 4-wire resistor uses up what a second
                                     // resistor would need, so sensor 2 may only measure voltage.
-                                    if (dblTmpVar8 == 2 || dblTmpVar8 == 3)
+                                    if (dblWireNumber1 == 2 || dblWireNumber1 == 3)
                                     {
                                         AllowResistorForSensor2();
                                         AllowVoltageForSensor2();
@@ -529,9 +524,9 @@ namespace RENSATO
                                     // Sensor 2 wiring follows sensor 1's wire count. With 4 wires,
                                     // or any other count, the allowed wiring is left unchanged
                                     // here.
-                                    if (dblTmpVar8 == 2)
+                                    if (dblWireNumber1 == 2)
                                         AllowSensor2Wire2();
-                                    else if (dblTmpVar8 == 3)
+                                    else if (dblWireNumber1 == 3)
                                         AllowSensor2Wire3();
                                 }
 
@@ -649,9 +644,9 @@ namespace RENSATO
                         break;
 
                     case "WIRE_NUMBER1":
-                        // The wiring choices for sensor 2 are only rebuilt when bit value 8 is
+                        // The wiring choices for sensor 2 are only rebuilt when the Shadow bit is
                         // clear.
-                        if ((lStateInfo & 8) == 0)
+                        if ((lStateInfo & (int)StateMask.Shadow) == 0)
                         {
                             dblTmpVar = Math.Round(System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("SENSORTYPE1"), objCurrentCulture.NumberFormat));
                             if (fncGetMeasurementType(System.Convert.ToInt32(dblTmpVar, objCurrentCulture.NumberFormat)) == Constants.EnumMeasurementType.MTfree)
@@ -814,7 +809,7 @@ namespace RENSATO
                         if (fncGetMeasurementType(System.Convert.ToInt32(dblTmpVar, objCurrentCulture.NumberFormat)) == Constants.EnumMeasurementType.MTfree)
                         {
 
-                            if (fncGetMeasurmentCategoryFromSensorFromUnit(System.Convert.ToInt32(dblTmpVar3, objCurrentCulture.NumberFormat)) == Constants.EnumMeasurementCategory.MCtemperature)
+                            if (fncGetMeasurmentCategoryFromUnit(System.Convert.ToInt32(dblTmpVar3, objCurrentCulture.NumberFormat)) == Constants.EnumMeasurementCategory.MCtemperature)
                                 AllowSensor2ExternalCJC();
                             else
                                 ForbidSensor2ExternalCJC();
@@ -825,14 +820,14 @@ namespace RENSATO
                         if (enmTmpVar == Constants.EnumMeasurementCategory.MCfree)
                         {
                             objDtgItems.PutItemValue("PRIMARY_SENSOR_UNITS", dblTmpVar3);
-                            enmTmpVar = fncGetMeasurmentCategoryFromSensorFromUnit(System.Convert.ToInt32(dblTmpVar3, objCurrentCulture.NumberFormat));
+                            enmTmpVar = fncGetMeasurmentCategoryFromUnit(System.Convert.ToInt32(dblTmpVar3, objCurrentCulture.NumberFormat));
                         }
                         dblTmpVar = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("SENSORTYPE2"), objCurrentCulture.NumberFormat);
                         enmTmpVar2 = fncGetMeasurmentCategoryFromSensor(System.Convert.ToInt32(dblTmpVar, objCurrentCulture.NumberFormat));
                         if (enmTmpVar2 == Constants.EnumMeasurementCategory.MCfree)
                         {
                             objDtgItems.PutItemValue("SECONDARY_SENSOR_UNITS", dblTmpVar3);
-                            enmTmpVar2 = fncGetMeasurmentCategoryFromSensorFromUnit(System.Convert.ToInt32(dblTmpVar3, objCurrentCulture.NumberFormat));
+                            enmTmpVar2 = fncGetMeasurmentCategoryFromUnit(System.Convert.ToInt32(dblTmpVar3, objCurrentCulture.NumberFormat));
                         }
                         if (enmTmpVar == enmTmpVar2)
                             AllowAllDevVars();
@@ -850,12 +845,12 @@ namespace RENSATO
                             {
                                 if (isFreeStyle("MEASTYPE_RUI1"))
                                 {
-                                    fncAllowPrimaryUnits(fncGetMeasurmentCategoryFromSensorFromUnit(System.Convert.ToInt32(dblTmpVar3, objCurrentCulture.NumberFormat)));
+                                    fncAllowPrimaryUnits(fncGetMeasurmentCategoryFromUnit(System.Convert.ToInt32(dblTmpVar3, objCurrentCulture.NumberFormat)));
                                     dblTmpVarA = Math.Round(System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("PRIMARY_UNITS"), objCurrentCulture.NumberFormat));
                                     // The primary unit is only replaced when its category differs
                                     // from the output unit's category. Another unit in the same
                                     // category is kept.
-                                    if (fncGetMeasurmentCategoryFromSensorFromUnit(System.Convert.ToInt32(dblTmpVarA, objCurrentCulture.NumberFormat)) != fncGetMeasurmentCategoryFromSensorFromUnit(System.Convert.ToInt32(dblTmpVar3, objCurrentCulture.NumberFormat)))
+                                    if (fncGetMeasurmentCategoryFromUnit(System.Convert.ToInt32(dblTmpVarA, objCurrentCulture.NumberFormat)) != fncGetMeasurmentCategoryFromUnit(System.Convert.ToInt32(dblTmpVar3, objCurrentCulture.NumberFormat)))
                                         objDtgItems.PutItemValue("PRIMARY_UNITS", dblTmpVar3);
                                 }
                             }
@@ -863,9 +858,9 @@ namespace RENSATO
                             {
                                 if (isFreeStyle("MEASTYPE_RUI2"))
                                 {
-                                    fncAllowPrimaryUnits(fncGetMeasurmentCategoryFromSensorFromUnit(System.Convert.ToInt32(dblTmpVar3, objCurrentCulture.NumberFormat)));
+                                    fncAllowPrimaryUnits(fncGetMeasurmentCategoryFromUnit(System.Convert.ToInt32(dblTmpVar3, objCurrentCulture.NumberFormat)));
                                     dblTmpVarA = Math.Round(System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("PRIMARY_UNITS"), objCurrentCulture.NumberFormat));
-                                    if (fncGetMeasurmentCategoryFromSensorFromUnit(System.Convert.ToInt32(dblTmpVarA, objCurrentCulture.NumberFormat)) != fncGetMeasurmentCategoryFromSensorFromUnit(System.Convert.ToInt32(dblTmpVar3, objCurrentCulture.NumberFormat)))
+                                    if (fncGetMeasurmentCategoryFromUnit(System.Convert.ToInt32(dblTmpVarA, objCurrentCulture.NumberFormat)) != fncGetMeasurmentCategoryFromUnit(System.Convert.ToInt32(dblTmpVar3, objCurrentCulture.NumberFormat)))
                                         objDtgItems.PutItemValue("PRIMARY_UNITS", dblTmpVar3);
                                 }
                             }
@@ -886,7 +881,7 @@ namespace RENSATO
                     case "FIXPOINT_TABLE4_VALUE31_Y":
                         // Limits are only recomputed when bit values 8 and 16 are both clear in
                         // the state info.
-                        if ((lStateInfo & 24) == 0)
+                        if ((lStateInfo & (int)(StateMask.Shadow | StateMask.HandleProtection)) == 0)
                         {
 
                             //Set the Digital Trim Sensorlimits when changing the fixpoints
@@ -960,7 +955,7 @@ namespace RENSATO
                         }
 
                         // Drift update
-                        if ((lStateInfo & 8) == 0)
+                        if ((lStateInfo & (int)StateMask.Shadow) == 0)
                         {
                             dblTmpVar = Math.Round(System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("PRIMARY_UNITS"), objCurrentCulture.NumberFormat));
                             // The drift limit unit copies a resistance or voltage unit. Every
@@ -992,10 +987,10 @@ namespace RENSATO
                                 if (enmTmpVar == Constants.EnumMeasurementCategory.MCfree)
                                 {
                                     dblTmpVar3 = Math.Round(System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("OUTPUT_ENG_UNIT_SENSOR1"), objCurrentCulture.NumberFormat));
-                                    enmTmpVar = fncGetMeasurmentCategoryFromSensorFromUnit(System.Convert.ToInt32(dblTmpVar3, objCurrentCulture.NumberFormat));
+                                    enmTmpVar = fncGetMeasurmentCategoryFromUnit(System.Convert.ToInt32(dblTmpVar3, objCurrentCulture.NumberFormat));
                                 }
                                 dblTmpVar2 = Math.Round(System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("PRIMARY_UNITS"), objCurrentCulture.NumberFormat));
-                                if (enmTmpVar != fncGetMeasurmentCategoryFromSensorFromUnit(System.Convert.ToInt32(dblTmpVar2, objCurrentCulture.NumberFormat)))
+                                if (enmTmpVar != fncGetMeasurmentCategoryFromUnit(System.Convert.ToInt32(dblTmpVar2, objCurrentCulture.NumberFormat)))
                                 {
                                     fncAllowPrimaryUnits(enmTmpVar);
                                     dblTmpVar2 = fncGetSensorLimitUnit(System.Convert.ToInt32(dblTmpVar, objCurrentCulture.NumberFormat));
@@ -1012,7 +1007,7 @@ namespace RENSATO
                                 dblTmpVar = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("SENSORTYPE1"), objCurrentCulture.NumberFormat);
                                 enmTmpVar = fncGetMeasurmentCategoryFromSensor(System.Convert.ToInt32(dblTmpVar, objCurrentCulture.NumberFormat));
                                 dblTmpVar2 = Math.Round(System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("PRIMARY_UNITS"), objCurrentCulture.NumberFormat));
-                                if (enmTmpVar != fncGetMeasurmentCategoryFromSensorFromUnit(System.Convert.ToInt32(dblTmpVar2, objCurrentCulture.NumberFormat)))
+                                if (enmTmpVar != fncGetMeasurmentCategoryFromUnit(System.Convert.ToInt32(dblTmpVar2, objCurrentCulture.NumberFormat)))
                                 {
                                     fncAllowPrimaryUnits(enmTmpVar);
                                     dblTmpVar2 = fncGetSensorLimitUnit(System.Convert.ToInt32(dblTmpVar, objCurrentCulture.NumberFormat));
@@ -1031,7 +1026,7 @@ namespace RENSATO
                                 {
                                     case Constants.EnumMeasurementType.MTvoltage:
                                     case Constants.EnumMeasurementType.MTlinear:
-                                        if (fncGetMeasurmentCategoryFromSensorFromUnit(System.Convert.ToInt32(dblTmpVar3, objCurrentCulture.NumberFormat)) != Constants.EnumMeasurementCategory.MCvoltage)
+                                        if (fncGetMeasurmentCategoryFromUnit(System.Convert.ToInt32(dblTmpVar3, objCurrentCulture.NumberFormat)) != Constants.EnumMeasurementCategory.MCvoltage)
                                         {
                                             fncAllowPrimaryUnits(Constants.EnumMeasurementCategory.MCvoltage);
                                             objDtgItems.PutItemValue("PRIMARY_UNITS", (int)Constants.EnumMeasurementUnits.VOLT);
@@ -1040,7 +1035,7 @@ namespace RENSATO
 
                                     case Constants.EnumMeasurementType.MTresistor:
                                     case Constants.EnumMeasurementType.MTcombi:
-                                        if (fncGetMeasurmentCategoryFromSensorFromUnit(System.Convert.ToInt32(dblTmpVar3, objCurrentCulture.NumberFormat)) != Constants.EnumMeasurementCategory.MCresistance)
+                                        if (fncGetMeasurmentCategoryFromUnit(System.Convert.ToInt32(dblTmpVar3, objCurrentCulture.NumberFormat)) != Constants.EnumMeasurementCategory.MCresistance)
                                         {
                                             fncAllowPrimaryUnits(Constants.EnumMeasurementCategory.MCresistance);
                                             objDtgItems.PutItemValue("PRIMARY_UNITS", (int)Constants.EnumMeasurementUnits.OHM);
@@ -1049,8 +1044,8 @@ namespace RENSATO
 
                                     case Constants.EnumMeasurementType.MTfree:
                                         dblTmpVar2 = Math.Round(System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("INPUT_ENG_UNIT_SENSOR1"), objCurrentCulture.NumberFormat));
-                                        enmTmpVar = fncGetMeasurmentCategoryFromSensorFromUnit(System.Convert.ToInt32(dblTmpVar2, objCurrentCulture.NumberFormat));
-                                        if (fncGetMeasurmentCategoryFromSensorFromUnit(System.Convert.ToInt32(dblTmpVar3, objCurrentCulture.NumberFormat)) != enmTmpVar)
+                                        enmTmpVar = fncGetMeasurmentCategoryFromUnit(System.Convert.ToInt32(dblTmpVar2, objCurrentCulture.NumberFormat));
+                                        if (fncGetMeasurmentCategoryFromUnit(System.Convert.ToInt32(dblTmpVar3, objCurrentCulture.NumberFormat)) != enmTmpVar)
                                         {
                                             fncAllowPrimaryUnits(enmTmpVar);
                                             if (enmTmpVar == Constants.EnumMeasurementCategory.MCresistance)
@@ -1061,7 +1056,7 @@ namespace RENSATO
                                         break;
 
                                     case Constants.EnumMeasurementType.MToff:
-                                        if (fncGetMeasurmentCategoryFromSensorFromUnit(System.Convert.ToInt32(dblTmpVar3, objCurrentCulture.NumberFormat)) != Constants.EnumMeasurementCategory.MCoff)
+                                        if (fncGetMeasurmentCategoryFromUnit(System.Convert.ToInt32(dblTmpVar3, objCurrentCulture.NumberFormat)) != Constants.EnumMeasurementCategory.MCoff)
                                         {
                                             fncAllowPrimaryUnits(Constants.EnumMeasurementCategory.MCoff);
                                             objDtgItems.PutItemValue("PRIMARY_UNITS", (int)Constants.EnumMeasurementUnits.OFF);
@@ -1076,7 +1071,7 @@ namespace RENSATO
                                 // temperature category. The value written last is the current unit
                                 // if it is a temperature unit, and °C otherwise.
                                 dblTmpVar = Math.Round(System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("PRIMARY_UNITS"), objCurrentCulture.NumberFormat));
-                                if (fncGetMeasurmentCategoryFromSensorFromUnit(System.Convert.ToInt32(dblTmpVar, objCurrentCulture.NumberFormat)) != Constants.EnumMeasurementCategory.MCtemperature)
+                                if (fncGetMeasurmentCategoryFromUnit(System.Convert.ToInt32(dblTmpVar, objCurrentCulture.NumberFormat)) != Constants.EnumMeasurementCategory.MCtemperature)
                                 {
                                     fncAllowPrimaryUnits(Constants.EnumMeasurementCategory.MCtemperature);
                                     objDtgItems.PutItemValue("PRIMARY_UNITS", dblTmpVar);
@@ -1103,10 +1098,10 @@ namespace RENSATO
                                 if (enmTmpVar == Constants.EnumMeasurementCategory.MCfree)
                                 {
                                     dblTmpVar3 = Math.Round(System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("OUTPUT_ENG_UNIT_SENSOR1"), objCurrentCulture.NumberFormat));
-                                    enmTmpVar = fncGetMeasurmentCategoryFromSensorFromUnit(System.Convert.ToInt32(dblTmpVar3, objCurrentCulture.NumberFormat));
+                                    enmTmpVar = fncGetMeasurmentCategoryFromUnit(System.Convert.ToInt32(dblTmpVar3, objCurrentCulture.NumberFormat));
                                 }
                                 dblTmpVar2 = Math.Round(System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("SECOND_UNITS"), objCurrentCulture.NumberFormat));
-                                if (enmTmpVar != fncGetMeasurmentCategoryFromSensorFromUnit(System.Convert.ToInt32(dblTmpVar2, objCurrentCulture.NumberFormat)))
+                                if (enmTmpVar != fncGetMeasurmentCategoryFromUnit(System.Convert.ToInt32(dblTmpVar2, objCurrentCulture.NumberFormat)))
                                 {
                                     dblTmpVar2 = fncGetSensorLimitUnit(System.Convert.ToInt32(dblTmpVar, objCurrentCulture.NumberFormat));
                                     objDtgItems.PutItemValue("SECOND_UNITS", dblTmpVar2);
@@ -1120,7 +1115,7 @@ namespace RENSATO
                                 dblTmpVar = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("SENSORTYPE1"), objCurrentCulture.NumberFormat);
                                 enmTmpVar = fncGetMeasurmentCategoryFromSensor(System.Convert.ToInt32(dblTmpVar, objCurrentCulture.NumberFormat));
                                 dblTmpVar2 = Math.Round(System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("SECOND_UNITS"), objCurrentCulture.NumberFormat));
-                                if (enmTmpVar != fncGetMeasurmentCategoryFromSensorFromUnit(System.Convert.ToInt32(dblTmpVar2, objCurrentCulture.NumberFormat)))
+                                if (enmTmpVar != fncGetMeasurmentCategoryFromUnit(System.Convert.ToInt32(dblTmpVar2, objCurrentCulture.NumberFormat)))
                                 {
                                     dblTmpVar2 = fncGetSensorLimitUnit(System.Convert.ToInt32(dblTmpVar, objCurrentCulture.NumberFormat));
                                     objDtgItems.PutItemValue("SECOND_UNITS", dblTmpVar2);
@@ -1142,7 +1137,7 @@ namespace RENSATO
                             case 8:
                             case 11:
                                 dblTmpVar = Math.Round(System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("SECOND_UNITS"), objCurrentCulture.NumberFormat));
-                                if (fncGetMeasurmentCategoryFromSensorFromUnit(System.Convert.ToInt32(dblTmpVar, objCurrentCulture.NumberFormat)) != Constants.EnumMeasurementCategory.MCtemperature)
+                                if (fncGetMeasurmentCategoryFromUnit(System.Convert.ToInt32(dblTmpVar, objCurrentCulture.NumberFormat)) != Constants.EnumMeasurementCategory.MCtemperature)
                                 {
                                     if (dblTmpVar == (int)Constants.EnumMeasurementUnits.DEGC || dblTmpVar == (int)Constants.EnumMeasurementUnits.DEGF || dblTmpVar == (int)Constants.EnumMeasurementUnits.DEGR || dblTmpVar == (int)Constants.EnumMeasurementUnits.KELVIN)
                                         objDtgItems.PutItemValue("SECOND_UNITS", dblTmpVar);
@@ -1167,10 +1162,10 @@ namespace RENSATO
                                 if (enmTmpVar == Constants.EnumMeasurementCategory.MCfree)
                                 {
                                     dblTmpVar3 = Math.Round(System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("OUTPUT_ENG_UNIT_SENSOR1"), objCurrentCulture.NumberFormat));
-                                    enmTmpVar = fncGetMeasurmentCategoryFromSensorFromUnit(System.Convert.ToInt32(dblTmpVar3, objCurrentCulture.NumberFormat));
+                                    enmTmpVar = fncGetMeasurmentCategoryFromUnit(System.Convert.ToInt32(dblTmpVar3, objCurrentCulture.NumberFormat));
                                 }
                                 dblTmpVar2 = Math.Round(System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("THIRD_UNITS"), objCurrentCulture.NumberFormat));
-                                if (enmTmpVar != fncGetMeasurmentCategoryFromSensorFromUnit(System.Convert.ToInt32(dblTmpVar2, objCurrentCulture.NumberFormat)))
+                                if (enmTmpVar != fncGetMeasurmentCategoryFromUnit(System.Convert.ToInt32(dblTmpVar2, objCurrentCulture.NumberFormat)))
                                 {
                                     dblTmpVar2 = fncGetSensorLimitUnit(System.Convert.ToInt32(dblTmpVar, objCurrentCulture.NumberFormat));
                                     objDtgItems.PutItemValue("THIRD_UNITS", dblTmpVar2);
@@ -1184,7 +1179,7 @@ namespace RENSATO
                                 dblTmpVar = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("SENSORTYPE1"), objCurrentCulture.NumberFormat);
                                 enmTmpVar = fncGetMeasurmentCategoryFromSensor(System.Convert.ToInt32(dblTmpVar, objCurrentCulture.NumberFormat));
                                 dblTmpVar2 = Math.Round(System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("THIRD_UNITS"), objCurrentCulture.NumberFormat));
-                                if (enmTmpVar != fncGetMeasurmentCategoryFromSensorFromUnit(System.Convert.ToInt32(dblTmpVar2, objCurrentCulture.NumberFormat)))
+                                if (enmTmpVar != fncGetMeasurmentCategoryFromUnit(System.Convert.ToInt32(dblTmpVar2, objCurrentCulture.NumberFormat)))
                                 {
                                     dblTmpVar2 = fncGetSensorLimitUnit(System.Convert.ToInt32(dblTmpVar, objCurrentCulture.NumberFormat));
                                     objDtgItems.PutItemValue("THIRD_UNITS", dblTmpVar2);
@@ -1205,7 +1200,7 @@ namespace RENSATO
                             case 8:
                             case 11:
                                 dblTmpVar = Math.Round(System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("THIRD_UNITS"), objCurrentCulture.NumberFormat));
-                                if (fncGetMeasurmentCategoryFromSensorFromUnit(System.Convert.ToInt32(dblTmpVar, objCurrentCulture.NumberFormat)) != Constants.EnumMeasurementCategory.MCtemperature)
+                                if (fncGetMeasurmentCategoryFromUnit(System.Convert.ToInt32(dblTmpVar, objCurrentCulture.NumberFormat)) != Constants.EnumMeasurementCategory.MCtemperature)
                                 {
                                     if (dblTmpVar == (int)Constants.EnumMeasurementUnits.DEGC || dblTmpVar == (int)Constants.EnumMeasurementUnits.DEGF || dblTmpVar == (int)Constants.EnumMeasurementUnits.DEGR || dblTmpVar == (int)Constants.EnumMeasurementUnits.KELVIN)
                                         objDtgItems.PutItemValue("THIRD_UNITS", dblTmpVar);
@@ -1230,10 +1225,10 @@ namespace RENSATO
                                 if (enmTmpVar == Constants.EnumMeasurementCategory.MCfree)
                                 {
                                     dblTmpVar3 = Math.Round(System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("OUTPUT_ENG_UNIT_SENSOR1"), objCurrentCulture.NumberFormat));
-                                    enmTmpVar = fncGetMeasurmentCategoryFromSensorFromUnit(System.Convert.ToInt32(dblTmpVar3, objCurrentCulture.NumberFormat));
+                                    enmTmpVar = fncGetMeasurmentCategoryFromUnit(System.Convert.ToInt32(dblTmpVar3, objCurrentCulture.NumberFormat));
                                 }
                                 dblTmpVar2 = Math.Round(System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("FOURTH_UNITS"), objCurrentCulture.NumberFormat));
-                                if (enmTmpVar != fncGetMeasurmentCategoryFromSensorFromUnit(System.Convert.ToInt32(dblTmpVar2, objCurrentCulture.NumberFormat)))
+                                if (enmTmpVar != fncGetMeasurmentCategoryFromUnit(System.Convert.ToInt32(dblTmpVar2, objCurrentCulture.NumberFormat)))
                                 {
                                     dblTmpVar2 = fncGetSensorLimitUnit(System.Convert.ToInt32(dblTmpVar, objCurrentCulture.NumberFormat));
                                     objDtgItems.PutItemValue("FOURTH_UNITS", dblTmpVar2);
@@ -1247,7 +1242,7 @@ namespace RENSATO
                                 dblTmpVar = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("SENSORTYPE1"), objCurrentCulture.NumberFormat);
                                 enmTmpVar = fncGetMeasurmentCategoryFromSensor(System.Convert.ToInt32(dblTmpVar, objCurrentCulture.NumberFormat));
                                 dblTmpVar2 = Math.Round(System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("FOURTH_UNITS"), objCurrentCulture.NumberFormat));
-                                if (enmTmpVar != fncGetMeasurmentCategoryFromSensorFromUnit(System.Convert.ToInt32(dblTmpVar2, objCurrentCulture.NumberFormat)))
+                                if (enmTmpVar != fncGetMeasurmentCategoryFromUnit(System.Convert.ToInt32(dblTmpVar2, objCurrentCulture.NumberFormat)))
                                 {
                                     dblTmpVar2 = fncGetSensorLimitUnit(System.Convert.ToInt32(dblTmpVar, objCurrentCulture.NumberFormat));
                                     objDtgItems.PutItemValue("FOURTH_UNITS", dblTmpVar2);
@@ -1268,7 +1263,7 @@ namespace RENSATO
                             case 8:
                             case 11:
                                 dblTmpVar = Math.Round(System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("FOURTH_UNITS"), objCurrentCulture.NumberFormat));
-                                if (fncGetMeasurmentCategoryFromSensorFromUnit(System.Convert.ToInt32(dblTmpVar, objCurrentCulture.NumberFormat)) != Constants.EnumMeasurementCategory.MCtemperature)
+                                if (fncGetMeasurmentCategoryFromUnit(System.Convert.ToInt32(dblTmpVar, objCurrentCulture.NumberFormat)) != Constants.EnumMeasurementCategory.MCtemperature)
                                 {
                                     if (dblTmpVar == (int)Constants.EnumMeasurementUnits.DEGC || dblTmpVar == (int)Constants.EnumMeasurementUnits.DEGF || dblTmpVar == (int)Constants.EnumMeasurementUnits.DEGR || dblTmpVar == (int)Constants.EnumMeasurementUnits.KELVIN)
                                         objDtgItems.PutItemValue("FOURTH_UNITS", dblTmpVar);
@@ -1289,13 +1284,13 @@ namespace RENSATO
                             if (dblTmpVar == 0)
                             {
                                 dblTmpVar2 = Math.Round(System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("PRIMARY_UNITS"), objCurrentCulture.NumberFormat));
-                                dblTmpVar9 = System.Convert.ToDouble(fncGetMeasurmentCategoryFromSensorFromUnit(System.Convert.ToInt32(objItemValue, objCurrentCulture.NumberFormat)), objCurrentCulture.NumberFormat);
-                                dblTmpVar10 = System.Convert.ToDouble(fncGetMeasurmentCategoryFromSensorFromUnit(System.Convert.ToInt32(dblTmpVar2, objCurrentCulture.NumberFormat)), objCurrentCulture.NumberFormat);
-                                // With bit value 8 set, the primary unit is rewritten even when
+                                dblTmpVar9 = System.Convert.ToDouble(fncGetMeasurmentCategoryFromUnit(System.Convert.ToInt32(objItemValue, objCurrentCulture.NumberFormat)), objCurrentCulture.NumberFormat);
+                                dblTmpVar10 = System.Convert.ToDouble(fncGetMeasurmentCategoryFromUnit(System.Convert.ToInt32(dblTmpVar2, objCurrentCulture.NumberFormat)), objCurrentCulture.NumberFormat);
+                                // With the Shadow bit set, the primary unit is rewritten even when
                                 // the category already matches.
-                                if (dblTmpVar9 != dblTmpVar10 || (lStateInfo & 8) > 0)
+                                if (dblTmpVar9 != dblTmpVar10 || (lStateInfo & (int)StateMask.Shadow) > 0)
                                 {
-                                    fncAllowPrimaryUnits(fncGetMeasurmentCategoryFromSensorFromUnit(System.Convert.ToInt32(objItemValue, objCurrentCulture.NumberFormat)));
+                                    fncAllowPrimaryUnits(fncGetMeasurmentCategoryFromUnit(System.Convert.ToInt32(objItemValue, objCurrentCulture.NumberFormat)));
                                     objDtgItems.PutItemValue("PRIMARY_UNITS", System.Convert.ToInt32(objItemValue, objCurrentCulture.NumberFormat));
                                 }
                             }
@@ -1315,7 +1310,7 @@ namespace RENSATO
                                 dblTmpVar2 = Math.Round(System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("PRIMARY_UNITS"), objCurrentCulture.NumberFormat));
                                 if (! (System.Convert.ToInt32(objItemValue, objCurrentCulture.NumberFormat) == dblTmpVar2) )
                                 {
-                                    fncAllowPrimaryUnits(fncGetMeasurmentCategoryFromSensorFromUnit(System.Convert.ToInt32(objItemValue, objCurrentCulture.NumberFormat)));
+                                    fncAllowPrimaryUnits(fncGetMeasurmentCategoryFromUnit(System.Convert.ToInt32(objItemValue, objCurrentCulture.NumberFormat)));
                                     objDtgItems.PutItemValue("PRIMARY_UNITS", System.Convert.ToInt32(objItemValue, objCurrentCulture.NumberFormat));
                                 }
                             }
@@ -1329,7 +1324,7 @@ namespace RENSATO
                         // starting a loop between the two items.
                         if (blnRecProtection == false)
                         {
-                            if ((lStateInfo & 8) == 0)
+                            if ((lStateInfo & (int)StateMask.Shadow) == 0)
                             {
                                 dblTmpVar = System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("ErrorSignalingText"), objCurrentCulture.NumberFormat);
                                 dblTmpVar2 = System.Convert.ToDouble(Math.Round(dblTmpVar, 1));
@@ -1385,7 +1380,7 @@ namespace RENSATO
                         // The drift limit unit is only re-derived from the primary unit when bit
                         // value 8 is set. Resistance and voltage units are copied, and anything
                         // else becomes °C.
-                        if ((lStateInfo & 8) > 0)
+                        if ((lStateInfo & (int)StateMask.Shadow) > 0)
                         {
                             dblTmpVar = Math.Round(System.Convert.ToDouble(objDtgItems.GetItemCurrentValue("PRIMARY_UNITS"), objCurrentCulture.NumberFormat));
                             if (isResUnit(dblTmpVar) || isVolUnit(dblTmpVar))
@@ -1400,8 +1395,7 @@ namespace RENSATO
                         break;
 
                     case "Version":
-                        sTempValue = objDtgItems.GetGeneralSectionData("DTMVersion");
-                        objRetVal = objDtgItems.PutItemValue("Version", sTempValue);
+                        objRetVal = objDtgItems.PutItemValue("Version", objDtgItems.GetGeneralSectionData("DTMVersion"));
                         break;
 
 
@@ -1441,11 +1435,11 @@ namespace RENSATO
                         }
                         break;
                 }
-                // Only group 4 items tell the frame that the item list changed, and only when bit
-                // value 8 is clear.
-                if ((lStateInfo & 8) == 0)
+                // Only items of group intGrouphandle tell the frame that the item list changed, and
+                // only when the Shadow bit is clear.
+                if ((lStateInfo & (int)StateMask.Shadow) == 0)
                 {
-                    if (objCurrentItem.GroupHandle == 4)
+                    if (objCurrentItem.GroupHandle == intGrouphandle)
                     {
                         if (objFDTManagerCallback != null)
                             objFDTManagerCallback.OnItemListChanged(enumType);

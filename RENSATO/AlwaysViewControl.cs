@@ -250,10 +250,10 @@ namespace RENSATO
         private double dblSensorTypeTmp;
         private double dblOldSensorType;
         private long lRepeatCounter;
-        private int intIndex;
+        private int intSensorIndex;
         private bool blnRecProtection;
-        private long lTemp1;
-        private long lTemp2;
+        private long lHighByte;
+        private long lLowByte;
         private long lResult;
         private bool blnIsConnected = false;
         private bool blnDoAdjust;
@@ -263,7 +263,6 @@ namespace RENSATO
         private bool blnDisposed;
         private DTGSequence SeqCurrentSequence;
         private IDlg objDlg;
-        string sTempValue = string.Empty;
         private bool blnReadWriteActive;
 
         private bool blnPVchanged = false;
@@ -308,15 +307,15 @@ namespace RENSATO
         private bool blnInvalidSelection = false;
         private bool blnAdjustActive;
         private bool blnSeqAbort;
-        private string strMsg1;
-        private string strMsg2;
+        private string strResponseCode;
+        private string strCaption;
         private string strRecordName;
         private string strSequenceName = string.Empty;
         /// <summary>
         /// specifies current HART communication read only mode
         /// </summary>
         private ReadOnlyMode enmHARTReadOnlyMode = ReadOnlyMode.Not_Supported;
-        UploadDownloadCompletionCallBack m;
+        UploadDownloadCompletionCallBack objCompletionCallback;
         #endregion
     }
     #endregion

@@ -8,9 +8,9 @@ namespace RENSATO
     public class CultureArgs : System.EventArgs
     {
         private int intCountrycode;
-        public CultureArgs(int n)
+        public CultureArgs(int intCountryCode)
         {
-            intCountrycode = n;
+            intCountrycode = intCountryCode;
         }
         /// <summary>
         /// Returns the constructor value unchanged; it never changes afterwards.
