@@ -34,7 +34,7 @@ namespace RENSATO
         /// Fixed current, in mA, written to PRIMARY_FIXED_CURRENT by the Fixed Zero and Fixed Gain
         /// handlers. It is 4 or 20, or the start or end point text when the scale index is 3.
         /// </summary>
-        private int intTmp;
+        private int intFixedCurrent;
         private bool blnConnected;
         private bool blnDisposed = false;
         /// <summary>
@@ -653,7 +653,7 @@ namespace RENSATO
         {
             // Unlike ShowHelp, this passes the file name on without checking that it exists.
             string strHelpFile = objSvItems.FetchHelpFileName();
-            objHelp.ShowHelp(this, Convert.ToInt32(objAlwaysView.GetCountryCode), (string)strHelpFile);
+            objHelp.ShowHelp(this, Convert.ToInt32(objAlwaysView.GetCountryCode), strHelpFile);
         }
 
         /// <summary>
@@ -932,9 +932,9 @@ namespace RENSATO
 
                 // A non-zero fixed current means the device is still forced. Writing 0 and queuing
                 // SIMULATE returns the output to normal operation.
-                double dblTmp = Convert.ToDouble(objSvItems.GetItemCurrentValue("PRIMARY_FIXED_CURRENT", false), objCurrentCulture);
+                double dblFixedCurrent = Convert.ToDouble(objSvItems.GetItemCurrentValue("PRIMARY_FIXED_CURRENT", false), objCurrentCulture);
                 bool blnQueued = true;
-                if (dblTmp != 0)
+                if (dblFixedCurrent != 0)
                 {
                     objSvItems.PutItemValue("PRIMARY_FIXED_CURRENT", 0);                    
                     blnQueued = objAlwaysView.StartSequenceInQueue("SIMULATE");
@@ -979,10 +979,10 @@ namespace RENSATO
             {
                 if (cmbOutScale.SelectedIndex == 3)
                 {
-                    intTmp = Convert.ToInt32(txtStratPoint.Text, objCurrentCulture);
+                    intFixedCurrent = Convert.ToInt32(txtStratPoint.Text, objCurrentCulture);
                 }
                 else                    
-                   intTmp = 4;
+                   intFixedCurrent = 4;
                 
                 txtStratPoint.Enabled = false;
                 txtEndPoint.Enabled = false;
@@ -998,7 +998,7 @@ namespace RENSATO
                 if (objSvItems == null)
                     return;
 
-                objSvItems.PutItemValue("PRIMARY_FIXED_CURRENT", intTmp);
+                objSvItems.PutItemValue("PRIMARY_FIXED_CURRENT", intFixedCurrent);
 
                 if (!this.objAlwaysView.StartSequenceInQueue("SIMULATE") || this.objAlwaysView.IsWriteProtcted)
                 {
@@ -1078,9 +1078,9 @@ namespace RENSATO
             if (rdoFixedGain.Checked)
             {
                 if (cmbOutScale.SelectedIndex == 3)
-                    intTmp = Convert.ToInt32(txtEndPoint.Text, objCurrentCulture);
+                    intFixedCurrent = Convert.ToInt32(txtEndPoint.Text, objCurrentCulture);
                 else
-                    intTmp = 20;
+                    intFixedCurrent = 20;
                 
                 txtStratPoint.Enabled = false;
                 txtEndPoint.Enabled = false;
@@ -1094,7 +1094,7 @@ namespace RENSATO
                 if (objSvItems == null)
                     return;
 
-                objSvItems.PutItemValue("PRIMARY_FIXED_CURRENT", intTmp);
+                objSvItems.PutItemValue("PRIMARY_FIXED_CURRENT", intFixedCurrent);
 
                 rc = objAlwaysView.StartSequence("SIMULATE", true);
 
@@ -1214,7 +1214,7 @@ namespace RENSATO
                 // tolerate an unknown handle.
                 DTGSVItem item = objSvItems.GetItemByHandle(lAppletItemHandle);
                 object objTmp = objSvItems.GetItemCurrentValue(item);
-                double dblTmp=0;
+                double dblFixedCurrent=0;
 
                 if (item == null || item.ItemName == null)
                     return ViewResult.VIEW_RESULT_OK;
@@ -1229,8 +1229,7 @@ namespace RENSATO
                     case GlobalConstants.PRIV_APPLETITEM_PREPARE_TO_RELEASE:
                     case GlobalConstants.PRIV_APPLETITEM_PREPARE_TO_RELEASE_COMM:
                         //for.... "&&private&&PreparetoReleaseComm","&&private&&PreparetoRelease"
-                        bool blnTmp = Convert.ToBoolean(objTmp, objCurrentCulture);
-                        if (blnTmp) 
+                        if (Convert.ToBoolean(objTmp, objCurrentCulture)) 
                             objSvItems.CloseActivex(this.strInvokeID);
                         break;
                     case GlobalConstants.PRIV_APPLETITEM_FDT_LOCKED:
@@ -1255,11 +1254,11 @@ namespace RENSATO
                         {
                             if (bShadowValue)
                             {   
-                                dblTmp = Convert.ToDouble(objSvItems.GetItemCurrentValue("PRIMARY_FIXED_CURRENT", false), objCurrentCulture);
+                                dblFixedCurrent = Convert.ToDouble(objSvItems.GetItemCurrentValue("PRIMARY_FIXED_CURRENT", false), objCurrentCulture);
                                 if (this.InvokeRequired)
                                 {
                                     MethodInvoker x;
-                                    x = () => TrimCheck(dblTmp);
+                                    x = () => TrimCheck(dblFixedCurrent);
                                     // EndInvoke blocks the notifying thread until TrimCheck has
                                     // updated the UI, so the next notification sees the new radio
                                     // state.
@@ -1268,7 +1267,7 @@ namespace RENSATO
                                 }
                                 else
                                 {
-                                    TrimCheck(dblTmp);
+                                    TrimCheck(dblFixedCurrent);
                                 }                                
                             }
 
@@ -1291,9 +1290,9 @@ namespace RENSATO
         /// fixed point: 4 or 20 mA for scales 0–2, or the start or end text for ATOEMA. Any other
         /// value clears both fixed options.
         /// </summary>
-        private void TrimCheck(double dblTmp)
+        private void TrimCheck(double dblFixedCurrent)
         {
-            if (dblTmp == 0)
+            if (dblFixedCurrent == 0)
             {
                 rdoCurrentOutput.Checked = true;
             }
@@ -1307,11 +1306,11 @@ namespace RENSATO
                 case 0:
                 case 1:
                 case 2:
-                    if (dblTmp == 4 && rdoFixedZero.Checked)
+                    if (dblFixedCurrent == 4 && rdoFixedZero.Checked)
                     {
                         VisibleTrim(true);
                     }
-                    else if (dblTmp == 20 && rdoFixedGain.Checked)
+                    else if (dblFixedCurrent == 20 && rdoFixedGain.Checked)
                     {
                         VisibleTrim(true);
                     }
@@ -1325,11 +1324,11 @@ namespace RENSATO
                 case 3 :
                     // This is a string comparison. "4" matches 4.0 formatted in the current
                     // culture, but "4.0" or "04" do not.
-                    if (txtStratPoint.Text == dblTmp.ToString(objCurrentCulture) && rdoFixedZero.Checked)
+                    if (txtStratPoint.Text == dblFixedCurrent.ToString(objCurrentCulture) && rdoFixedZero.Checked)
                     {
                         VisibleTrim(true);
                     }
-                    else if (txtEndPoint.Text == dblTmp.ToString(objCurrentCulture) && rdoFixedGain.Checked)
+                    else if (txtEndPoint.Text == dblFixedCurrent.ToString(objCurrentCulture) && rdoFixedGain.Checked)
                     {
                         VisibleTrim(true);
                     }
@@ -1547,7 +1546,7 @@ namespace RENSATO
         string IResource.GetTextFromResource(string ResourceId)
         {
             if (objAlwaysView == null) return null;
-            return ((IResource)objAlwaysView).GetTextFromResource(ResourceId);
+            return objAlwaysView.GetTextFromResource(ResourceId);
         }
 
         bool IResource.IsLaunchedfromMDI
@@ -1579,13 +1578,13 @@ namespace RENSATO
         System.Drawing.Icon IResource.GetIconFromResource(string ResourceId)
         {
             if (objAlwaysView == null) return null;
-            return ((IResource)objAlwaysView).GetIconFromResource(ResourceId);
+            return objAlwaysView.GetIconFromResource(ResourceId);
         }
 
         System.Drawing.Image IResource.GetImageFromResource(string ResourceId)
         {
             if (objAlwaysView == null) return null;
-            return ((IResource)objAlwaysView).GetImageFromResource(ResourceId);
+            return objAlwaysView.GetImageFromResource(ResourceId);
         }
 
         void IResource.IsLaunchedFromEasySetUp()

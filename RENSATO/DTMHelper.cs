@@ -17,43 +17,37 @@ namespace RENSATO
 		}
 
 		/// <summary>
-		/// Recursively adds one child node per comma-separated section of strParam; sections that
-		/// are themselves menus get their own subtree, with the menu's function name stored in the
-		/// child's Tag.
+		/// Recursively adds one child node per comma-separated section of the menu strMenuName;
+		/// sections that are themselves menus get their own subtree, with the menu's function name
+		/// stored in the child's Tag.
 		/// </summary>
-		internal static void FillTree(RadTreeNode objTnode, string strParam, ref string sFunc)
+		internal static void FillTree(RadTreeNode objTnode, string strMenuName, ref string sFunc)
 		{
 			try
 			{
-				System.Collections.Hashtable normalMenuData = new System.Collections.Hashtable();
-				string empty = string.Empty;
 				// A missing "Sections" or "FunctionName" entry throws NullReferenceException,
 				// which is caught below, leaving objTnode partly filled and sFunc unchanged.
-				normalMenuData = objSvItems.GetNormalMenuData(strParam);
-				empty = normalMenuData["Sections"].ToString();
+				System.Collections.Hashtable normalMenuData = objSvItems.GetNormalMenuData(strMenuName);
+				string strSections = normalMenuData["Sections"].ToString();
 				sFunc = normalMenuData["FunctionName"].ToString();
-				string[] array = empty.Trim().Split(new char[]
+				string[] arrSections = strSections.Trim().Split(new char[]
 				{
 					','
 				});
-				bool flag = !string.IsNullOrEmpty(sFunc.Trim());
-				if (flag)
+				if (!string.IsNullOrEmpty(sFunc.Trim()))
 				{
 					// Keeps only the text after the last dot, e.g. "A.B.Func" gives "Func"; a name
 					// without a dot is kept whole.
 					sFunc = sFunc.Substring(sFunc.LastIndexOf('.') + 1);
 				}
-				string[] array2 = array;
-				for (int i = 0; i < array2.Length; i++)
+				for (int i = 0; i < arrSections.Length; i++)
 				{
-					string strResourceStringName = array2[i];
+					string strResourceStringName = arrSections[i];
 					// Skips blank entries such as those from a trailing comma.
-					bool flag2 = !string.IsNullOrEmpty(strResourceStringName.Trim());
-					if (flag2)
+					if (!string.IsNullOrEmpty(strResourceStringName.Trim()))
 					{
 						// Leaf sections get a node with no Tag and no recursion.
-						bool flag3 = !objSvItems.CheckForMenuItem(strResourceStringName);
-						if (flag3)
+						if (!objSvItems.CheckForMenuItem(strResourceStringName))
 						{
 							RadTreeNode radTreeNode = new RadTreeNode();
 							radTreeNode.Text = objAlwaysView.LoadResString(strResourceStringName);
@@ -62,9 +56,9 @@ namespace RENSATO
 						else
 						{
 							RadTreeNode radTreeNode = new RadTreeNode(objAlwaysView.LoadResString(strResourceStringName));
-							string text = string.Empty;
-							DTMHelper.FillTree(radTreeNode, strResourceStringName, ref text);
-							radTreeNode.Tag = text;
+							string strSubFunc = string.Empty;
+							DTMHelper.FillTree(radTreeNode, strResourceStringName, ref strSubFunc);
+							radTreeNode.Tag = strSubFunc;
 							objTnode.Nodes.Add(radTreeNode);
 						}
 					}
@@ -83,9 +77,9 @@ namespace RENSATO
 		internal static void MakeTree(ref Telerik.WinControls.UI.RadTreeView radTreeView, string rootName)
 		{
 			RadTreeNode radTreeNode = new RadTreeNode(objAlwaysView.LoadResString(rootName));
-			string empty = string.Empty;
-			DTMHelper.FillTree(radTreeNode, rootName, ref empty);
-			radTreeNode.Tag = empty;
+			string strFunc = string.Empty;
+			DTMHelper.FillTree(radTreeNode, rootName, ref strFunc);
+			radTreeNode.Tag = strFunc;
 			radTreeView.Nodes.Add(radTreeNode);
 		}
 	}

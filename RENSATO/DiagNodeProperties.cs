@@ -267,10 +267,10 @@ namespace RENSATO
                 }
                 else if (Convert.ToInt32(objDiagValue, objCulture.NumberFormat) == 0)
                 {
-                    // A value of 0 means no message: the entry goes back to icon index 2, the same
-                    // index the parent reset uses, and is hidden.
-                    diagRadTreeNode.ImageIndex = 2;
-                    diagRadTreeNode.SelectedImageIndex = 2;
+                    // A value of 0 means no message: the entry goes back to the OK icon, the same
+                    // icon the parent reset uses, and is hidden.
+                    diagRadTreeNode.ImageIndex = (int)ImageListIconIndex.OK;
+                    diagRadTreeNode.SelectedImageIndex = (int)ImageListIconIndex.OK;
                     diagRadTreeNode.Visible = false;
                 }
 
@@ -287,8 +287,8 @@ namespace RENSATO
                         if (diagRadTreeNode.GetParentByDepth(diagRadTreeNode.Level - 1).ImageIndex != diagRadTreeNode.ImageIndex)
                         {
                             //First set parentnode to okay
-                            diagRadTreeNode.GetParentByDepth(diagRadTreeNode.Level - 1).ImageIndex = 2;
-                            diagRadTreeNode.GetParentByDepth(diagRadTreeNode.Level - 1).SelectedImageIndex = 2;
+                            diagRadTreeNode.GetParentByDepth(diagRadTreeNode.Level - 1).ImageIndex = (int)ImageListIconIndex.OK;
+                            diagRadTreeNode.GetParentByDepth(diagRadTreeNode.Level - 1).SelectedImageIndex = (int)ImageListIconIndex.OK;
 
                             //Reset parentnode level if necessary
                             foreach (RadTreeNode rNode in diagRadTreeNode.GetParentByDepth(diagRadTreeNode.Level - 1).Nodes)
@@ -305,8 +305,8 @@ namespace RENSATO
                         if (diagRadTreeNode.GetParentByDepth(diagRadTreeNode.Level - 2).ImageIndex != diagRadTreeNode.GetParentByDepth(diagRadTreeNode.Level - 1).ImageIndex)
                         {
                             //First set grandparent to okay
-                            diagRadTreeNode.GetParentByDepth(diagRadTreeNode.Level - 2).ImageIndex = 2;
-                            diagRadTreeNode.GetParentByDepth(diagRadTreeNode.Level - 2).SelectedImageIndex = 2;
+                            diagRadTreeNode.GetParentByDepth(diagRadTreeNode.Level - 2).ImageIndex = (int)ImageListIconIndex.OK;
+                            diagRadTreeNode.GetParentByDepth(diagRadTreeNode.Level - 2).SelectedImageIndex = (int)ImageListIconIndex.OK;
 
                             //Reset grandparent node level if necessary
                             foreach (RadTreeNode rNode in diagRadTreeNode.GetParentByDepth(diagRadTreeNode.Level - 2).Nodes)
@@ -458,8 +458,8 @@ namespace RENSATO
                 {
                     // Any value that is not positive, including negatives, counts as OK here, and
                     // the entry stays visible.
-                    diagRadTreeNode.ImageIndex = 2;
-                    diagRadTreeNode.SelectedImageIndex = 2;
+                    diagRadTreeNode.ImageIndex = (int)ImageListIconIndex.OK;
+                    diagRadTreeNode.SelectedImageIndex = (int)ImageListIconIndex.OK;
                 }
 
                 if (diagRadTreeNode.Name != "nodeHealth")
@@ -470,8 +470,8 @@ namespace RENSATO
                         if (diagRadTreeNode.GetParentByDepth(diagRadTreeNode.Level - 1).ImageIndex != diagRadTreeNode.ImageIndex)
                         {
                             //First reset parentnode to okay
-                            diagRadTreeNode.GetParentByDepth(diagRadTreeNode.Level - 1).ImageIndex = 2;
-                            diagRadTreeNode.GetParentByDepth(diagRadTreeNode.Level - 1).SelectedImageIndex = 2;
+                            diagRadTreeNode.GetParentByDepth(diagRadTreeNode.Level - 1).ImageIndex = (int)ImageListIconIndex.OK;
+                            diagRadTreeNode.GetParentByDepth(diagRadTreeNode.Level - 1).SelectedImageIndex = (int)ImageListIconIndex.OK;
 
                             //Reset parentnode level if necessary
                             foreach (RadTreeNode rNode in diagRadTreeNode.GetParentByDepth(diagRadTreeNode.Level - 1).Nodes)

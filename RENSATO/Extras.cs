@@ -66,7 +66,7 @@ namespace RENSATO
         private DTGDebuggerHelper objDTGDebuggerHelper = DTGDebuggerHelper.GetInstance;
 
         private System.Windows.Forms.ProgressBar prbDevRst = new System.Windows.Forms.ProgressBar();
-        private System.Windows.Forms.Timer tmrTimer = new System.Windows.Forms.Timer();
+        private System.Windows.Forms.Timer tmrProgress = new System.Windows.Forms.Timer();
         private System.Windows.Forms.Form frmShowProgress = new System.Windows.Forms.Form();
 
         IView objIView = null;
@@ -81,8 +81,8 @@ namespace RENSATO
 
         private int[] intPwd = new int[10];
 
-        private long lTemp1 = 0;
-        private long lTemp2 = 0;
+        private long lHighByte = 0;
+        private long lLowByte = 0;
         private long lResult = 0;
         private bool blnSequence = false;
 
@@ -99,7 +99,7 @@ namespace RENSATO
         DTGSequence objSeqReset;
         DTGSequence objSeqLoadFactSettings;
         bool blnWriteActive = false;
-        private int intHandle = 1;
+        private int intGroupHandle = 1;
 
         #endregion" --- Private Variables ---"
 
@@ -464,7 +464,7 @@ namespace RENSATO
                 objSeqLoadFactSettings.SequenceStateChanged -= objSeqReset_SequenceStateChanged;
                 // A squawk still running stops with the view.
                 if (_blnSquawkStarted) UnRegisterCyclicObjects();
-                EnableTimer(false);
+                EnableSquawkTimers(false);
 
                 //release the references
                 objFDTManagerRef = null;
@@ -646,7 +646,7 @@ namespace RENSATO
             radioButton1.Checked = false;
             btnStartSquawk.Text = objAlwaysView.LoadResString("DTM_START");
             UnRegisterCyclicObjects();
-            EnableTimer(false);
+            EnableSquawkTimers(false);
         }
         /// <summary>
         /// Event handler to show progress bar while reseting the device
@@ -708,7 +708,7 @@ namespace RENSATO
             // Only the item collection is disposed here. Cleanup handles the rest when the host
             // calls PrepareToRelease.
             if (objSvItems != null) objSvItems.Dispose();
-            return 0;
+            return ViewResult.S_OK;
 
         }
 
@@ -718,7 +718,7 @@ namespace RENSATO
         /// </summary>
         ViewResult IView.Hide()
         {
-            return 0;
+            return ViewResult.S_OK;
         }
 
         /// <summary>
@@ -730,11 +730,11 @@ namespace RENSATO
             {
                 // Notifications whose state info has the 16 bit set are dropped here, before the
                 // item is looked up, so none of the branches below see them.
-                if ((lStateInfo & 16) > 0) return 0;
+                if ((lStateInfo & (int)StateMask.HandleProtection) > 0) return ViewResult.S_OK;
                 DTGSVItem svi = objSvItems.GetItemByHandle(lAppletItemHandle);
                 object vItemValue = objSvItems.GetItemCurrentValue(svi);
                 long lData = 0;
-                if (svi == null || svi.ItemName == null) return 0;
+                if (svi == null || svi.ItemName == null) return ViewResult.S_OK;
 
                 if (svi.ItemName == "&&private&&Connect")
                 {
@@ -803,8 +803,8 @@ namespace RENSATO
 
                 else if (svi.ItemName == "&&Sequence_State&&SET_WRITE_PROTECTION")
                 {
-                    double currsqstAdd = Convert.ToDouble(objSvItems.GetItemCurrentValue("&&Sequence_State&&SET_WRITE_PROTECTION"), objCurrentCulture);
-                    if ((int)currsqstAdd == (int)Sequence.SQ_STARTED)
+                    double dblSeqState = Convert.ToDouble(objSvItems.GetItemCurrentValue("&&Sequence_State&&SET_WRITE_PROTECTION"), objCurrentCulture);
+                    if ((int)dblSeqState == (int)Sequence.SQ_STARTED)
                     {
                         // This flag follows the SET_WRITE_PROTECTION sequence: set on start,
                         // cleared on return to none. Other states leave it unchanged.
@@ -812,7 +812,7 @@ namespace RENSATO
                     }
                     else
                     {
-                        if ((int)currsqstAdd == (int)Sequence.SQ_NONE)
+                        if ((int)dblSeqState == (int)Sequence.SQ_NONE)
                         {
                             if (blnSequence)
                             {
@@ -896,14 +896,14 @@ namespace RENSATO
                     }
                 }
                 
-                // Every path returns 0, errors included. Exceptions are only traced, so the host
+                // Every path returns S_OK, errors included. Exceptions are only traced, so the host
                 // never sees a failed notification.
-                return 0;
+                return ViewResult.S_OK;
             }
             catch (Exception ex)
             {
                 objDTGDebuggerHelper.DTGTraceMessage(strComponentName, Severity.DebugSeverity3, ex.Message + ex.StackTrace);
-                return 0;
+                return ViewResult.S_OK;
             }
         }
 
@@ -940,28 +940,28 @@ namespace RENSATO
             frmShowProgress.TopMost = true;
             
             frmShowProgress.StartPosition = FormStartPosition.CenterParent;
-            startTimer();
+            startProgressTimer();
             frmShowProgress.ShowDialog();
         }
 
-        private void startTimer()
+        private void startProgressTimer()
         {
-            tmrTimer.Interval = 1500;
+            tmrProgress.Interval = 1500;
             // Removing the handler before adding it keeps exactly one Tick subscription, even
             // though the timer is started once per reset.
-            tmrTimer.Tick -= new EventHandler(timer_Tick);
-            tmrTimer.Tick += new EventHandler(timer_Tick);
-            tmrTimer.Start();
+            tmrProgress.Tick -= new EventHandler(tmrProgress_Tick);
+            tmrProgress.Tick += new EventHandler(tmrProgress_Tick);
+            tmrProgress.Start();
         }
 
-        private void timer_Tick(object sender, EventArgs e)
+        private void tmrProgress_Tick(object sender, EventArgs e)
         {
             if (prbDevRst.Value >= 100)
             {
                 // The bar value is set back to 0 before closing, so the next reset starts from an
                 // empty bar.
                 prbDevRst.Value = 0;
-                tmrTimer.Stop();
+                tmrProgress.Stop();
                 frmShowProgress.Close();
             }
             else
@@ -982,7 +982,7 @@ namespace RENSATO
                 objCurrentCulture = new System.Globalization.CultureInfo(objAlwaysView.GetCountryCode);
                 objSvItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
                 objSequenceManager = new DTGSequenceManager(objSvItems);
-                dtgCtrlItemHandler1.Register(clsAppletItemManager, (IResource)this);
+                dtgCtrlItemHandler1.Register(clsAppletItemManager, this);
                 objDlg = Dlg.GetInstance;
 
                 if (objSvItems.RegisterFDTItems() == false) return ViewResult.S_FALSE;
@@ -1040,22 +1040,22 @@ namespace RENSATO
                 // The four diagnosis words are registered with the shared handle and
                 // DIAG_UPDATEINTERVAL. Their later changes drive the simulation flags that
                 // btnSetLock_Click checks.
-                if (null == objSvItems.Register(DataTypeId.VT_BOOLEAN, "COMM_DIAGNOSIS_A", true, intHandle, DIAG_UPDATEINTERVAL, DTGSVItemType.LocalDerived))
+                if (null == objSvItems.Register(DataTypeId.VT_BOOLEAN, "COMM_DIAGNOSIS_A", true, intGroupHandle, DIAG_UPDATEINTERVAL, DTGSVItemType.LocalDerived))
                 {
                     DebugTrace.LogError(strComponentName, "Failed to Register SVD Object SVD_COMM_DIAGNOSIS_A");
                 }
 
-                if (null == objSvItems.Register(DataTypeId.VT_BOOLEAN, "COMM_DIAGNOSIS_B", true, intHandle, DIAG_UPDATEINTERVAL, DTGSVItemType.LocalDerived))
+                if (null == objSvItems.Register(DataTypeId.VT_BOOLEAN, "COMM_DIAGNOSIS_B", true, intGroupHandle, DIAG_UPDATEINTERVAL, DTGSVItemType.LocalDerived))
                 {
                     DebugTrace.LogError(strComponentName, "Failed to Register SVD Object SVD_COMM_DIAGNOSIS_B");
                 }
 
-                if (null == objSvItems.Register(DataTypeId.VT_BOOLEAN, "APPLICATION_DIAGNOSIS_A", true, intHandle, DIAG_UPDATEINTERVAL, DTGSVItemType.LocalDerived))
+                if (null == objSvItems.Register(DataTypeId.VT_BOOLEAN, "APPLICATION_DIAGNOSIS_A", true, intGroupHandle, DIAG_UPDATEINTERVAL, DTGSVItemType.LocalDerived))
                 {
                     DebugTrace.LogError(strComponentName, "Failed to Register SVD Object SVD_APPLN_DIAGNOSIS_A");
                 }
 
-                if (null == objSvItems.Register(DataTypeId.VT_BOOLEAN, "APPLICATION_DIAGNOSIS_B", true, intHandle, DIAG_UPDATEINTERVAL, DTGSVItemType.LocalDerived))
+                if (null == objSvItems.Register(DataTypeId.VT_BOOLEAN, "APPLICATION_DIAGNOSIS_B", true, intGroupHandle, DIAG_UPDATEINTERVAL, DTGSVItemType.LocalDerived))
                 {
                     DebugTrace.LogError(strComponentName, "Failed to Register SVD Object SVD_APPLN_DIAGNOSIS_B");
                 }
@@ -1114,7 +1114,7 @@ namespace RENSATO
         /// </summary>
         ViewResult IView.Show()
         {
-            return 0;
+            return ViewResult.S_OK;
 
         }
 
@@ -1286,7 +1286,7 @@ namespace RENSATO
             {
                 // LCID 1031 is German. That culture uses the German help id table, and every other
                 // culture uses the default table.
-                if (objCurrentCulture.LCID.Equals(1031))
+                if (objCurrentCulture.LCID.Equals(GlobalConstants.LCIDGerman))
                     return Convert.ToInt32((HelpDefines_German.DTM_EXTRAS), objCurrentCulture.NumberFormat);
                 else
                     return Convert.ToInt32((HelpIdDefine.DTM_EXTRAS), objCurrentCulture.NumberFormat);
@@ -1360,18 +1360,18 @@ namespace RENSATO
         }
         #endregion
 
-        private long GetWord(string str1, string str2)
+        private long GetWord(string strHighItem, string strLowItem)
         {
 
             // The two values and the result are kept in fields, so each call overwrites what the
             // previous call left there.
-            lTemp1 = 0; lTemp2 = 0;
-            lTemp1 = Convert.ToInt64(objSvItems.GetItemCurrentValue(str1, true), objCurrentCulture.NumberFormat);
-            lTemp2 = Convert.ToInt64(objSvItems.GetItemCurrentValue(str2, true), objCurrentCulture.NumberFormat);
+            lHighByte = 0; lLowByte = 0;
+            lHighByte = Convert.ToInt64(objSvItems.GetItemCurrentValue(strHighItem, true), objCurrentCulture.NumberFormat);
+            lLowByte = Convert.ToInt64(objSvItems.GetItemCurrentValue(strLowItem, true), objCurrentCulture.NumberFormat);
             // The A item is the high byte and the B item the low byte. For example, A = 1 and B =
             // 0x80 gives 256 * 1 + 128 = 384. The test for 0x0080 therefore looks at bit 7 of B,
             // and the test for 0x0004 at bit 2 of B.
-            lResult = 256 * lTemp1 + lTemp2;
+            lResult = 256 * lHighByte + lLowByte;
             return lResult;
         }
 
@@ -1393,7 +1393,7 @@ namespace RENSATO
                     _blnSquawkStarted = true;
                     btnStartSquawk.Text = objAlwaysView.LoadResString("DTM_STOP");  
                     RegisterCyclicObjects();
-                    EnableTimer(true);
+                    EnableSquawkTimers(true);
                     // The squawk value is read right after registering. A value of 9 only shows a
                     // message and leaves squawk running.
                     int value = System.Convert.ToInt32(objSvItems.GetItemCurrentValue("squawk", true), new System.Globalization.CultureInfo(objAlwaysView.GetCountryCode));
@@ -1406,7 +1406,7 @@ namespace RENSATO
                     radioButton1.Checked = false;
                     btnStartSquawk.Text = objAlwaysView.LoadResString("DTM_START");
                     UnRegisterCyclicObjects();
-                    EnableTimer(false);
+                    EnableSquawkTimers(false);
                 }
             }
             catch (NullReferenceException ex)
@@ -1416,7 +1416,7 @@ namespace RENSATO
 
         }
         //for timer
-        internal void EnableTimer(bool enable)
+        internal void EnableSquawkTimers(bool enable)
         {
             if (enable)
             {
@@ -1555,7 +1555,7 @@ namespace RENSATO
             }
             if (disposing)
             {
-                tmrTimer.Dispose();
+                tmrProgress.Dispose();
                 frmShowProgress.Dispose();
             }
             base.Dispose(disposing);

@@ -473,14 +473,14 @@ namespace RENSATO
         private void SelectNode(string strCtrlName)
             {
             // Only the children of the first root node are searched. An empty tree throws here.
-            foreach(RadTreeNode nodes in radTreeView1.Nodes[0].Nodes)
+            foreach(RadTreeNode node in radTreeView1.Nodes[0].Nodes)
                 {
-                if(nodes.Text == objAlwaysView.LoadResString(strCtrlName))
+                if(node.Text == objAlwaysView.LoadResString(strCtrlName))
                     {
                     radLastSelectedNode.Font = new Font(this.Font, FontStyle.Regular);
-                    nodes.Font = new Font(this.Font, FontStyle.Bold);
-                    radLastSelectedNode = nodes;
-                    nodes.Selected = true;
+                    node.Font = new Font(this.Font, FontStyle.Bold);
+                    radLastSelectedNode = node;
+                    node.Selected = true;
                     radTreeView1.Invalidate(true);
                     break;
                     }
@@ -673,7 +673,7 @@ namespace RENSATO
                         ReloadOperate();
                         };
 
-                    IAsyncResult res = this.BeginInvoke((Delegate)d);
+                    IAsyncResult res = this.BeginInvoke(d);
                     this.EndInvoke(res);
                     }
                 else
@@ -791,10 +791,10 @@ namespace RENSATO
                         break;
                     case "CFG_PV_SELECT":
 
-                        // Configuration-select notifications are acted on only when bit 0x08 of
+                        // Configuration-select notifications are acted on only when the Shadow bit of
                         // lStateInfo is clear; with the bit set, the cached selection, the labels
                         // and the reload flag all stay as they were.
-                        if ((lStateInfo & 0x08) == 0)// Write Sequence
+                        if ((lStateInfo & (int)StateMask.Shadow) == 0)// Write Sequence
                             {
                             double pv = Convert.ToDouble(objSvItems.GetItemCurrentValue("CFG_PV_SELECT", true), objCurrentCulture.NumberFormat);
                             // The value is compared as a double against the cached selection. The
@@ -813,7 +813,7 @@ namespace RENSATO
                         break;
                     case "CFG_SV_SELECT":
 
-                        if((lStateInfo & 0x08) == 0)// Write Sequence
+                        if((lStateInfo & (int)StateMask.Shadow) == 0)// Write Sequence
                             {
                              double sv = Convert.ToDouble(objSvItems.GetItemCurrentValue("CFG_SV_SELECT", true), objCurrentCulture.NumberFormat);
                              if(sv!=dblSV)
@@ -828,7 +828,7 @@ namespace RENSATO
                         break;
 
                     case "CFG_TV_SELECT":
-                        if((lStateInfo & 0x08) == 0)// Write Sequence
+                        if((lStateInfo & (int)StateMask.Shadow) == 0)// Write Sequence
                             {
                              double tv = Convert.ToDouble(objSvItems.GetItemCurrentValue("CFG_TV_SELECT", true), objCurrentCulture.NumberFormat);
                              if(tv!=dblTV)
@@ -844,7 +844,7 @@ namespace RENSATO
 
                     case "CFG_QV_SELECT":
 
-                        if((lStateInfo & 0x08) == 0)// Write Sequence
+                        if((lStateInfo & (int)StateMask.Shadow) == 0)// Write Sequence
                             {
                              double qv = Convert.ToDouble(objSvItems.GetItemCurrentValue("CFG_QV_SELECT", true), objCurrentCulture.NumberFormat);
                              if(qv!=dblQV)
@@ -976,43 +976,43 @@ namespace RENSATO
         /// ranges from 1 to 92, plus 100 to 103, 106 and 240 to 243, give Resistance. 251 gives
         /// NonInvasive, and 244 to 248 give TC. Every other value, including 0, falls back to Volt.
         /// </summary>
-        private static Constants.EnumMeasurementType fncGetMeasurementType(double intSensorType)
+        private static Constants.EnumMeasurementType fncGetMeasurementType(double dblSensorType)
             {
-            if (intSensorType == 129 ||
-                intSensorType == 130)
+            if (dblSensorType == 129 ||
+                dblSensorType == 130)
                 {
                 return Constants.EnumMeasurementType.RTD;
                 }
             else if (
-                (intSensorType >= 1 && intSensorType <= 3) ||
-                (intSensorType >= 11 && intSensorType <= 15) ||
-                (intSensorType == 21) ||
-                (intSensorType == 22) ||
-                (intSensorType >= 31 && intSensorType <= 35) ||
-                (intSensorType >= 41 && intSensorType <= 43) ||
-                (intSensorType == 51) ||
-                (intSensorType >= 61 && intSensorType <= 64) ||
-                (intSensorType >= 71 && intSensorType <= 74) ||
-                (intSensorType == 81) ||
-                (intSensorType == 82) ||
-                (intSensorType == 91) ||
-                (intSensorType == 92))
+                (dblSensorType >= 1 && dblSensorType <= 3) ||
+                (dblSensorType >= 11 && dblSensorType <= 15) ||
+                (dblSensorType == 21) ||
+                (dblSensorType == 22) ||
+                (dblSensorType >= 31 && dblSensorType <= 35) ||
+                (dblSensorType >= 41 && dblSensorType <= 43) ||
+                (dblSensorType == 51) ||
+                (dblSensorType >= 61 && dblSensorType <= 64) ||
+                (dblSensorType >= 71 && dblSensorType <= 74) ||
+                (dblSensorType == 81) ||
+                (dblSensorType == 82) ||
+                (dblSensorType == 91) ||
+                (dblSensorType == 92))
                 {
                 return Constants.EnumMeasurementType.Resistance;
                 }
             else if (
-                (intSensorType >= 100 && intSensorType <= 103) ||
-                (intSensorType == 106) ||
-                (intSensorType >= 240 && intSensorType <= 243)
+                (dblSensorType >= 100 && dblSensorType <= 103) ||
+                (dblSensorType == 106) ||
+                (dblSensorType >= 240 && dblSensorType <= 243)
                 )
                 {
                 return Constants.EnumMeasurementType.Resistance;
                 }
-            else if (intSensorType == 251)
+            else if (dblSensorType == 251)
                 {
                 return Constants.EnumMeasurementType.NonInvasive;
                 }
-            else if (intSensorType >= 244 && intSensorType <= 248)
+            else if (dblSensorType >= 244 && dblSensorType <= 248)
                 {
                 return Constants.EnumMeasurementType.TC;
                 }
@@ -1177,7 +1177,7 @@ namespace RENSATO
                         RegisterEvent();
                     };
 
-                    IAsyncResult res = this.BeginInvoke((Delegate)d);
+                    IAsyncResult res = this.BeginInvoke(d);
                     this.EndInvoke(res);
                     }
                 else
@@ -1192,7 +1192,7 @@ namespace RENSATO
                         LoadObserveObjects();
                     };
 
-                    IAsyncResult res = this.BeginInvoke((Delegate)d);
+                    IAsyncResult res = this.BeginInvoke(d);
                     this.EndInvoke(res);
                     }
                 else
@@ -1243,7 +1243,7 @@ namespace RENSATO
                               ReloadOperate();
                             };
 
-                            IAsyncResult res = this.BeginInvoke((Delegate)d);
+                            IAsyncResult res = this.BeginInvoke(d);
                                 this.EndInvoke(res); 
                             }
                         else
@@ -1320,7 +1320,7 @@ namespace RENSATO
                     ResourceId = GetVariablelabel((int)this.dblQV, "QV");
                     }
                 }
-            return ((IResource)objAlwaysView).GetTextFromResource(ResourceId);
+            return objAlwaysView.GetTextFromResource(ResourceId);
             }
 
         /// <summary>
@@ -1361,7 +1361,7 @@ namespace RENSATO
                     ResourceId = GetVariablelabel((int)this.dblQV, "QV");
                     }
                 }
-            return ((IResource)objAlwaysView).GetTextFromResource(ResourceId);
+            return objAlwaysView.GetTextFromResource(ResourceId);
             }
 
 
@@ -1427,7 +1427,7 @@ namespace RENSATO
             // Both image lookups return null until Init has set objAlwaysView.
             if (objAlwaysView == null)
                 return null;
-            return ((IResource)objAlwaysView).GetIconFromResource(ResourceId);
+            return objAlwaysView.GetIconFromResource(ResourceId);
             }
 
         /// <summary>
@@ -1439,7 +1439,7 @@ namespace RENSATO
             {
             if (objAlwaysView == null)
                 return null;
-            return ((IResource)objAlwaysView).GetImageFromResource(ResourceId);
+            return objAlwaysView.GetImageFromResource(ResourceId);
             }
 
         void IResource.IsLaunchedFromEasySetUp()
@@ -1487,7 +1487,7 @@ namespace RENSATO
                 objAlwaysView = (IAlwaysView)objDTMStartAlwaysCallback;
 
                 this.blnHARTReadOnlyModeEnabled = objAlwaysView.GetHARTReadOnlyMode == ReadOnlyMode.ReadOnlyModeEnabled;
-                objIView = (IView)this;
+                objIView = this;
 
                 //To complete the initialization, call the FDT manager Initialize_Applet
                 bRet = objFDTManagerRef.InvokeSVAppletRegisterView(ref objIView, invokeId, functionCall);
@@ -1523,7 +1523,7 @@ namespace RENSATO
                         MakeTree();
                     };
 
-                    IAsyncResult res = this.BeginInvoke((Delegate)d);
+                    IAsyncResult res = this.BeginInvoke(d);
                     this.EndInvoke(res);
                     }
                 else
@@ -1537,16 +1537,16 @@ namespace RENSATO
                     {
                         // objObserveObjects must already be filled by LoadObserveObjects when this
                         // runs.
-                        observe1.Init(objAppletItemManager, (IResource)objAlwaysView, this.objObserveObjects); // Initialise Observe
+                        observe1.Init(objAppletItemManager, objAlwaysView, this.objObserveObjects); // Initialise Observe
 
                     };
 
-                    IAsyncResult res = this.BeginInvoke((Delegate)d);
+                    IAsyncResult res = this.BeginInvoke(d);
                     this.EndInvoke(res);
                     }
                 else
                     {
-                    observe1.Init(objAppletItemManager, (IResource)objAlwaysView, this.objObserveObjects); // Initialise Observe
+                    observe1.Init(objAppletItemManager, objAlwaysView, this.objObserveObjects); // Initialise Observe
                     }
 
                 dtgCtrlItemHandler1.Register(objAppletItemManager, this);
@@ -1558,7 +1558,7 @@ namespace RENSATO
                     {
                     //To read/ initial the read sequence
                     if (objAlwaysView.HARTRevision == 7)
-                        this.objSeqOperate = this.objSequenceManager.RegisterSequence("OPERATE_READ_HART7",(short)0); // *Read
+                        this.objSeqOperate = this.objSequenceManager.RegisterSequence("OPERATE_READ_HART7",0); // *Read
                     else
                         this.objSeqOperate = objSequenceManager.RegisterSequence("OPERATE_READ", 0); // *Read
                     this.objSeqOperate.SequenceStateChanged += new EventHandler<SequenceStateEventArgs>(objSeqOperate_SequenceStateChanged);
@@ -1603,7 +1603,7 @@ namespace RENSATO
                 {
                 // objCurrentCulture is set in SetAppletItemManagRef and on culture changes. Before
                 // that, this getter throws.
-                if(objCurrentCulture.LCID.Equals(1031))
+                if(objCurrentCulture.LCID.Equals(GlobalConstants.LCIDGerman))
                     {
                     if(blnObserve)
                         return Convert.ToInt32(HelpDefines_German.DM_OBSERVE, objCurrentCulture.NumberFormat);
@@ -1685,7 +1685,7 @@ namespace RENSATO
                     RegisterAgain();
                 };
 
-                this.BeginInvoke((Delegate)d);
+                this.BeginInvoke(d);
                 }
             else
                 RegisterAgain();
@@ -1980,10 +1980,10 @@ namespace RENSATO
             retVal = objAppletItemManager.GetItemHandle(strObjectName, out lngAppletHandle);
             if (retVal == GeneralCodes.DD_ACCESS_NO_ERROR)
                 {
-                double strResultString = 0;
-                retVal = objAppletItemManager.fncGetUInt(lngAppletHandle, ref strResultString, shadow);
+                double dblValue = 0;
+                retVal = objAppletItemManager.fncGetUInt(lngAppletHandle, ref dblValue, shadow);
                 if (retVal == GeneralCodes.DD_ACCESS_NO_ERROR)
-                    dblResult = strResultString;
+                    dblResult = dblValue;
                 }
             return retVal;
             }
@@ -1999,10 +1999,10 @@ namespace RENSATO
             retVal = objAppletItemManager.GetItemHandle(strObjectName, out lngAppletHandle);
             if (retVal == GeneralCodes.DD_ACCESS_NO_ERROR)
                 {
-                bool strResultBoolean = false;
-                retVal = objAppletItemManager.fncGetBoolean(lngAppletHandle, ref strResultBoolean, shadow);
+                bool blnValue = false;
+                retVal = objAppletItemManager.fncGetBoolean(lngAppletHandle, ref blnValue, shadow);
                 if (retVal == GeneralCodes.DD_ACCESS_NO_ERROR)
-                    blnResult = strResultBoolean;
+                    blnResult = blnValue;
                 }
             return retVal;
             }
@@ -2067,7 +2067,7 @@ namespace RENSATO
             // Open Observe Screen
             try
                 {
-                observe1.Init(objAppletItemManager, (IResource)objAlwaysView, this.objObserveObjects); // Initialise Observe
+                observe1.Init(objAppletItemManager, objAlwaysView, this.objObserveObjects); // Initialise Observe
                 }
             catch(NullReferenceException)
                 {

@@ -539,7 +539,7 @@ namespace RENSATO
             this.btnMapping.Text = "DTM_MAPPING";
             this.btnMapping.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.btnMapping.UseVisualStyleBackColor = false;
-            this.btnMapping.Click += new System.EventHandler(this.btnMeasType_Click);
+            this.btnMapping.Click += new System.EventHandler(this.btnMapping_Click);
             this.btnMapping.MouseLeave += new System.EventHandler(this.btnMapping_MouseLeave);
             this.btnMapping.MouseHover += new System.EventHandler(this.btnMapping_MouseHover);
             // 

@@ -218,8 +218,8 @@ namespace RENSATO
             // The value is parsed with the culture from the frame's country code. The value "3.5"
             // becomes 35 under a culture that uses a comma as the decimal separator, so the
             // culture must stay in step with how the item is formatted.
-            double myDevicePrimaryCurrent = Convert.ToDouble(objSvItems.GetItemCurrentValue("PRIMARY_FIXED_CURRENT", false), objCurrentCulture);
-            if (myDevicePrimaryCurrent == 0)
+            double dblFixedCurrent = Convert.ToDouble(objSvItems.GetItemCurrentValue("PRIMARY_FIXED_CURRENT", false), objCurrentCulture);
+            if (dblFixedCurrent == 0)
             {
                 this.objAlwaysView.StartSequence("READ_SIMULATE", true);
                 return true;
@@ -387,10 +387,10 @@ namespace RENSATO
                             // are compared, and in device mode (2) the download starts unless the
                             // simulation step defers it.
                             this.dtgCtrlItemHandler1.CommitDataChanges();
-                            if (this.dblDataSet == 1)
+                            if (this.dblDataSet == (int)DataSource.DB)
                                 this.objSvItems.CompareDeviceAndInstanceDataset();
 
-                            if (this.dblDataSet == 2)
+                            if (this.dblDataSet == (int)DataSource.Device)
                             {
                                 if (!this.PutInSimulationMode())
                                     this.objAlwaysView.StartSequence(sequanceName, false);
@@ -407,15 +407,15 @@ namespace RENSATO
 
                     // Even without local edits, the dataset and the device can differ. The
                     // &&private&&DatasetEqualsDevice item tells whether the sync prompt is needed.
-                    bool deviceToDataset = Convert.ToBoolean(this.objSvItems.GetItemCurrentValue("&&private&&DatasetEqualsDevice"), objCurrentCulture.NumberFormat);
-                    if (!deviceToDataset)
+                    bool blnDatasetEqualsDevice = Convert.ToBoolean(this.objSvItems.GetItemCurrentValue("&&private&&DatasetEqualsDevice"), objCurrentCulture.NumberFormat);
+                    if (!blnDatasetEqualsDevice)
                     {
                         SynchroniseDataSetAndDevice(caller, sequanceName);
                     }
 
                     // For OK, the sync above has already closed the view, or kept it open on
                     // Cancel.
-                    if (caller != Constants.Enum_Caller.ApplyButton && (deviceToDataset || caller != Constants.Enum_Caller.OkButton))
+                    if (caller != Constants.Enum_Caller.ApplyButton && (blnDatasetEqualsDevice || caller != Constants.Enum_Caller.OkButton))
                     {
                         if (this.objSvItems != null) 
                             this.objSvItems.CloseActivex(this.strInvokeID);
@@ -443,7 +443,6 @@ namespace RENSATO
         private void SynchroniseDataSetAndDevice(Constants.Enum_Caller caller, string sequanceName)
         {
             DialogResult messageBoxResult = DialogResult.None;
-            bool result;
 
             if (this.objAlwaysView.IsConnected)
             {
@@ -454,12 +453,12 @@ namespace RENSATO
 
                 if (messageBoxResult == DialogResult.Yes)
                 {
-                    if (this.dblDataSet == 1)
+                    if (this.dblDataSet == (int)DataSource.DB)
                     {
-                        result = this.objAlwaysView.StartSequenceInQueue(sequanceName);
+                        this.objAlwaysView.StartSequenceInQueue(sequanceName);
                         this.objSvItems.PutItemValue("&&private_FDT&&modifiedInDevice", true);
                     }
-                    else if (this.dblDataSet == 2)
+                    else if (this.dblDataSet == (int)DataSource.Device)
                     {
                         this.objSvItems.SaveToDatabase("");
                         this.objSvItems.PutItemValue("&&private_FDT&&modifiedInDevice", true);
@@ -470,9 +469,9 @@ namespace RENSATO
                 }
                 else if (messageBoxResult != DialogResult.Cancel)
                 {
-                    if (this.dblDataSet == 2)
+                    if (this.dblDataSet == (int)DataSource.Device)
                     {
-                        result = this.objAlwaysView.StartSequenceInQueue(sequanceName);
+                        this.objAlwaysView.StartSequenceInQueue(sequanceName);
                         this.objSvItems.PutItemValue("&&private_FDT&&modifiedInDevice", true);
                     }
                 }
@@ -490,7 +489,7 @@ namespace RENSATO
 
                     if (messageBoxResult == DialogResult.Yes)
                     {
-                        result = this.objAlwaysView.StartSequenceInQueue(sequanceName);
+                        this.objAlwaysView.StartSequenceInQueue(sequanceName);
                         this.objSvItems.PutItemValue("&&private_FDT&&modifiedInDevice", true);
                     }
                 }
@@ -516,7 +515,7 @@ namespace RENSATO
             // Edits are committed before any prompt, so choosing No still keeps them in the
             // dataset; only the device write is skipped.
             this.dtgCtrlItemHandler1.CommitDataChanges();
-            if (this.dblDataSet == 1)
+            if (this.dblDataSet == (int)DataSource.DB)
                 this.objSvItems.CompareDeviceAndInstanceDataset();
 
             if (this.objAlwaysView.IsConnected)
@@ -528,11 +527,11 @@ namespace RENSATO
 
                 if (messageBoxResult == DialogResult.Yes)
                 {
-                    if (this.dblDataSet == 1)
+                    if (this.dblDataSet == (int)DataSource.DB)
                     {
                         this.objAlwaysView.StartSequenceInQueue(sequanceName);
                     }
-                    else if (this.dblDataSet == 2)
+                    else if (this.dblDataSet == (int)DataSource.Device)
                     {
                         GeneralCodes saveResult = this.objSvItems.SaveToDatabase("");
                         // The delay before queuing the download follows the database save. A
@@ -547,7 +546,7 @@ namespace RENSATO
                 }
                 else if (messageBoxResult != DialogResult.Cancel)
                 {
-                    if (this.dblDataSet == 2)
+                    if (this.dblDataSet == (int)DataSource.Device)
                     {
                         this.objAlwaysView.StartSequenceInQueue(sequanceName);
                     }
@@ -589,12 +588,12 @@ namespace RENSATO
             GeneralCodes retVal = GeneralCodes.NOERROR;
             // Clicking the already active source does nothing. If loading fails, the source item
             // and the header checks stay unchanged.
-            if (this.dblDataSet == 1) return;
+            if (this.dblDataSet == (int)DataSource.DB) return;
 
             if (this.objSvItems.LoadFromDatabase("") != GeneralCodes.NOERROR)
                 return;
 
-            retVal = this.objSvItems.PutItemValue("&&private&&CurrentSource", 1d);
+            retVal = this.objSvItems.PutItemValue("&&private&&CurrentSource", (double)DataSource.DB);
             if (retVal == GeneralCodes.NOERROR)
             {
                 this.objDlg.DTGErrorMsg(this.Name, SeverityLevel.INFOR, "Sucess in changing data-source to DB");
@@ -613,12 +612,12 @@ namespace RENSATO
         private void OnDVCClicked(Object sender, EventArgs e)
         {
             GeneralCodes retVal = GeneralCodes.NOERROR;
-            if (this.dblDataSet == 2) return;
+            if (this.dblDataSet == (int)DataSource.Device) return;
 
             if (this.objSvItems.LoadFromDevice("") != GeneralCodes.NOERROR)
                 return;
 
-            retVal = this.objSvItems.PutItemValue("&&private&&CurrentSource", 2d);
+            retVal = this.objSvItems.PutItemValue("&&private&&CurrentSource", (double)DataSource.Device);
             if (retVal == GeneralCodes.NOERROR)
             {
                 this.objDlg.DTGErrorMsg(this.Name, SeverityLevel.INFOR, "Sucess in changing data-source to Device");
@@ -972,7 +971,7 @@ namespace RENSATO
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void btnMeasType_Click(object sender, EventArgs e)
+        private void btnMapping_Click(object sender, EventArgs e)
         {
             this.ShowParameterSetup();
             SelectNode("DTM_PARAMETERSETUP");
@@ -1156,7 +1155,7 @@ namespace RENSATO
             // lblMeanValue is shown only for LCID 1031, the same check that ContextHelpID uses to
             // pick HelpDefines_German.
             this.lblMeanValue.Visible = false;
-            if (this.objCurrentCulture.LCID.Equals(1031))
+            if (this.objCurrentCulture.LCID.Equals(GlobalConstants.LCIDGerman))
                 this.lblMeanValue.Visible = true;
         }
 
@@ -1332,7 +1331,7 @@ namespace RENSATO
                         // drives the branching in SaveChanges, ConditionalClose and
                         // SynchroniseDataSetAndDevice.
                         dblDataSet = Convert.ToDouble(objValue, objCurrentCulture);
-                        if (dblDataSet == 2)
+                        if (dblDataSet == (int)DataSource.Device)
                         {
                             this.dtgHeaderBar1.CheckDevice = true;
                             this.dtgHeaderBar1.CheckDataBase = false;
@@ -1500,8 +1499,8 @@ namespace RENSATO
                 if (this.InvokeRequired)
                 {
                     MethodInvoker runOnUIThread = new MethodInvoker(() => { this.CheckAccess(); });
-                    IAsyncResult resulta2 = this.BeginInvoke(runOnUIThread);
-                    this.EndInvoke(resulta2);
+                    IAsyncResult asyncResult = this.BeginInvoke(runOnUIThread);
+                    this.EndInvoke(asyncResult);
                 }
                 else
                 {
@@ -1511,8 +1510,8 @@ namespace RENSATO
                 if (this.InvokeRequired)
                 {
                     MethodInvoker runOnUIThread = new MethodInvoker(() => { this.RegisterEvent(); });
-                    IAsyncResult creadfsesult = this.BeginInvoke(runOnUIThread);
-                    this.EndInvoke(creadfsesult);
+                    IAsyncResult asyncResult2 = this.BeginInvoke(runOnUIThread);
+                    this.EndInvoke(asyncResult2);
                 }
                 else
                 {
@@ -1587,7 +1586,7 @@ namespace RENSATO
         string DRAVEVIO.DTM500.Library.IResource.GetTextFromResource(string ResourceId)
         {
             if (this.objAlwaysView != null)
-                return ((IResource)objAlwaysView).GetTextFromResource(ResourceId);
+                return objAlwaysView.GetTextFromResource(ResourceId);
             else
                 return ResourceId;
         }
@@ -1628,14 +1627,14 @@ namespace RENSATO
         System.Drawing.Icon DRAVEVIO.DTM500.Library.IResource.GetIconFromResource(string ResourceId)
         {
             if (this.objAlwaysView != null)
-                return ((IResource)objAlwaysView).GetIconFromResource(ResourceId);
+                return objAlwaysView.GetIconFromResource(ResourceId);
             else
                 return null;
         }
         System.Drawing.Image DRAVEVIO.DTM500.Library.IResource.GetImageFromResource(string ResourceId)
         {
             if (this.objAlwaysView != null)
-                return ((IResource)objAlwaysView).GetImageFromResource(ResourceId);
+                return objAlwaysView.GetImageFromResource(ResourceId);
             else
                 return null;
         }
@@ -1784,7 +1783,7 @@ namespace RENSATO
             {
                 // The help id is chosen from the LCID and the current page; any page other than
                 // parameter setup uses the overview id.
-                if (this.objCurrentCulture.LCID.Equals(1031))
+                if (this.objCurrentCulture.LCID.Equals(GlobalConstants.LCIDGerman))
                 {
                     if (this.strControlName.Equals(this.objAlwaysView.LoadResString("DTM_PARAMETERSETUP")))
                     {

@@ -28,7 +28,7 @@ namespace RENSATO.Src
         internal CultureInfo objCurrentCulture = null;
 
         private DTGDebuggerHelper objDTGDebuggerHelper = DTGDebuggerHelper.GetInstance;
-        private int[] intTmp;
+        private int[] intPrimaryUnitsLimit;
         #endregion "Variables&Constants"
 
         #region "Controls"
@@ -55,7 +55,7 @@ namespace RENSATO.Src
         private DTGLblCmbUnit dtgLCUsecondaryVariable;
         private GroupBox grpBxPipe;
         private DTGLblCmbUnit dtgLCUIsolation;
-        private DTGLblCmbUnit dtgLCUSVUnits;
+        private DTGLblCmbUnit dtgLCUQVUnit;
         private DTGLblCmbUnit dtgLCUTVUnit;
         private DTGLblCmbUnit dtgLCUSVUnit;
         private IContainer components = null;
@@ -224,9 +224,9 @@ namespace RENSATO.Src
                             // value lies within the new limit.
                             if (5 == dblTmp)
                             {
-                                intTmp = new int[] { 0, 0, 0, 0, 0, 255, 0, 0, 0, 0, 0 };
-                                objDtgItems.PutItemValue( "&&ObjectLimit&&PRIMARY_UNITS", intTmp);
-                                objDtgItems.PutItemValue( "PRIMARY_UNITS", 37);
+                                intPrimaryUnitsLimit = new int[] { 0, 0, 0, 0, 0, 255, 0, 0, 0, 0, 0 };
+                                objDtgItems.PutItemValue( "&&ObjectLimit&&PRIMARY_UNITS", intPrimaryUnitsLimit);
+                                objDtgItems.PutItemValue("PRIMARY_UNITS", (int)Constants.EnumMeasurementUnits.OHM);
                             }
                         }
                         break;
@@ -244,9 +244,9 @@ namespace RENSATO.Src
                             dblTmp = Convert.ToDouble(objDtgItems.GetItemCurrentValue("CFG_PV_SELECT"), objCurrentCulture.NumberFormat);
                             if (5 == dblTmp)
                             {
-                                intTmp = new int[] { 0, 0, 0, 0, 0, 255, 0, 0, 0, 0, 0 };
-                                objDtgItems.PutItemValue("&&ObjectLimit&&PRIMARY_UNITS", intTmp);
-                                objDtgItems.PutItemValue("PRIMARY_UNITS", 37);
+                                intPrimaryUnitsLimit = new int[] { 0, 0, 0, 0, 0, 255, 0, 0, 0, 0, 0 };
+                                objDtgItems.PutItemValue("&&ObjectLimit&&PRIMARY_UNITS", intPrimaryUnitsLimit);
+                                objDtgItems.PutItemValue("PRIMARY_UNITS", (int)Constants.EnumMeasurementUnits.OHM);
                             }
                         }
 					}
@@ -523,7 +523,7 @@ dtgLTUAO_OverRangeValue.CaptionUnit = objAlwaysView.LoadResString("DTM_UNIT_MA")
             this.dtgLTUprimaryWarningLO = new DTGLabelTextUnit();
             this.dtgLTUprimaryAlarmLOLO = new DTGLabelTextUnit();
             this.gbVariableSelection = new GroupBox();
-            this.dtgLCUSVUnits = new DTGLblCmbUnit();
+            this.dtgLCUQVUnit = new DTGLblCmbUnit();
             this.dtgLCUTVUnit = new DTGLblCmbUnit();
             this.dtgLCUSVUnit = new DTGLblCmbUnit();
             this.dtgLCUquarternaryVariable = new DTGLblCmbUnit();
@@ -1224,7 +1224,7 @@ dtgLTUAO_OverRangeValue.CaptionUnit = objAlwaysView.LoadResString("DTM_UNIT_MA")
             // 
             // gbVariableSelection
             // 
-            this.gbVariableSelection.Controls.Add(this.dtgLCUSVUnits);
+            this.gbVariableSelection.Controls.Add(this.dtgLCUQVUnit);
             this.gbVariableSelection.Controls.Add(this.dtgLCUTVUnit);
             this.gbVariableSelection.Controls.Add(this.dtgLCUSVUnit);
             this.gbVariableSelection.Controls.Add(this.dtgLCUquarternaryVariable);
@@ -1237,57 +1237,57 @@ dtgLTUAO_OverRangeValue.CaptionUnit = objAlwaysView.LoadResString("DTM_UNIT_MA")
             this.gbVariableSelection.TabStop = false;
             this.gbVariableSelection.Text = "DTM_DEV_VAR_SEL";
             // 
-            // dtgLCUSVUnits
+            // dtgLCUQVUnit
             // 
-            this.dtgLCUSVUnits.AlignmentLabel = ContentAlignment.MiddleLeft;
-            this.dtgLCUSVUnits.AlignmentUnit = ContentAlignment.MiddleLeft;
-            this.dtgLCUSVUnits.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
-            this.dtgLCUSVUnits.AutoCompleteSource = AutoCompleteSource.ListItems;
-            this.dtgLCUSVUnits.BackColorControl = SystemColors.Window;
-            this.dtgLCUSVUnits.CaptionLabel = "";
-            this.dtgLCUSVUnits.CaptionUnit = null;
-            this.dtgLCUSVUnits.ComboWidth = 90;
-            this.dtgLCUSVUnits.CycleTimeCombo = 0;
-            this.dtgLCUSVUnits.DataSource = null;
-            this.dtgLCUSVUnits.DrawMode = DrawMode.Normal;
-            this.dtgLCUSVUnits.DropDownHeight = 106;
-            this.dtgLCUSVUnits.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.dtgLCUSVUnits.DropDownWidth = 90;
-            this.dtgLCUSVUnits.Editable = true;
-            this.dtgLCUSVUnits.Enabled = false;
-            this.dtgLCUSVUnits.FlatStyle = FlatStyle.Standard;
-            this.dtgLCUSVUnits.FormatInfo = null;
-            this.dtgLCUSVUnits.FormattingEnabled = true;
-            this.dtgLCUSVUnits.IntegralHeight = true;
-            this.dtgLCUSVUnits.ItemHeight = 13;
-            this.dtgLCUSVUnits.LabelTextId = "DTM_UNIT";
-            this.dtgLCUSVUnits.LeftCombo = 24;
-            this.dtgLCUSVUnits.LeftLabel = 0;
-            this.dtgLCUSVUnits.LeftUnit = 0;
-            this.dtgLCUSVUnits.Location = new Point(414, 78);
-            this.dtgLCUSVUnits.MaxDropDownItems = 8;
-            this.dtgLCUSVUnits.MaxLength = 0;
-            this.dtgLCUSVUnits.Name = "dtgLCUSVUnits";
-            this.dtgLCUSVUnits.ObjectNameCombo = "FOURTH_UNITS";
-            this.dtgLCUSVUnits.ObjectNameUnit = "Unit";
-            this.dtgLCUSVUnits.RegisterStatusCombo = false;
-            this.dtgLCUSVUnits.RegisterStatusUnit = false;
-            this.dtgLCUSVUnits.SelectedIndex = -1;
-            this.dtgLCUSVUnits.SelectedItem = null;
-            this.dtgLCUSVUnits.SelectedValue = null;
-            this.dtgLCUSVUnits.SetIcon = ComboParameterIcon.Default;
-            this.dtgLCUSVUnits.ShowIcon = true;
-            this.dtgLCUSVUnits.Size = new Size(114, 21);
-            this.dtgLCUSVUnits.Sorted = false;
-            this.dtgLCUSVUnits.SuppressResize = true;
-            this.dtgLCUSVUnits.TabIndex = 5;
-            this.dtgLCUSVUnits.ToolTipIcon = null;
-            this.dtgLCUSVUnits.ToolTipText = "";
-            this.dtgLCUSVUnits.UnitTextId = "";
-            this.dtgLCUSVUnits.VisibleLabel = false;
-            this.dtgLCUSVUnits.VisibleUnit = false;
-            this.dtgLCUSVUnits.WidthLabel = 24;
-            this.dtgLCUSVUnits.WidthUnit = 12;
+            this.dtgLCUQVUnit.AlignmentLabel = ContentAlignment.MiddleLeft;
+            this.dtgLCUQVUnit.AlignmentUnit = ContentAlignment.MiddleLeft;
+            this.dtgLCUQVUnit.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
+            this.dtgLCUQVUnit.AutoCompleteSource = AutoCompleteSource.ListItems;
+            this.dtgLCUQVUnit.BackColorControl = SystemColors.Window;
+            this.dtgLCUQVUnit.CaptionLabel = "";
+            this.dtgLCUQVUnit.CaptionUnit = null;
+            this.dtgLCUQVUnit.ComboWidth = 90;
+            this.dtgLCUQVUnit.CycleTimeCombo = 0;
+            this.dtgLCUQVUnit.DataSource = null;
+            this.dtgLCUQVUnit.DrawMode = DrawMode.Normal;
+            this.dtgLCUQVUnit.DropDownHeight = 106;
+            this.dtgLCUQVUnit.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.dtgLCUQVUnit.DropDownWidth = 90;
+            this.dtgLCUQVUnit.Editable = true;
+            this.dtgLCUQVUnit.Enabled = false;
+            this.dtgLCUQVUnit.FlatStyle = FlatStyle.Standard;
+            this.dtgLCUQVUnit.FormatInfo = null;
+            this.dtgLCUQVUnit.FormattingEnabled = true;
+            this.dtgLCUQVUnit.IntegralHeight = true;
+            this.dtgLCUQVUnit.ItemHeight = 13;
+            this.dtgLCUQVUnit.LabelTextId = "DTM_UNIT";
+            this.dtgLCUQVUnit.LeftCombo = 24;
+            this.dtgLCUQVUnit.LeftLabel = 0;
+            this.dtgLCUQVUnit.LeftUnit = 0;
+            this.dtgLCUQVUnit.Location = new Point(414, 78);
+            this.dtgLCUQVUnit.MaxDropDownItems = 8;
+            this.dtgLCUQVUnit.MaxLength = 0;
+            this.dtgLCUQVUnit.Name = "dtgLCUQVUnit";
+            this.dtgLCUQVUnit.ObjectNameCombo = "FOURTH_UNITS";
+            this.dtgLCUQVUnit.ObjectNameUnit = "Unit";
+            this.dtgLCUQVUnit.RegisterStatusCombo = false;
+            this.dtgLCUQVUnit.RegisterStatusUnit = false;
+            this.dtgLCUQVUnit.SelectedIndex = -1;
+            this.dtgLCUQVUnit.SelectedItem = null;
+            this.dtgLCUQVUnit.SelectedValue = null;
+            this.dtgLCUQVUnit.SetIcon = ComboParameterIcon.Default;
+            this.dtgLCUQVUnit.ShowIcon = true;
+            this.dtgLCUQVUnit.Size = new Size(114, 21);
+            this.dtgLCUQVUnit.Sorted = false;
+            this.dtgLCUQVUnit.SuppressResize = true;
+            this.dtgLCUQVUnit.TabIndex = 5;
+            this.dtgLCUQVUnit.ToolTipIcon = null;
+            this.dtgLCUQVUnit.ToolTipText = "";
+            this.dtgLCUQVUnit.UnitTextId = "";
+            this.dtgLCUQVUnit.VisibleLabel = false;
+            this.dtgLCUQVUnit.VisibleUnit = false;
+            this.dtgLCUQVUnit.WidthLabel = 24;
+            this.dtgLCUQVUnit.WidthUnit = 12;
             // 
             // dtgLCUTVUnit
             // 
