@@ -791,9 +791,9 @@ namespace RENSATO
                         break;
                     case "CFG_PV_SELECT":
 
-                        // Configuration-select notifications are acted on only when the Shadow bit of
-                        // lStateInfo is clear; with the bit set, the cached selection, the labels
-                        // and the reload flag all stay as they were.
+                        // Configuration-select notifications are acted on only when the Shadow
+                        // bit of lStateInfo is clear; with the bit set, the cached selection, the
+                        // labels and the reload flag all stay as they were.
                         if ((lStateInfo & (int)StateMask.Shadow) == 0)// Write Sequence
                             {
                             double pv = Convert.ToDouble(objSvItems.GetItemCurrentValue("CFG_PV_SELECT", true), objCurrentCulture.NumberFormat);
